@@ -1,0 +1,5 @@
+namespace Bradadex.Member.Mobile.Controls;
+
+public partial class DashboardFooterView : Border
+{
+}

@@ -1,0 +1,8 @@
+using Microsoft.Maui.Controls;
+using Bradadex.Member.Mobile.Models;
+
+namespace Bradadex.Member.Mobile.Controls;
+
+public partial class DrugSearchControl : Grid
+{
+}

@@ -1,0 +1,47 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Graphics;
+using Microsoft.Maui.Handlers;
+using Microsoft.Maui.Platform;
+using Android.OS;
+using Android.Runtime;
+using Android.Widget;
+using Color = Microsoft.Maui.Graphics.Color;
+
+namespace Bradadex.Member.Mobile.Controls
+{
+    public class EditorWithCursor : Editor
+    {
+        public static void InitHandler()
+        {
+            // The mapping applies to every Editor handler, so the type check below limits these
+            // changes to EditorWithCursor.
+            EditorHandler.Mapper.AppendToMapping(nameof(EditorWithCursor), (handler, view) =>
+            {
+                if (view is EditorWithCursor && handler.PlatformView != null)
+                {
+                    // SetTextCursorDrawable only exists from Android Q; zero selects no custom
+                    // drawable.
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.Q)
+                    {
+                        (handler.PlatformView as TextView)?.SetTextCursorDrawable(0);
+                    }
+                    else
+                    {
+                        // Before Q the cursor drawable is only reachable through a private
+                        // TextView field, so it is set by JNI to zero.
+                        IntPtr intPtr1 = JNIEnv.FindClass(typeof(TextView));
+                        var intPtr2 = JNIEnv.GetFieldID(intPtr1, "mCursorDrawableRes", "I");
+                        JNIEnv.SetField(handler.PlatformView!.Handle, intPtr2, 0);
+                    }
+
+                    (handler.PlatformView as TextView)!.SetRawInputType(Android.Text.InputTypes.TextFlagNoSuggestions);
+                    // Both the background and its tint are made transparent so the underline is
+                    // hidden.
+                    handler.PlatformView.SetBackgroundColor(Colors.Transparent.ToPlatform());
+                    handler.PlatformView.BackgroundTintList =
+                        Android.Content.Res.ColorStateList.ValueOf(Colors.Transparent.ToPlatform());
+                }
+            });
+        }
+    }
+}

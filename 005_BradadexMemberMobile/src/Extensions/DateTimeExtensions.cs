@@ -1,0 +1,11 @@
+namespace Bradadex.Member.Mobile.Extensions;
+
+public static class DateTimeExtensions
+{
+    /// <summary>
+    /// Counts today, so the 30th of a 30-day month gives 1 and the 1st gives 30.
+    /// </summary>
+    public static int DaysLeftInMonth(
+        this DateTime dateTime) =>
+        DateTime.DaysInMonth(dateTime.Year, dateTime.Month) - dateTime.Day + 1;
+}

@@ -1,0 +1,14 @@
+namespace Bradadex.Member.Mobile.Services.Dialogs;
+
+public enum DialogIcon
+{
+    None,
+    Info,
+    Alert,
+}
+
+public enum SnackbarType
+{
+    Default,
+    Alert
+}

@@ -1,0 +1,444 @@
+using AutoMapper;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
+using Microsoft.Maui.ApplicationModel;
+using Bradadex.Member.Mobile.Common.Helpers;
+using Bradadex.Member.Mobile.Constants;
+using Bradadex.Member.Mobile.Messages;
+using Bradadex.Member.Mobile.Models;
+using Bradadex.Member.Mobile.Models.PrimaryCareProvider;
+using Bradadex.Member.Mobile.Views.PrimaryCareProvider;
+using Bradadex.Services.MemberPortalApiInterface.ConfigApi.Client.Models;
+using Shared.Models;
+using System.Collections.ObjectModel;
+using ValidationForFind = Bradadex.Member.Mobile.Models.ValidationForFind;
+
+namespace Bradadex.Member.Mobile.ViewModels;
+
+public partial class SelectPCPViewModel : AbstractBaseViewModel
+{
+    #region secondary properties
+
+    [ObservableProperty]
+    private ObservableCollection<string> _states;
+
+    [ObservableProperty]
+    private ObservableCollection<MileRadiusComboBoxModel> _mileRadiusOptions;
+
+    [ObservableProperty]
+    private ObservableCollection<EnumModel<PCPSearchByOption>> _searchByOptions;
+
+    #endregion secondary properties
+
+    #region primary properties
+
+    [ObservableProperty]
+    private PCPSearchModel _searchOptions;
+
+    #endregion primary properties
+
+    #region Commands
+
+    /// <summary>
+    /// Validation runs before the search-option null check, so Validate must cope with the fields
+    /// it dereferences itself.
+    /// </summary>
+    [RelayCommand]
+    private async Task Search()
+    {
+        // first off, mobile device is spinning the wheels on validation.
+        // it feels faster to dismiss in here.
+        if (Validate())
+            CloseLoadingPopup();
+        else
+            return;
+
+        // Both ids are required by the results page; without them the member sees the generic
+        // error overlay instead of an empty search.
+        if (SearchOptions is null || string.IsNullOrWhiteSpace(SearchOptions.BenefitPackageId) || string.IsNullOrWhiteSpace(SearchOptions.ServiceUserId))
+        {
+            Log.D(Common.Abstractions.Models.Common.debug, Common.Abstractions.Models.Common.error, $"SearchOptions is null || SearchOptions.BenefitPackageId is null or whitespace || SearchOptions.ServiceUserId is null or whitespace");
+            await NonViewNavigationHelper.ToOverlayAsync(nameof(GenericErrorOverlayPage), new() { { GenericErrorOverlayPage.NavParamOverlayErrorMessage, Formatting.GenericErrorMessageText } });
+            return;
+        }
+
+        // The buy-up flag is only ever cleared here, never set, so a buy-up navigation keeps
+        // whatever value is already stored.
+        if (!IsBuyUpNavigation)
+            Preferences.Set(PreferenceKeyForNonSecureStorage.IsBuyUpNavigationKey, false);
+
+        await TransitionViewToLoaded(nameof(GetPcpPage), new()
+        {
+            { nameof(PCPSearchModel), SearchOptions },
+        }, nameof(Search));
+    }
+
+    [RelayCommand]
+    private async Task EditSearchOptions()
+    {
+        await ReturnToPreviousViewAsync(default);
+    }
+
+    [RelayCommand]
+    private async Task TryCloseTmzpSearchOptionsOverlayAsync()
+    {
+        await TransitionOverlayToIdle(nameof(TryCloseTmzpSearchOptionsOverlayAsync));
+    }
+
+    #endregion Commands
+
+    #region command actions
+
+    [RelayCommand]
+    private async Task CountyFocusChanged(bool isFocused)
+    {
+        // The stored county still holds its placeholder text, which means the member never entered
+        // one, so the field is blanked rather than validated as a county name.
+        if (isFocused == false && string.Equals(AppDataObject.County, "County of Residence"))
+            SearchOptions.County = string.Empty;
+
+        await ValidationRelayCommandAction(ValidationFor.County, isFocused);
+    }
+
+    [RelayCommand]
+    private async Task CountyTextChanged(string text)
+    {
+        // Don't populate right away if the user searches for a number.
+        if (SearchOptions.SearchByOption.Value == PCPSearchByOption.County && !int.TryParse(text, out _))
+        {
+            // StartsWith here is case-sensitive and culture-aware, so lower-case input does not
+            // match capitalised names.
+            var matchingCounties = ConfigApiClientHolder.Counties.Where(c => c.StartsWith(text)).ToList();
+            if (matchingCounties.Count == 1)
+                SearchOptions.County = matchingCounties[0];
+        }
+        
+        await ValidationRelayCommandAction(ValidationFor.County, false);
+    }
+
+    [RelayCommand]
+    private async Task CityFocusChanged(bool isFocused)
+    {
+        if (isFocused == false && string.Equals(AppDataObject.City, "City"))
+            SearchOptions.City = string.Empty;
+        await ValidationRelayCommandAction(ValidationFor.City, isFocused);
+    }
+
+    [RelayCommand]
+    private async Task CityTextChanged(string text)
+    {
+        // Same single-match auto-fill as for counties, applied to the city list.
+        if (SearchOptions.SearchByOption.Value == PCPSearchByOption.City && !int.TryParse(text, out _))
+        {
+            var matchingCities = ConfigApiClientHolder.Cities.Where(c => c.StartsWith(text)).ToList();
+            if (matchingCities.Count == 1)
+                SearchOptions.City = matchingCities[0];
+        }
+
+        await ValidationRelayCommandAction(ValidationFor.City, false);
+    }
+
+    [RelayCommand]
+    private async Task StateDropDownFocusChanged(bool isFocused)
+    {
+    }
+
+    [RelayCommand]
+    private async Task ZipCodeFocusChanged(bool isFocused)
+    {
+        if (isFocused == false && string.Equals(AppDataObject.ZipCode, "Zip Code"))
+            SearchOptions.ZipCode = string.Empty;
+
+        // Zip code is never re-run on completion, unlike the other fields that use the default.
+        await ValidationRelayCommandAction(ValidationFor.ZipCode, isFocused, false);
+    }
+
+    /// <summary>
+    /// Zip changes re-validate State, not ZipCode.
+    /// </summary>
+    [RelayCommand]
+    private async Task ZipCodeTextChanged()
+    {
+        // Re-validate the search since radio buttons might be disabled...
+        await ValidationRelayCommandAction(ValidationFor.State);
+    }
+
+    [RelayCommand]
+    private async Task SearchByDropDownFocusChanged(bool isFocused)
+    {
+    }
+
+    #endregion command actions
+
+    #region overrides
+
+    /// <summary>
+    /// Turning the listener on lets the text and focus commands above reach their handlers once the
+    /// page has loaded.
+    /// </summary>
+    public override void OnLoaded()
+    {
+        Log.D(Common.Abstractions.Models.Common.debug, Common.Abstractions.Models.Common.begin, $"turning relaycommand listener to [true]");
+
+        // So that I can listen to ZipCodeTextChangedCommand, ect.
+        IsListenerOnCommands = true;
+
+        Log.D(Common.Abstractions.Models.Common.debug, Common.Abstractions.Models.Common.end);
+    }
+
+    /// <summary>
+    /// Values equal to their placeholder text ("County of Residence", "City", "Zip Code") mean
+    /// nothing was entered and are stored as empty strings; a null state also becomes empty.
+    /// </summary>
+    public override void OnIdle()
+    {
+        var mapper = this.GetService<IMapper>();
+        var valueForState = AppDataObject.State is null ? string.Empty : AppDataObject.State;
+        var valueForCounty = AppDataObject.County == "County of Residence" ? string.Empty : AppDataObject.County;
+        var valueForCity = AppDataObject.City == "City" ? string.Empty : AppDataObject.City;
+        var valueForZipCode = AppDataObject.ZipCode == "Zip Code" ? string.Empty : AppDataObject.ZipCode;
+
+        // The saved model is mapped into a new instance before the field overrides are applied on
+        // top of it.
+        SearchOptions = mapper.Map<PCPSearchModel>(AppDataObject.PCPSearchModel);
+        SearchOptions.State = valueForState;
+        SearchOptions.County = valueForCounty;
+        SearchOptions.ZipCode = AppDataObject.ZipCode == "Zip Code" ? string.Empty : valueForZipCode;
+        SearchOptions.City = AppDataObject.City == "City" ? string.Empty : valueForCity;
+
+        States = [.. ConfigApiClientHolder.States];
+
+        // The first entry has no value and carries the prompt text, so an unchosen radius maps to
+        // null and is not reported as an error.
+        MileRadiusOptions =
+        [
+            new(null, "Mile Radius"),
+            new(5),
+            new(10),
+            new(25),
+            new(50),
+            new(75),
+            new(100),
+            new(250),
+            new(500),
+        ];
+
+        SearchByOptions =
+        new ObservableCollection<EnumModel<PCPSearchByOption>>
+        (
+            Enum.GetValues<PCPSearchByOption>().Select(x => new EnumModel<PCPSearchByOption>(x))
+        );
+
+        // Re-validation runs only once per return from results: the flag is reset right after, and
+        // isRun false keeps it from acting as a full submit.
+        if (AppDataObject.IsValidatedReSearchOptions)
+        {
+            ValidatePropertyValue(ValidationFor.SearchByOption, SearchOptions?.SearchByOption?.Value, isRun: false);
+            ValidatePropertyValue(ValidationFor.State, SearchOptions?.State, isRun: false);
+            ValidatePropertyValue(ValidationFor.ZipCode, SearchOptions?.ZipCode, isRun: false);
+            ValidatePropertyValue(ValidationFor.County, SearchOptions?.County, isRun: false);
+            ValidatePropertyValue(ValidationFor.City, SearchOptions?.City, isRun: false);
+            ValidatePropertyValue(ValidationFor.MileRadius, SearchOptions?.MileRadius?.MileRadiusOption, isRun: false);
+            AppDataObject.IsValidatedReSearchOptions = false;
+        }
+
+        // The page data and the report share this same instance, so later edits show up in both.
+        AppDataObject.PCPSearchModel = SearchOptions;
+        AppDataObject.Report.PCPSearchModel = SearchOptions;
+    }
+
+    #endregion overrides
+
+    #region workflow
+
+    private async Task TransitionViewToLoaded<TTargetPage>(NavigationDictionary navParams, string? caller = null)
+        where TTargetPage : APage
+    {
+        await TransitionViewToLoaded(typeof(TTargetPage).Name, navParams, caller);
+    }
+
+    private async Task TransitionViewToLoaded(string targetPageName, NavigationDictionary navParams, string? caller = null)
+    {
+        await CommonHelper.TransitionViewToLoaded(DataFlowWorkflow, async () => await NonViewNavigationHelper.ToPageAsync(targetPageName, navParams), caller);
+    }
+
+    public void Receive(PCPSearchViewMessage message)
+    {
+        // Only messages sent by the results view model are accepted; anything else is ignored.
+        if (message.Sender == null || message.Sender.GetType() != typeof(GetPcpViewModel))
+            return;
+
+        AppDataObject.PageData = message.PageData;
+    }
+    #endregion workflow
+
+    #region validations
+
+    /// <summary>
+    /// Reassigning each field through ToDirty marks it as touched so its errors are shown even if
+    /// the member never edited it.
+    /// </summary>
+    private bool Validate()
+    {
+        // set all the properties as dirty to force validation
+        SearchOptions.State = SearchOptions.State?.ToDirty()!;
+        SearchOptions.MileRadius = SearchOptions.MileRadius?.ToDirty()!;
+        // Self-assignment only; SearchByOption is assumed non-null here.
+        SearchOptions.SearchByOption.Value = SearchOptions.SearchByOption.Value;
+        SearchOptions.County = SearchOptions.County?.ToDirty()!;
+        SearchOptions.City = SearchOptions.City?.ToDirty()!;
+        SearchOptions.ZipCode = SearchOptions.ZipCode?.ToDirty()!;
+
+        // then validate
+        ValidatePropertyValue(ValidationFor.County, SearchOptions.County);
+        ValidatePropertyValue(ValidationFor.MileRadius, SearchOptions.MileRadius?.MileRadiusOption);
+        ValidatePropertyValue(ValidationFor.SearchByOption, SearchOptions.SearchByOption.Value);
+
+        // First Validate that SelectedOption is set
+        if (SearchOptions.SearchByOption.Value == default)
+            return false;
+
+        // Validate zipcode if selected option is zipcode
+        if (SearchOptions.SearchByOption.Value == PCPSearchByOption.ZipCode)
+        {
+            ValidatePropertyValue(ValidationFor.ZipCode, SearchOptions.ZipCode);
+            // Each mode passes only when radius and its own fields exist and carry no errors;
+            // fields of other modes are ignored.
+            return SearchOptions.MileRadius is not null && SearchOptions.ZipCode is not null && !SearchOptions.MileRadius.HasErrors && !SearchOptions.ZipCode.HasErrors;
+        }
+
+        // Validate county if selected option is county
+        if (SearchOptions.SearchByOption.Value == PCPSearchByOption.County)
+        {
+            ValidatePropertyValue(ValidationFor.County, SearchOptions.County);
+            return SearchOptions.MileRadius is not null && SearchOptions.County is not null && !SearchOptions.MileRadius.HasErrors && !SearchOptions.County.HasErrors;
+        }
+        // Validate State and City if selected option is City
+        if (SearchOptions.SearchByOption.Value == PCPSearchByOption.City)
+        {
+            ValidatePropertyValue(ValidationFor.State, SearchOptions.State);
+            ValidatePropertyValue(ValidationFor.City, SearchOptions.City);
+            return SearchOptions.MileRadius is not null && SearchOptions.City is not null && SearchOptions.State is not null && !SearchOptions.State.HasErrors && !SearchOptions.City.HasErrors && !SearchOptions.MileRadius.HasErrors;
+        }
+
+        return false;
+    }
+
+    private async Task ValidationRelayCommandAction(ValidationForFind validationFor, bool isRun = true, bool isRunIfComplete = false)
+    {
+        await ValidationRelayCommandAction(validationFor, RetrieveValidationForFindPropertyValueUsingSearchOptions(validationFor), isRun, isRunIfComplete);
+    }
+
+    /// <summary>
+    /// Validation is started but not awaited, so errors may appear after this method returns and
+    /// callers that read HasErrors right away see the prior state.
+    /// </summary>
+    private void ValidatePropertyValue(ValidationForFind validationFor, object? value, bool isRun = true, bool isRunIfComplete = false)
+    {
+        async Task actionForClearingErrors()
+        {
+            if (RetrieveValidationForFindPropertyValueUsingSearchOptionsAsValidatableObject(validationFor) is ValidatableObject<object?> validatableObject)
+                await CommonHelper.ValidationClear(validationFor, isRun, validatableObject.Errors, isRunIfComplete);
+        }
+        async Task actionForPoppingError(string? propertyErrorMessage)
+        {
+            if (RetrieveValidationForFindPropertyValueUsingSearchOptionsAsValidatableObject(validationFor) is ValidatableObject<object?> validatableObject)
+                await CommonHelper.ValidationPop(validationFor, propertyErrorMessage, isRun, validatableObject.Errors, isRunIfComplete);
+        }
+
+        async Task action(object? value)
+        {
+            // For every field a null value clears its errors instead of failing; required-field
+            // errors come only from the summary helper on non-null values.
+            if (validationFor == ValidationForFind.MileRadius)
+            {
+                if (value is null)
+                {
+                    await actionForClearingErrors();
+                    return;
+                }
+            }
+            else if (validationFor == ValidationForFind.SearchByOption)
+            {
+                if (value is null)
+                {
+                    await actionForClearingErrors();
+                    return;
+                }
+            }
+            else if (validationFor == ValidationForFind.State)
+            {
+                if (value is null)
+                {
+                    await actionForClearingErrors();
+                    return;
+                }
+            }
+            else if (validationFor == ValidationForFind.County)
+            {
+                if (value is null)
+                {
+                    await actionForClearingErrors();
+                    return;
+                }
+            }
+            else if (validationFor == ValidationForFind.City)
+            {
+                if (value is null)
+                {
+                    await actionForClearingErrors();
+                    return;
+                }
+            }
+            else if (validationFor == ValidationForFind.ZipCode)
+            {
+                if (value is null)
+                {
+                    await actionForClearingErrors();
+                    return;
+                }
+            }
+
+            if (ValidationSummaryHelper.Validate(validationFor, value, SearchOptions, out string? propertyErrorMessage))
+                await actionForClearingErrors();
+            else
+                await actionForPoppingError(propertyErrorMessage);
+        }
+
+        _ = action(value);
+    }
+
+    private ValidatableObject<object?>? RetrieveValidationForFindPropertyValueUsingSearchOptionsAsValidatableObject(ValidationForFind validationForFind)
+    {
+        object? obj = validationForFind switch
+        {
+            ValidationForFind.MileRadius => SearchOptions?.MileRadius,
+            ValidationForFind.SearchByOption => SearchOptions?.SearchByOption,
+            ValidationForFind.State => SearchOptions?.State,
+            ValidationForFind.County => SearchOptions?.County,
+            ValidationForFind.City => SearchOptions?.City,
+            ValidationForFind.ZipCode => SearchOptions?.ZipCode,
+            _ => null!,
+        };
+        // A field that is not exactly a ValidatableObject of object? yields null here, and the
+        // clear and pop steps are then skipped.
+        return obj as ValidatableObject<object?>;
+    }
+
+    private object RetrieveValidationForFindPropertyValueUsingSearchOptions(ValidationForFind validationForFind)
+    {
+        object obj = validationForFind switch
+        {
+            ValidationForFind.MileRadius => SearchOptions.MileRadius,
+            ValidationForFind.SearchByOption => SearchOptions.SearchByOption,
+            ValidationForFind.State => SearchOptions.State,
+            ValidationForFind.County => SearchOptions.County,
+            ValidationForFind.City => SearchOptions.City,
+            ValidationForFind.ZipCode => SearchOptions.ZipCode,
+            _ => null!,
+        };
+        return obj;
+    }
+    #endregion validations
+}

@@ -1,0 +1,7 @@
+using Bradadex.Member.Mobile.ViewModels;
+
+namespace Bradadex.Member.Mobile.Views;
+
+public partial class DeductibleAndLimitsPage : FadePage
+{
+}

@@ -1,0 +1,10 @@
+namespace Bradadex.Member.Mobile.Views;
+
+public partial class DrugCostAndPharmacySearchPage : global::Bradadex.Member.Mobile.Controls.FadePage
+{
+	public DrugCostAndPharmacySearchPage(ViewModels.DrugCostAndPharmacySearchViewModel vm)
+	{
+		InitializeComponent();
+		BindingContext = vm;
+	}
+}

@@ -1,0 +1,13 @@
+namespace Bradadex.Member.Mobile.Views
+{
+	public partial class NationsPrepaidExpenseFAQPage : global::Bradadex.Member.Mobile.Views.FadePage 
+	{
+		public NationsPrepaidExpenseFAQPage(global::Bradadex.Member.Mobile.ViewModels.NationsPrepaidExpenseFAQViewModel viewModel)
+		{
+			InitializeComponent();
+			// Must follow InitializeComponent so compiled bindings attach to the injected view
+			// model.
+			BindingContext = viewModel;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using CommunityToolkit.Mvvm.Messaging;
+using Bradadex.Member.Mobile.Messages;
+using Bradadex.Member.Mobile.Services;
+using Bradadex.Member.Mobile.ViewModels.PrimaryCareProvider;
+
+namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
+
+public partial class SelectPCPPage : FadePage, IRecipient<PCPSearchViewMessage>
+{
+}

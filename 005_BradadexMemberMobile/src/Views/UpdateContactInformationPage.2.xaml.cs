@@ -1,0 +1,6 @@
+using Bradadex.Member.Mobile.ViewModels;
+
+namespace Bradadex.Member.Mobile.Views;
+public partial class UpdateContactInformationPage : FadePage
+{
+}

@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+namespace ZENMETO.Models
+{
+    public class ApiResponseModel
+    {
+        public string Status { get; set; }
+        public int StatusCode { get; set; }
+
+        [JsonProperty(PropertyName = "message")]
+        public string Message { get; set; }
+
+        [JsonProperty(PropertyName = "data")]
+        public object Data { get; set; }
+
+    }
+}

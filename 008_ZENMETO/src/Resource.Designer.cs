@@ -1,0 +1,6 @@
+namespace ZENMETO
+{
+    public class Resource : _Microsoft.Android.Resource.Designer.Resource
+    {
+    }
+}
