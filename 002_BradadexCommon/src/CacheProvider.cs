@@ -106,7 +106,7 @@ namespace Bradadex.Common
 
                 // A cached value is returned only when overrideExisting is false, so a true value
                 // always runs the factory.
-                if (result != null && !overrideExisting)
+                if (cache.Get(key) != null && !overrideExisting)
                 {
                     logger?.LogDebug("Retrieved key {@key} with value: {@value}, overrideExisiting {@overrideExisiting}", key, result, overrideExisting);
                     return result;
@@ -117,13 +117,13 @@ namespace Bradadex.Common
                 lockTaken = await this.getOrAddLockObject.WaitAsync(cacheProviderOptions.DefaultValueFactoryTimeout);
                 // Check Again after acquiring the semaphore to ensure another thread did not update the value whilst we were awaiting the lock
                 result = GetValueOrDefault(key, default(T));
-                if (result != null && !overrideExisting)
+                if (cache.Get(key) != null && !overrideExisting)
                 {
                     logger?.LogDebug("Retrieved key {@key} with value: {@value}, overrideExisiting {@overrideExisiting}", key, result, overrideExisting);
                     return result;
                 }
 
-                if (newItem == null)
+                if (EqualityComparer<T>.Default.Equals(newItem, default))
                 {
                     logger?.LogDebug("Item key {@key} did not exist. Will retrieve value using supplied value factory.", key);
                     newItem = await valueFactory.Invoke();

@@ -100,7 +100,7 @@ namespace Bradadex.Common
             using (CsvWriter csvWriter = new(stringWriter, cultureInfo ?? CultureInfo.InvariantCulture))
             {
                 if (classMap != null)
-                    csvWriter.Configuration.RegisterClassMap(classMap);
+                    csvWriter.Context.RegisterClassMap(classMap);
 
                 csvWriter.WriteRecords(data);
                 result = stringWriter.ToString();
@@ -116,7 +116,7 @@ namespace Bradadex.Common
             if (x == null && y == null || (string.IsNullOrEmpty(x) && string.IsNullOrEmpty(y)))
                 return true;
 
-            if (x == null && y != null || (y == null && x != null))
+            if (string.IsNullOrEmpty(x) || string.IsNullOrEmpty(y))
                 return false;
 
             ParamRequireStringNotNullOrEmpty(x, "baseString");

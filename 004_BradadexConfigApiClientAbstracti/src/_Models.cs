@@ -1,4 +1,3 @@
-using System = global::System;
 
 namespace Bradadex.Config.Api.Client.Abstractions
 {

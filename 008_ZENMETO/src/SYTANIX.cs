@@ -1,8 +1,10 @@
+#if ANDROID
 using Android.App;
 using Android.Content;
 using Android.OS;
 using AndroidX.LocalBroadcastManager.Content;
 using ZENMETO.Platforms.Android;
+#endif
 
 namespace ZENMETO
 {
@@ -80,6 +82,7 @@ namespace ZENMETO
         }
     }
 
+#if ANDROID
     public class SYTANIX : BroadcastReceiver
     {
         public delegate void ResponseHandler(ResponseType responseType, ErrorType errorType, string message);
@@ -109,7 +112,7 @@ namespace ZENMETO
             {
                 errorType = ErrorType.CLOSE_BUTTON;
             }
-            _ResponseHandler(status == "success" ? ResponseType.SUCCESS : ResponseType.FAILED, errorType, message);
+            _ResponseHandler(status == "success" ? ResponseType.SUCCESS : ResponseType.ERROR, errorType, message);
         }
 
         public SYTANIX(AppEnv Env, int InactivityTimeLimit)
@@ -151,4 +154,5 @@ namespace ZENMETO
             context.StartActivity(intent);
         }
     }
+#endif
 }

@@ -13,9 +13,8 @@ namespace Bradadex.Common.Extensions
         /// </summary>
         public static void AddHttpHeaders(this HttpClient httpClient, IDictionary<string, string> httpHeaders)
         {
-            // The key check ignores case, but the dictionary lookup may not, and can throw
-            // KeyNotFoundException.
-            var contentType = httpHeaders.IsAny(g => Utilities.IsCaseInsensitiveEqual(g.Key, HttpProvider.HttpKnownHeaders.AcceptContent)) ? httpHeaders[HttpProvider.HttpKnownHeaders.AcceptContent] : defaultContentType;
+            // The key check and the lookup both ignore case.
+            var contentType = httpHeaders.IsAny(g => Utilities.IsCaseInsensitiveEqual(g.Key, HttpProvider.HttpKnownHeaders.AcceptContent)) ? httpHeaders.First(g => Utilities.IsCaseInsensitiveEqual(g.Key, HttpProvider.HttpKnownHeaders.AcceptContent)).Value : defaultContentType;
             httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(contentType));
             if (!httpHeaders.IsAny())
                 return;

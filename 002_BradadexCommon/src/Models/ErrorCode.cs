@@ -4,6 +4,13 @@ namespace Bradadex.Common.Models
 {
     public struct ErrorCode : IErrorCode
     {
+        public ErrorCode(uint application, uint severity, uint id)
+        {
+            this.Application = application;
+            this.Severity = severity;
+            this.Id = id;
+        }
+
         public uint Application { get; }
 
         public uint Severity { get; }

@@ -10,7 +10,7 @@ namespace ZENMETO.Models
         public string Message { get; set; }
 
         [JsonProperty(PropertyName = "data")]
-        public object Data { get; set; }
+        public dynamic Data { get; set; }
 
     }
 }

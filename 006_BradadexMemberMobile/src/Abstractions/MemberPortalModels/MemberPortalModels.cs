@@ -1,4 +1,3 @@
-using System = global::System;
 
 namespace Bradadex.Member.Mobile.Abstractions.MemberPortalModels
 {
