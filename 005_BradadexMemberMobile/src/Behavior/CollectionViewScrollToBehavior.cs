@@ -12,7 +12,7 @@ namespace Bradadex.Member.Mobile.Behavior
                 ScrollToPosition.MakeVisible,
                 BindingMode.OneWay,
                 null,
-                (bindable, _, _) => AddOrUpdate(bindable as CollectionView)!);
+                (bindable, _, _) => AddOrUpdate(bindable as CollectionView));
 
         public static readonly BindableProperty ScrollToItemProperty =
             BindableProperty.CreateAttached(
@@ -22,7 +22,7 @@ namespace Bradadex.Member.Mobile.Behavior
                 null,
                 BindingMode.OneWay,
                 null,
-                (bindable, _, _) => AddOrUpdate(bindable as CollectionView)!);
+                (bindable, _, _) => AddOrUpdate(bindable as CollectionView));
 
         public static readonly BindableProperty ScrollToAnimateProperty =
             BindableProperty.CreateAttached(
@@ -32,7 +32,7 @@ namespace Bradadex.Member.Mobile.Behavior
                 false,
                 BindingMode.OneWay,
                 null,
-                (bindable, _, _) => AddOrUpdate(bindable as CollectionView)!);
+                (bindable, _, _) => AddOrUpdate(bindable as CollectionView));
 
         public static ScrollToPosition GetScrollToPosition(BindableObject view) =>
             (ScrollToPosition)view.GetValue(ScrollToPositionProperty);

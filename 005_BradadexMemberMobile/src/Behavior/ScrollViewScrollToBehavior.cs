@@ -14,7 +14,7 @@ namespace Bradadex.Member.Mobile.Behavior
                 ScrollToPosition.MakeVisible,
                 BindingMode.OneWay,
                 null,
-                (bindable, _, _) => AddOrUpdate(bindable as ScrollView)!);
+                (bindable, _, _) => AddOrUpdate(bindable as ScrollView));
 
         public static readonly BindableProperty ScrollToItemProperty =
             BindableProperty.CreateAttached(
@@ -24,7 +24,7 @@ namespace Bradadex.Member.Mobile.Behavior
                 null,
                 BindingMode.OneWay,
                 null,
-                (bindable, _, _) => AddOrUpdate(bindable as ScrollView)!);
+                (bindable, _, _) => AddOrUpdate(bindable as ScrollView));
 
         public static readonly BindableProperty ScrollToAnimatedProperty =
             BindableProperty.CreateAttached(
@@ -34,7 +34,7 @@ namespace Bradadex.Member.Mobile.Behavior
                 false,
                 BindingMode.OneWay,
                 null,
-                (bindable, _, _) => AddOrUpdate(bindable as ScrollView)!);
+                (bindable, _, _) => AddOrUpdate(bindable as ScrollView));
 
         public static ScrollToPosition GetScrollToPosition(BindableObject view) =>
             (ScrollToPosition)view.GetValue(ScrollToPositionProperty);

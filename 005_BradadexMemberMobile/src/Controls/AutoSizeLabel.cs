@@ -1,4 +1,6 @@
+#if __ANDROID__
 using AndroidX.Core.Widget;
+#endif
 using Microsoft.Maui.Handlers;
 
 namespace Bradadex.Member.Mobile.Controls

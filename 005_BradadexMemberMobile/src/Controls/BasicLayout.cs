@@ -38,12 +38,6 @@ public abstract class BasicLayout : Layout, IBasicLayout
     }
 }
 
-public interface IBasicLayout : ILayout
-{
-    Size MeasureChildren(double widthConstraint, double heightConstraint);
-    void LayoutChildren(double x, double y, double width, double height);
-}
-
 /// <summary>
 /// Sends MAUI's measure and arrange passes to the layout's own virtual methods, so subclasses can
 /// override sizing without writing a manager.

@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using CommunityToolkit.Maui.Core.Extensions;
 
 namespace Bradadex.Member.Mobile.Controls;
 

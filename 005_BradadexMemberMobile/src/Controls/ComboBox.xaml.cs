@@ -28,7 +28,7 @@ namespace Bradadex.Member.Mobile.Controls
     /// In XAML the title label's style comes from a DynamicResource. On the first set that link is
     /// removed, so it cannot override the style assigned here.
     /// </summary>
-    public static readonly BindableProperty TitleStyleProperty = BindableProperty.Create(nameof (TitleStyle), typeof (Microsoft.Maui.Controls.Style), typeof (ComboBox), (object) null, mode: BindingMode.TwoWay, propertyChanged: ((bindable, oldValue, newValue) =>
+    public static readonly BindableProperty TitleStyleProperty = BindableProperty.Create(nameof (TitleStyle), typeof (Microsoft.Maui.Controls.Style), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay, propertyChanged: ((bindable, oldValue, newValue) =>
     {
       ComboBox comboBox = (ComboBox) bindable;
       Microsoft.Maui.Controls.Style style = newValue as Microsoft.Maui.Controls.Style;
@@ -37,30 +37,30 @@ namespace Bradadex.Member.Mobile.Controls
       comboBox.titleLabel.Style = style;
     }));
 
-    public static readonly BindableProperty HighlightedColorProperty = BindableProperty.Create(nameof (HighlightedColor), typeof (Color), typeof (ComboBox), (object) null, mode: BindingMode.TwoWay);
+    public static readonly BindableProperty HighlightedColorProperty = BindableProperty.Create(nameof (HighlightedColor), typeof (Color), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty DropDownIconProperty = BindableProperty.Create(nameof (DropDownIcon), typeof (string), typeof (ComboBox), (object) "dropdown_arrow", mode: BindingMode.TwoWay);
+    public static readonly BindableProperty DropDownIconProperty = BindableProperty.Create(nameof (DropDownIcon), typeof (string), typeof (ComboBox), (object) "dropdown_arrow", defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof (Title), typeof (string), typeof (ComboBox), (object) null, mode: BindingMode.TwoWay);
+    public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof (Title), typeof (string), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty ShowTitleProperty = BindableProperty.Create(nameof (ShowTitle), typeof (bool), typeof (ComboBox), (object) true, mode: BindingMode.TwoWay);
+    public static readonly BindableProperty ShowTitleProperty = BindableProperty.Create(nameof (ShowTitle), typeof (bool), typeof (ComboBox), (object) true, defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty SimplifiedSelectedItemProperty = BindableProperty.Create(nameof (SimplifiedSelectedItem), typeof (ComboBoxModel), typeof (ComboBox), (object) null, mode: BindingMode.TwoWay);
+    public static readonly BindableProperty SimplifiedSelectedItemProperty = BindableProperty.Create(nameof (SimplifiedSelectedItem), typeof (ComboBoxModel), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty SelectedItemTextProperty = BindableProperty.Create(nameof (SelectedItemText), typeof (LocalizedString), typeof (ComboBox), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty SelectedItemTextProperty = BindableProperty.Create(nameof (SelectedItemText), typeof (LocalizedString), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
     /// <summary>
     /// This default is read once, when the type is initialized, so later changes to the resource do
     /// not reach it.
     /// </summary>
-    public static readonly BindableProperty SelectedItemColorProperty = BindableProperty.Create(nameof (SelectedItemColor), typeof (Color), typeof (ComboBox), (object) ResourcesHelper.GetValue<Color>("Gray-900", (Color) Microsoft.Maui.Graphics.Colors.Transparent), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty SelectedItemColorProperty = BindableProperty.Create(nameof (SelectedItemColor), typeof (Color), typeof (ComboBox), (object) ResourcesHelper.GetValue<Color>("Gray-900", (Color) Microsoft.Maui.Graphics.Colors.Transparent), defaultBindingMode: BindingMode.TwoWay);
 
     /// <summary>
     /// A null value is ignored and keeps the previous text and index. The item is matched to a
     /// model by display text. With duplicate names the first match wins, and with no match text and
     /// index stay unchanged.
     /// </summary>
-    public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(nameof (SelectedItem), typeof (object), typeof (ComboBox), mode: BindingMode.OneWayToSource, propertyChanged: ((bindable, oldValue, newValue) =>
+    public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(nameof (SelectedItem), typeof (object), typeof (ComboBox), defaultBindingMode: BindingMode.OneWayToSource, propertyChanged: ((bindable, oldValue, newValue) =>
     {
       if (!(bindable is ComboBox comboBox) || newValue == null)
         return;
@@ -74,24 +74,24 @@ namespace Bradadex.Member.Mobile.Controls
       comboBox.SelectedItemIndex = comboBox.SimplifiedItemSource.IndexOf(comboBoxModel);
     }));
 
-    public static readonly BindableProperty SelectedItemIndexProperty = BindableProperty.Create(nameof (SelectedItemIndex), typeof (int), typeof (ComboBox), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty SelectedItemIndexProperty = BindableProperty.Create(nameof (SelectedItemIndex), typeof (int), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof (ItemsSource), typeof (object), typeof (ComboBox), mode: BindingMode.TwoWay, propertyChanged: ((bindable, oldValue, newValue) =>
+    public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof (ItemsSource), typeof (object), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay, propertyChanged: ((bindable, oldValue, newValue) =>
     {
       if (!(bindable is ComboBox comboBox) || newValue == null)
         return;
       comboBox.SetItemSource();
     }));
 
-    public static readonly BindableProperty SimplifiedItemSourceProperty = BindableProperty.Create(nameof (SimplifiedItemSource), typeof (IList<ComboBoxModel>), typeof (ComboBox), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty SimplifiedItemSourceProperty = BindableProperty.Create(nameof (SimplifiedItemSource), typeof (IList<ComboBoxModel>), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty ShowDropdownResultProperty = BindableProperty.Create(nameof (ShowDropdownResult), typeof (bool), typeof (ComboBox), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty ShowDropdownResultProperty = BindableProperty.Create(nameof (ShowDropdownResult), typeof (bool), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty DisplayMemberPathProperty = BindableProperty.Create(nameof (DisplayMemberPath), typeof (string), typeof (ComboBox), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty DisplayMemberPathProperty = BindableProperty.Create(nameof (DisplayMemberPath), typeof (string), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty ConverterProperty = BindableProperty.Create("Converter", typeof (IValueConverter), typeof (ComboBox), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty ConverterProperty = BindableProperty.Create("Converter", typeof (IValueConverter), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty SelectedItemChangedCommandProperty = BindableProperty.Create("SelectedItemChangedCommand", typeof (ICommand), typeof (ComboBox), mode: BindingMode.TwoWay);
+    public static readonly BindableProperty SelectedItemChangedCommandProperty = BindableProperty.Create("SelectedItemChangedCommand", typeof (ICommand), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
     private bool closeDropDownOnBackgroundTap;
 
@@ -400,7 +400,7 @@ namespace Bradadex.Member.Mobile.Controls
       this._comboBoxDropdownList.SimplifiedItemSource = this.SimplifiedItemSource;
       // SelectedItemIndex must be a valid index into SimplifiedItemSource. Its default of 0 points
       // at the first entry.
-      this._comboBoxDropdownList.SelectedItem = (object) this.SimplifiedItemSource[this.SelectedItemIndex];
+      this._comboBoxDropdownList.SelectedItem = this.SimplifiedItemSource[this.SelectedItemIndex];
       this._comboBoxDropdownList.SelectedItemIndex = this.SelectedItemIndex;
       // x is used as both the left and the right margin of the list.
       this._comboBoxDropdownList.TopMargin = new Thickness(dropDownPosition.Item1, dropDownPosition.Item2, dropDownPosition.Item1, 0.0);

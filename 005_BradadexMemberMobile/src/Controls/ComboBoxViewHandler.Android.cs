@@ -1,4 +1,6 @@
+#if ANDROID
 using Android.Views;
+#endif
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Platform;
 
@@ -7,6 +9,7 @@ namespace Bradadex.Member.Mobile.Controls;
 
 public class ComboBoxViewHandler : ContentViewHandler
 {
+#if ANDROID
     private ComboBoxBackgroundView _comboBoxBackgroundView;
     protected override void ConnectHandler(ContentViewGroup platformView)
     {
@@ -71,4 +74,5 @@ public class ComboBoxViewHandler : ContentViewHandler
         // Without display metrics, the pixel value is returned unchanged.
         return px;
     }
+#endif
 }

@@ -1,6 +1,8 @@
+#if ANDROID
 using Android.Graphics;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
+#endif
 using Microsoft.Maui;
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Graphics;
@@ -27,6 +29,7 @@ public class DashUnderlineLabelHandler : LabelHandler
 		};
 
 	public DashUnderlineLabelHandler() : base(DashUnderlineLabelMapper) { }
+#if ANDROID
 
 	/// <summary>
 	/// Every platform view here implements IPlatformDashUnderlineLabel, which the casts in connect
@@ -48,6 +51,7 @@ public class DashUnderlineLabelHandler : LabelHandler
 		base.DisconnectHandler(platformView);
 		((IPlatformDashUnderlineLabel)platformView)?.Disconnected();
 	}
+#endif
 
 	/// <summary>
 	/// Every underline property triggers the same full redraw, since drawing reads all values

@@ -28,37 +28,4 @@ public partial class DashboardFooterView : Border
     public static readonly BindableProperty MaximumPrimaryIconsProperty =
         BindableProperty.Create(nameof(MaximumPrimaryIcons), typeof(int), typeof(DashboardFooterView), null,
             BindingMode.TwoWay);
-
-    /// <summary>
-    /// InitializeComponent must run first so the XAML-defined children exist before any bound
-    /// values reach them.
-    /// </summary>
-    public DashboardFooterView()
-    {
-        InitializeComponent();
-    }
-
-    public bool IsFooterOpen
-    {
-        get { return (bool)GetValue(IsFooterOpenProperty); }
-        set { SetValue(IsFooterOpenProperty, value); }
-    }
-
-    public IEnumerable PrimaryMenuItems
-    {
-        get { return (IEnumerable)GetValue(PrimaryMenuItemsProperty); }
-        set { SetValue(PrimaryMenuItemsProperty, value); }
-    }
-
-    public IEnumerable SecondaryMenuItems
-    {
-        get { return (IEnumerable)GetValue(SecondaryMenuItemsProperty); }
-        set { SetValue(SecondaryMenuItemsProperty, value); }
-    }
-
-    public int MaximumPrimaryIcons
-    {
-        get { return (int)GetValue(MaximumPrimaryIconsProperty); }
-        set { SetValue(MaximumPrimaryIconsProperty, value); }
-    }
 }

@@ -21,11 +21,11 @@ public partial class DashboardFooterView : Border
     {
         var button = new Button();
         // AutomationId is bound so UI tests can locate each footer button.
-        button.SetBinding(AutomationIdProperty, static (DashboardFooterMenuItem item) => item.AutomationId);
-        button.SetBinding(Button.CommandProperty, static (DashboardFooterMenuItem item) => item.Command);
-        button.SetBinding(Button.CommandParameterProperty, static (DashboardFooterMenuItem item) => item.CommandParameter);
+        button.SetBinding(AutomationIdProperty, nameof(DashboardFooterMenuItem.AutomationId));
+        button.SetBinding(Button.CommandProperty, nameof(DashboardFooterMenuItem.Command));
+        button.SetBinding(Button.CommandParameterProperty, nameof(DashboardFooterMenuItem.CommandParameter));
         // A null Title gives the button null text rather than throwing.
-        button.SetBinding(Button.TextProperty, static (DashboardFooterMenuItem item) => item.Title?.Value);
+        button.SetBinding(Button.TextProperty, "Title.Value");
         return button;
     });
 }

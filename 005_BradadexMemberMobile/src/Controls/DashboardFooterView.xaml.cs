@@ -14,7 +14,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 namespace Bradadex.Member.Mobile.Controls;
 
-[XamlFilePath("Controls\\DashboardFooterView.xaml")]
 public partial class DashboardFooterView : global::Microsoft.Maui.Controls.Border
 {
     private double _translateY;

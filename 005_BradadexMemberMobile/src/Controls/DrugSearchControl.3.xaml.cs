@@ -4,9 +4,6 @@ using System.Runtime.CompilerServices;
 using Microsoft.Maui.Graphics;
 using Bradadex.Member.Mobile.Common;
 using Microsoft.Extensions.Logging;
-using Bradadex.Services.MemberPortalApi.DTOs.DrugCostPharmacy;
-using Bradadex.Member.Mobile.Shared.Errors;
-using Bradadex.Services.MemberPortalApi.Requests;
 
 namespace Bradadex.Member.Mobile.Controls;
 

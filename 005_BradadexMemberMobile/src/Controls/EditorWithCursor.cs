@@ -2,9 +2,11 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Platform;
+#if ANDROID
 using Android.OS;
 using Android.Runtime;
 using Android.Widget;
+#endif
 using Color = Microsoft.Maui.Graphics.Color;
 
 namespace Bradadex.Member.Mobile.Controls
@@ -17,6 +19,7 @@ namespace Bradadex.Member.Mobile.Controls
             // changes to EditorWithCursor.
             EditorHandler.Mapper.AppendToMapping(nameof(EditorWithCursor), (handler, view) =>
             {
+#if ANDROID
                 if (view is EditorWithCursor && handler.PlatformView != null)
                 {
                     // SetTextCursorDrawable only exists from Android Q; zero selects no custom
@@ -41,6 +44,7 @@ namespace Bradadex.Member.Mobile.Controls
                     handler.PlatformView.BackgroundTintList =
                         Android.Content.Res.ColorStateList.ValueOf(Colors.Transparent.ToPlatform());
                 }
+#endif
             });
         }
     }

@@ -6,7 +6,7 @@ namespace Bradadex.Member.Mobile.Controls;
 /// <summary>
 /// A layout that measures and arranges its own children.
 /// </summary>
-public interface IBasicLayout : ILayout
+public interface IBasicLayout : Microsoft.Maui.ILayout
 {
     /// <summary>
     /// Returns the total size the children need within the given constraints.

@@ -1,6 +1,10 @@
+#if ANDROID
 using Bradadex.Member.Mobile.Android.Renderers;
 using Android.Graphics;
 using Android.Views;
+#else
+using View = System.Object;
+#endif
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Platform;
@@ -15,12 +19,14 @@ namespace Bradadex.Member.Mobile.Controls
     /// </summary>
     public class InlinePickerViewHandler : ViewHandler<InlinePicker, View>
     {
+#if ANDROID
         /// <summary>
         /// Static fields are shared by every handler instance, so the last connected picker owns
         /// them.
         /// </summary>
         static View? inlinePickerLayout;
         static CustomNumberPicker? numberPicker;
+#endif
 
         public InlinePickerViewHandler() : base(PropertyMapper)
         {
@@ -32,6 +38,7 @@ namespace Bradadex.Member.Mobile.Controls
             [nameof(InlinePicker.ItemSource)] = ItemSourceChanged
         };
 
+#if ANDROID
         protected override View CreatePlatformView()
         {
             inlinePickerLayout = LayoutInflater.From(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity)?.Inflate(Resource.Layout.inline_picker_layout, null, false);
@@ -98,6 +105,14 @@ namespace Bradadex.Member.Mobile.Controls
                 numberPicker.SetDisplayedValues(itemsSource);
             }
         }
+#else
+        protected override View CreatePlatformView() => throw new NotImplementedException();
+
+        // Without a platform view there is nothing to update.
+        void SetValues(InlinePicker picker)
+        {
+        }
+#endif
 
         /// <summary>
         /// Item list and selection changes both rebuild range, value and labels together.
@@ -112,6 +127,7 @@ namespace Bradadex.Member.Mobile.Controls
             handler.SetValues(picker);
         }
 
+#if ANDROID
         void SetValues(InlinePicker picker)
         {
             var itemsSource = picker.ItemSource.ToArray();
@@ -128,5 +144,6 @@ namespace Bradadex.Member.Mobile.Controls
                 numberPicker.SetDisplayedValues(itemsSource);
             }
         }
+#endif
     }
 }

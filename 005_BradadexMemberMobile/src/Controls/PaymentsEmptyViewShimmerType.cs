@@ -6,5 +6,6 @@ public enum PaymentsEmptyViewShimmerType
     /// The shimmer placeholder shape shown while payments load.
     /// </summary>
     RowShimmer,
-    HeaderShimmer
+    HeaderShimmer,
+    PaymentCost
 }

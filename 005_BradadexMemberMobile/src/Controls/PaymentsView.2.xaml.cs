@@ -43,6 +43,10 @@ public partial class PaymentsView : Border
 
     public static readonly BindableProperty ContactUsCommandProperty = BindableProperty.Create("ContactUsCommand", typeof(ICommand), typeof(PaymentsView));
 
+    public static readonly BindableProperty WithholdContactCustomerCareCommandProperty = BindableProperty.Create("WithholdContactCustomerCareCommand", typeof(ICommand), typeof(PaymentsView));
+
+    public static readonly BindableProperty IsWithholdVisibleProperty = BindableProperty.Create("IsWithholdVisible", typeof(bool), typeof(PaymentsView), false);
+
     private void tfu(object sender, PropertyChangedEventArgs e)
     {
         // Matches the property name "Y" exactly and case-sensitively, so changes to any other

@@ -138,6 +138,18 @@ public partial class PaymentsView : Border
 		set => SetValue(ContactUsCommandProperty, value);
 	}
 
+    public ICommand WithholdContactCustomerCareCommand
+    {
+        get => (ICommand)GetValue(WithholdContactCustomerCareCommandProperty);
+        set => SetValue(WithholdContactCustomerCareCommandProperty, value);
+    }
+
+    public bool IsWithholdVisible
+    {
+        get => (bool)GetValue(IsWithholdVisibleProperty);
+        set => SetValue(IsWithholdVisibleProperty, value);
+    }
+
 	private bool _currentBalanceNonZeroNonNegative;
 	public bool CurrentBalanceNonZeroNonNegative
 	{

@@ -1,4 +1,6 @@
+#if ANDROID
 using Android.Webkit;
+#endif
 using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Platform;
 using System.Net;
@@ -19,6 +21,7 @@ namespace Bradadex.Member.Mobile.Controls
         {
         }
 
+#if ANDROID
         protected override void ConnectHandler(global::Android.Webkit.WebView platformView)
         {
             base.ConnectHandler(platformView);
@@ -29,6 +32,7 @@ namespace Bradadex.Member.Mobile.Controls
             platformView.Settings.AllowFileAccessFromFileURLs = true;
             platformView.Settings.AllowUniversalAccessFromFileURLs = false;
         }
+#endif
 
         public static void MapFilePath(PdfViewHandler handler, PdfView pdfView)
         {

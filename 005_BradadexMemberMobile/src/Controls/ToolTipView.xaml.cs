@@ -154,7 +154,7 @@ public partial class ToolTipView : ContentView, IRadioItem
                     view,
                     view.IsSelected);
             }
-        }, (_, value) =>
+        }, coerceValue: (_, value) =>
         {
             if (value is string groupName
                 && !string.IsNullOrWhiteSpace(groupName))

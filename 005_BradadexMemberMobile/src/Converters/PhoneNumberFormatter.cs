@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Text.RegularExpressions;
-using Microsoft.IdentityModel.Tokens;
 
 namespace Bradadex.Member.Mobile.Converters
 {
@@ -13,7 +12,7 @@ namespace Bradadex.Member.Mobile.Converters
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // check if the paramaters match types and are not null or empty
-            if (value is null || value.GetType() != typeof(string) || ((string)value).IsNullOrEmpty() || parameter?.GetType() != typeof(string))
+            if (value is null || value.GetType() != typeof(string) || string.IsNullOrEmpty((string)value) || parameter?.GetType() != typeof(string))
             {
                 return string.Empty;
             }

@@ -2,6 +2,8 @@ using Microsoft.Maui.Controls;
 
 namespace Bradadex.Member.Mobile.Extensions;
 
+using Behavior = Microsoft.Maui.Controls.Behavior;
+
 /// <summary>
 /// Each method changes the given object and returns that same instance, so calls can be chained.
 /// </summary>

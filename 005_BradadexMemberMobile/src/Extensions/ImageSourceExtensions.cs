@@ -1,9 +1,12 @@
 using System.IO;
+#if ANDROID
 using Android.Graphics;
 using Android.Graphics.Drawables;
+#endif
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Graphics.Platform;
 using Exception = System.Exception;
+using IImage = Microsoft.Maui.Graphics.IImage;
 
 namespace Bradadex.Member.Mobile.Extensions;
 
@@ -26,6 +29,7 @@ public static class ImageSourceExtensions
     {
         try
         {
+#if ANDROID
             var drawableTask = new TaskCompletionSource<IImageSourceServiceResult<Drawable>?>();
             // The platform loader reports through a callback, which is turned into an awaitable
             // task.
@@ -50,6 +54,7 @@ public static class ImageSourceExtensions
                 bmpStream.Seek(0, SeekOrigin.Begin);
                 return PlatformImage.FromStream(bmpStream);
             }
+#endif
 
             return null;
         }

@@ -4,6 +4,8 @@ using System.Linq;
 
 namespace Bradadex.Member.Mobile.Extensions
 {
+    using Behavior = Microsoft.Maui.Controls.Behavior;
+
     public static class VisualElementExtensions
     {
         /// <summary>
@@ -38,6 +40,7 @@ namespace Bradadex.Member.Mobile.Extensions
 
             // A view with no handler, or running on any platform other than Android, gets
             // Rect.Zero.
+#if ANDROID
             if (visualElement?.Handler?.PlatformView is not global::Android.Views.View nativeView)
                 return outBounds;            
 
@@ -53,6 +56,9 @@ namespace Bradadex.Member.Mobile.Extensions
                 Width = nativeView.Width / density,
                 Height = nativeView.Height / density
             };            
+#else
+            return outBounds;
+#endif
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Bradadex.Member.Mobile.Helpers;
 
 public static class ResourcesHelper
 {
-    public static T? GetValue<T>(string key, T? defaultValue)
+    public static T? GetValue<T>(string key, T? defaultValue = default)
     {
         // Only application-level resources are searched. Page-level dictionaries are not.
         if (Application.Current?.Resources is not ResourceDictionary resources)

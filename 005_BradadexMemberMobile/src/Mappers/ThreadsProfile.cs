@@ -19,18 +19,24 @@ public class ThreadsProfile : Profile
 		CreateMap<GetThreadsResult, ThreadResultData>();
 		CreateMap <BradadexResult_getThreadsResultStatus, ThreadResultStatus>();
 		CreateMap<ThreadPaginationDto, ThreadPagination>();
-		CreateMap<ThreadDto, Threads>();
+		CreateMap<ThreadDto, Threads>().ForMember(d => d.IsBulkSelected, o => o.Ignore());
 
 		CreateMap<BradadexResult_getThreadMessagesResult, ThreadMessagesResult>();
 		CreateMap<GetThreadMessagesResult, ThreadMessagesById>();
 
 
 		CreateMap<MessageThreadDto, MessageThread>();
-		CreateMap<MessagesDto, MessagesModel>();
+		CreateMap<MessagesDto, MessagesModel>()
+			.ForMember(d => d.FormattedMessageBody, o => o.Ignore())
+			.ForMember(d => d.AllAttachments, o => o.Ignore());
 		// ReverseMap also allows app-to-portal mapping, which outgoing bodies such as replies and
 		// archives need.
 		CreateMap<Abstractions.MemberPortalModels.ArchiveThreadMessageBody, Models.ArchiveThreadMessageBody>().ReverseMap();
-		CreateMap<AttachmentsDto, AttachmentModel>().ReverseMap();
+		CreateMap<AttachmentsDto, AttachmentModel>()
+			.ForMember(d => d.IsInvalidType, o => o.Ignore())
+			.ForMember(d => d.HasExceedLimit, o => o.Ignore())
+			.ForMember(d => d.FileNameColor, o => o.Ignore())
+			.ReverseMap();
 		CreateMap<Abstractions.MemberPortalModels.ReplyMessageBody, Models.ReplyMessageBody>().ReverseMap();
 
 		CreateMap<Abstractions.MemberPortalModels.CreateMessageThreadBody, Models.CreateMessageThreadBody>().ReverseMap();

@@ -1,5 +1,7 @@
+#if ANDROID
 using Android.Content;
 using Android.Content.PM;
+#endif
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
@@ -90,6 +92,7 @@ public class AppStoreServices : IAppStoreServices
         // the launch intent.
         if (!await _launcher.TryOpenAsync(affiliateApp.AppUrlScheme + "://"))
         {
+#if ANDROID
             var context = Platform.AppContext;
             Intent? intent;
 
@@ -103,6 +106,9 @@ public class AppStoreServices : IAppStoreServices
 
             context.StartActivity(intent);
             return true;
+#else
+            return false;
+#endif
         }
 
         return true;

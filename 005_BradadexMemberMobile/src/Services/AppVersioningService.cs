@@ -28,7 +28,7 @@ public class AppVersioningService : Data.Abstractions.BaseService, IAppVersionin
     public async Task<AppVersionCheck> IsCriticalUpdateRequired()
     {
         _logger.LogDebug("AppVersioningService.IsCriticalUpdateRequired started");
-        var apiResponse = await CallAsync(async () =>
+        var apiResponse = await CallAsync<AppVersionCheck>(async () =>
         {
             // Flags go as "True"/"False" strings; null previous or first-install values are sent
             // as empty strings.
@@ -58,7 +58,7 @@ public class AppVersioningService : Data.Abstractions.BaseService, IAppVersionin
     public async Task<AppAvailability> GetAppAvailability()
     {
         _logger.LogDebug("AppVersioningService.GetAppAvailability started");
-        var apiResponse = await CallAsync(async () =>
+        var apiResponse = await CallAsync<AppAvailability>(async () =>
         {
             var response = await _versionApi.GetAppAvailabilityAsync();
             return response == null

@@ -50,5 +50,9 @@ public class AppWindowService : IAppWindowService, IRecipient<AppWindowStateChan
         await func();
     }
 
+#if ANDROID
     public object? GetCurrentParentWindow() => Platform.CurrentActivity;
+#else
+    public object? GetCurrentParentWindow() => null;
+#endif
 }

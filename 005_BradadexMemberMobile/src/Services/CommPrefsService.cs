@@ -30,7 +30,7 @@ namespace Bradadex.Member.Mobile.Services
 
         public async Task<Response<CommunicationPreferences>> GetMemberCommunicationPreferencesAsync()
         {
-            return await CallAsync(async () =>
+            return await CallAsync<CommunicationPreferences>(async () =>
             {
                 var commPreferencesResponse = await _client.CommunicationPreferencesV2Async();
 
@@ -46,7 +46,7 @@ namespace Bradadex.Member.Mobile.Services
         {
             // The null-conditional chain makes a missing result, a missing value or a missing
             // language all end up as null.
-            var language = (await CallAsync(async () =>
+            var language = (await CallAsync<PortalNavigationResult>(async () =>
             {
                 var response = await _client.PortalNavigationFunctionAsync();
 
@@ -68,7 +68,7 @@ namespace Bradadex.Member.Mobile.Services
 
         public async Task<bool> SetMemberLanguageAsync(CultureInfo language)
         {
-            var response = await CallAsync(async () =>
+            var response = await CallAsync<bool>(async () =>
             {
                 // The portal is sent the upper-case two-letter code. For example, a culture of
                 // "en-US" gives "en", which is sent as "EN".
@@ -96,7 +96,7 @@ namespace Bradadex.Member.Mobile.Services
 
         public async Task<bool> UpdateEmailAsync(EmailModel emailBody)
         {
-            var response = await CallAsync(async () =>
+            var response = await CallAsync<bool>(async () =>
             {
                 // The app model is mapped to the portal's EmailModel before sending. The two types
                 // share a name but live in different namespaces.
@@ -110,7 +110,7 @@ namespace Bradadex.Member.Mobile.Services
 
         public async Task<bool> UpdateAddressAsync(UpdateAddressDetails addressDetails)
         {
-            var response = await CallAsync(async () =>
+            var response = await CallAsync<bool>(async () =>
             {
                 var updateAddressDetail = _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.UpdateAddressDetails>(addressDetails);
                 var updateAddressDetailResponse = await _client.AddressUpdateAsync(updateAddressDetail);
@@ -125,7 +125,7 @@ namespace Bradadex.Member.Mobile.Services
         /// </summary>
         public async Task<bool> UpdateAddressV2Async(UpdateAddressDetails addressDetails)
         {
-            var response = await CallAsync(async () =>
+            var response = await CallAsync<bool>(async () =>
             {
                 var updateAddressDetail = _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.UpdateAddressDetails>(addressDetails);
                 var updateAddressDetailResponse = await _client.AddressUpdateV2Async(updateAddressDetail);
@@ -155,7 +155,7 @@ namespace Bradadex.Member.Mobile.Services
 
         public async Task<bool> UpdateTransactionalPreferencesAsync(TransactionalMemberPreferenceSelection preferenceSelection)
         {
-            var response = await CallAsync(async () =>
+            var response = await CallAsync<bool>(async () =>
             {
                 var TransactionalMemberPreferenceSelection = _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.TransactionalMemberPreferenceSelection>(preferenceSelection);
                 // The client takes the selection wrapped in a body object, not the bare mapped
@@ -173,7 +173,7 @@ namespace Bradadex.Member.Mobile.Services
 
         public async Task<bool> UpdateCommercialPreferencesAsync(CommercialMemberPreferenceSelection commercialMemberPreferenceSelection)
         {
-            var response = await CallAsync(async () =>
+            var response = await CallAsync<bool>(async () =>
             {
                 var CommercialMemberPreferenceSelection = _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.CommercialMemberPreferenceSelection>(commercialMemberPreferenceSelection);
                 // Same wrapping as the transactional preferences: the mapped selection goes inside

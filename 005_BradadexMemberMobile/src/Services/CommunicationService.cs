@@ -108,8 +108,8 @@ public class CommunicationService : ICommunicationService
     {
         try
         {
-            Bradadex.Common.Utilities.ParamRequireNotNull(title);
-            Bradadex.Common.Utilities.ParamRequireNotNull(files);
+            Bradadex.Common.Utilities.ParamRequireNotNull(title, nameof(title));
+            Bradadex.Common.Utilities.ParamRequireNotNull(files, nameof(files));
 
             // Select is lazy; the ShareFile objects are built by Any and again when the request
             // enumerates them.

@@ -56,7 +56,7 @@ public class CvsService : BaseService, ICvsService
 		if (memberToken is null)
 			return null!;
 
-		var serviceResult = await this.CallAsync(async () =>
+		var serviceResult = await this.CallAsync<CvsFindADrugResultData>(async () =>
 		{
 			var response = await _memberPortalClient.CvsFindADrugAsync(new CvsFindADrugRequest()
 			{
@@ -82,7 +82,7 @@ public class CvsService : BaseService, ICvsService
 			if (memberToken is null)
 				return null!;
 
-			var serviceResult = await this.CallAsync(async () =>
+			var serviceResult = await this.CallAsync<CvsPrimaryPharmacyResult>(async () =>
 			{
 				var response = await _memberPortalClient.CvsRetrievePrimaryAsync(new CvsRetrievePrimaryRequest()
 				{
@@ -164,7 +164,7 @@ public class CvsService : BaseService, ICvsService
 			// The quantity is parsed as a double and then truncated. For example, "30.5" sends 30,
 			// and text that does not parse sends 0.
 			var totalQuantity = double.TryParse(subDrugInfo.CommonDispensedQuantity, out var quanity) ? (int)quanity : 0;
-			var serviceResult = await this.CallAsync(async () =>
+			var serviceResult = await this.CallAsync<CvsPriceADrugResult>(async () =>
 			{
 				var response = await _memberPortalClient.CvsPriceADrugAsync(new CvsPriceADrugRequest()
 				{
@@ -248,7 +248,7 @@ public class CvsService : BaseService, ICvsService
 		// one.
 		if (_lastMemberTokenDateTime.AddMinutes(30) <= _dateTimeWrapper.Now)
 		{
-			var response = await this.CallAsync(async () =>
+			var response = await this.CallAsync<CvsMemberInfoResultData>(async () =>
 			{
 				var response = await _memberPortalClient.CvsMemberInfoAsync(new CvsMemberInfoRequest()
 				{

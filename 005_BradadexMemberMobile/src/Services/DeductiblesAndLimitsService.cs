@@ -8,6 +8,11 @@ using Bradadex.Services.MemberPortalApi;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Microsoft.Extensions.Logging;
+using Accumulator = Bradadex.Member.Mobile.Abstractions.MemberPortalModels.Accumulator;
+using IndividualUsage = Bradadex.Member.Mobile.Abstractions.MemberPortalModels.IndividualUsage;
+using OtherLimitAccumulator = Bradadex.Member.Mobile.Abstractions.MemberPortalModels.OtherLimitAccumulator;
+using AccumulatorEmbeddedOrAggregate = Bradadex.Member.Mobile.Abstractions.MemberPortalModels.AccumulatorEmbeddedOrAggregate;
+using OtherLimitAccumulatorUnitType = Bradadex.Member.Mobile.Abstractions.MemberPortalModels.OtherLimitAccumulatorUnitType;
 
 namespace Bradadex.Member.Mobile.Services;
 

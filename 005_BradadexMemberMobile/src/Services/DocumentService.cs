@@ -1,7 +1,6 @@
 using AutoMapper;
 using Microsoft.Extensions.Logging;
 using Bradadex.Member.Mobile.Abstractions.MemberPortalModels;
-using Bradadex.Member.Mobile.Exceptions;
 using Bradadex.Member.Mobile.Helpers;
 using Bradadex.Member.Mobile.Models.MemberPortal;
 using Bradadex.Member.Mobile.Services.Data;
@@ -40,7 +39,7 @@ namespace Bradadex.Member.Mobile.Services
             // A null, empty or whitespace id returns null at once, without calling the portal.
             if (string.IsNullOrWhiteSpace(requestedMpi)) return null;
 
-            return (await CallAsync(async () =>
+            return (await CallAsync<DocumentsResult>(async () =>
             {
                 var documents = await _memberPortalClient.GetDocumentsAsync(new GetDocumentsRequest { RegardingMpi = requestedMpi });
 
@@ -64,7 +63,7 @@ namespace Bradadex.Member.Mobile.Services
         public async Task<byte[]> GetDocumentAsync(string documentId)
         {
             _logger.LogDebug($"{nameof(DocumentService)}.{nameof(GetDocumentAsync)} started");
-            return (await CallAsync(async () =>
+            return (await CallAsync<byte[]>(async () =>
             {
                 // The id is passed on unchecked; the portal decides what an unknown id returns.
                 var response = await _memberPortalClient.DownloadDocumentAsync(new DownloadDocumentRequest { DocumentId = documentId });

@@ -7,6 +7,7 @@ using Bradadex.Member.Mobile.Services.Geocoding;
 using Bradadex.Member.Mobile.Services.Data;
 using Newtonsoft.Json;
 using System.Net.Http;
+using Location = Microsoft.Maui.Devices.Sensors.Location;
 
 
 namespace Bradadex.Member.Mobile.Services

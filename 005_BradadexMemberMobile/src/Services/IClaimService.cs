@@ -1,6 +1,7 @@
 using Bradadex.Member.Mobile.Abstractions.MemberPortalModels;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Services.Files;
+using FileResult = Bradadex.Member.Mobile.Services.Files.FileResult;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

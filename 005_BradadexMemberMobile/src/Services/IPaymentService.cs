@@ -17,7 +17,7 @@ public interface IPaymentService
     /// Returns three URLs as a tuple; callers read them by name, so renaming a tuple element breaks
     /// those callers.
     /// </summary>
-    Task<(string url, string embeddedUrl, string backUrl)> GetSSOUrls(
+    Task<(string autoPaySSOToken, string manageWalletSSOToken, string makePaySSOToken)> GetSSOUrls(
         string paymentIdentifier,
         string invoiceNumber,
         double paymentAmount,

@@ -1,4 +1,7 @@
 using Microsoft.Maui.ApplicationModel;
+#if !ANDROID
+using MainThread = Bradadex.Member.Mobile.Services.DispatcherMainThread;
+#endif
 
 namespace Bradadex.Member.Mobile.Services;
 

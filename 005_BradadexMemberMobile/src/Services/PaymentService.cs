@@ -120,7 +120,7 @@ namespace Bradadex.Member.Mobile.Services
 
                 var invoiceGoLiveDate = GetInvoiceGoLiveDate();
 
-                if (Common.Utilities.IsAny(billingHistory))
+                if (Utilities.IsAny(billingHistory))
                 {
                     // Invoice rows take DueDate as their Date, so each invoice is grouped under
                     // the month it is due in. RebillStatus is dereferenced with "!.Value", and
@@ -137,14 +137,14 @@ namespace Bradadex.Member.Mobile.Services
     Convert.ToDecimal(x.Balance ?? 0),
                         PaymentDetailsLine1 = new LocalizedString("PaymentCenter_Invoice",
                             (x.DueDate?.ToString("MMMM") ?? "")),
-                        BillingHistoryInvoiceRebillStatus = x.RebillStatus!.Value,
+                        BillingHistoryInvoiceRebillStatus = (Models.BillingHistoryInvoiceRebillStatus)x.RebillStatus!.Value,
                         InvoiceNumber = x.InvoiceNumber,
                         HasAttachment = true
 
                     }).ToList());
                 }
 
-                if (Common.Utilities.IsAny(paymentHistory))
+                if (Utilities.IsAny(paymentHistory))
                 {
                     // Payment rows use PaymentDate both as Date and as CreationDate. This means a
                     // payment's invoice availability is judged by the day it was paid.

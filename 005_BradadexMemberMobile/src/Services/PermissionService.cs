@@ -146,7 +146,7 @@ public class PermissionService : IPermissionService
 	{
 		_appInfo.ShowSettingsUI();
 		// Blocks until the app resumes from settings, then re-checks the status.
-		await Application.Current!.WaitForApplicationResumeAsync();
+		await Application.Current!.WaitForApplicationResumeAsync(CancellationToken.None);
 		return await IsGrantedAsync<TPermission>();
 	}
 	

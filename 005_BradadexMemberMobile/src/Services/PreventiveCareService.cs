@@ -1,7 +1,5 @@
 using AutoMapper;
 using Microsoft.Extensions.Logging;
-using Bradadex.Member.Mobile.Abstractions.Services;
-using Bradadex.Member.Mobile.Converters.Extensions;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
@@ -47,7 +45,7 @@ namespace Bradadex.Member.Mobile.Services
             // returned.
             return (await CallAsync(async () =>
             {
-                var response = await _client.GetPreventiveCareRemindersAsync();
+                var response = await _client.GetPreventiveCareRemindersAsync(_localizationManager.CurrentCulture.TwoLetterISOLanguageName);
                 // Trims descriptions on the portal models in place, so it must run before mapping
                 // for the mapped reminders to carry the trimmed text.
                 CleanPreventiveCareReminders(response.Data.Members);

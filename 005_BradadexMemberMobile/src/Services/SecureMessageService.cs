@@ -8,6 +8,7 @@ using UpdateThreadsRequest = Bradadex.Member.Mobile.Models.UpdateThreadsRequest;
 using ArchiveThreadMessageBody = Bradadex.Member.Mobile.Models.ArchiveThreadMessageBody;
 using CreateMessageThreadBody = Bradadex.Member.Mobile.Models.CreateMessageThreadBody;
 using ReplyMessageBody = Bradadex.Member.Mobile.Models.ReplyMessageBody;
+using CreateMessageThreadResult = Bradadex.Member.Mobile.Models.CreateMessageThreadResult;
 
 namespace Bradadex.Member.Mobile.Services;
 
@@ -32,7 +33,7 @@ public class SecureMessageService : BaseService, ISecureMessageService
     /// </summary>
     public async Task<ThreadResult> GetInboxThreads(Family family)
     {
-        var response = await CallAsync(async () =>
+        var response = await CallAsync<ThreadResult>(async () =>
         {
             BradadexResult_getThreadsResult apiResponse = await _memberPortalClient.GetInboxThreadsAsync(new GetMessagesRequest
             {
@@ -54,7 +55,7 @@ public class SecureMessageService : BaseService, ISecureMessageService
 
     public async Task<ThreadResult> GetArchiveThreads(Family family)
     {
-        var response = await CallAsync(async () =>
+        var response = await CallAsync<ThreadResult>(async () =>
         {
             BradadexResult_getThreadsResult apiResponse = await _memberPortalClient.GetArchiveThreadsAsync(new GetMessagesRequest
             {
@@ -78,7 +79,7 @@ public class SecureMessageService : BaseService, ISecureMessageService
 
     public async Task<ThreadMessagesResult> GetMessagesByThreadId(string threadId)
     {
-        var response = await CallAsync(async () =>
+        var response = await CallAsync<ThreadMessagesResult>(async () =>
         {
             BradadexResult_getThreadMessagesResult apiResponse = await _memberPortalClient.GetMessagesByThread(threadId);
 
@@ -107,9 +108,9 @@ public class SecureMessageService : BaseService, ISecureMessageService
 
     public async Task<bool> ArchiveMessageThreads(ArchiveThreadMessageBody body)
     {
-        var response = await CallAsync(async () =>
+        var response = await CallAsync<bool>(async () =>
         {
-            BradadexResult_archiveThreadsResult apiResponse = await _memberPortalClient.ArchiveMessageThreadAsync(_mapper.Map<Abstractions.MemberPortalModels.ArchiveThreadMessageBody>(body));
+            BradadexResult_archiveThreadsResult apiResponse = await _memberPortalClient.ArchiveMessageThreadAsync(_mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.ArchiveThreadMessageBody>(body));
 
             if(apiResponse == null)
             {
@@ -138,7 +139,7 @@ public class SecureMessageService : BaseService, ISecureMessageService
     {
         try
         {
-            await _memberPortalClient.UpdateThreadsAsyncMobile(type, _mapper.Map<Abstractions.MemberPortalModels.UpdateThreadsRequest>(body));
+            await _memberPortalClient.UpdateThreadsAsyncMobile(type, _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.UpdateThreadsRequest>(body));
             return true;
         }
         catch(Exception exception)
@@ -195,7 +196,7 @@ public class SecureMessageService : BaseService, ISecureMessageService
     {
         try
         {
-            await _memberPortalClient.SendMessageAsync(_mapper.Map<Abstractions.MemberPortalModels.ReplyMessageBody>(body));
+            await _memberPortalClient.SendMessageAsync(_mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.ReplyMessageBody>(body));
             return true;
         }
         catch(Exception exception)
@@ -208,9 +209,9 @@ public class SecureMessageService : BaseService, ISecureMessageService
 
     public async Task<CreateMessageThreadResult> CreateMessageThreadAsync(CreateMessageThreadBody body)
     {
-        var response = await CallAsync(async () =>
+        var response = await CallAsync<CreateMessageThreadResult>(async () =>
         {
-            BradadexResult_CreateThreadResult apiResponse = await _memberPortalClient.CreateThreadAsync(_mapper.Map<Abstractions.MemberPortalModels.CreateMessageThreadBody>(body));
+            BradadexResult_CreateThreadResult apiResponse = await _memberPortalClient.CreateThreadAsync(_mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.CreateMessageThreadBody>(body));
 
             // A thread counts as created only when data is present and the status is Success.
             // Anything else, including a null response, is a failure.

@@ -1,4 +1,6 @@
+#if ANDROID
 using Android.Content;
+#endif
 using Microsoft.Maui.ApplicationModel;
 
 namespace Bradadex.Member.Mobile.Services
@@ -19,11 +21,13 @@ namespace Bradadex.Member.Mobile.Services
 
         public void OpenDeviceSettings()
         {
+#if ANDROID
             // NewTask is required because the activity starts from the application context, not an
             // activity.
             var intent = new Intent(global::Android.Provider.Settings.ActionSettings);
             intent.SetFlags(ActivityFlags.NewTask);
             Platform.AppContext.StartActivity(intent);
+#endif
         }
     }
 }

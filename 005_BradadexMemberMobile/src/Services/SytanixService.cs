@@ -1,7 +1,9 @@
 using Bradadex.Member.Mobile.Models.Config;
 using Bradadex.Member.Mobile.Services.Data;
 using ZENMETO;
+#if ANDROID
 using static ZENMETO.SYTANIX;
+#endif
 
 namespace Bradadex.Member.Mobile.Services;
 
@@ -10,7 +12,9 @@ public class SytanixService : ISytanixService
     private readonly IConfigService _configService;
     private readonly ISentryService _sentryService;
     private readonly IMainThreadService _threadService;
+#if ANDROID
     private readonly ZENMETO.SYTANIX _sytanix;
+#endif
 
     public SytanixService(
         IMainThreadService threadService,
@@ -22,9 +26,11 @@ public class SytanixService : ISytanixService
         _threadService = threadService;
         _sentryService = sentryService;
 
+#if ANDROID
         // The timeout is cast to int, so any fractional minutes are dropped, for example 15.9
         // becomes 15.
         _sytanix = new ZENMETO.SYTANIX(GetAppEnvironment(), (int)backgroundServiceSettings.SessionActivityTimeoutMinutes);
+#endif
     }
 
     public void OpenVirtualCare(string mpi, string phoneNumber, string email, SytanixResponseHandler responseHandler)
@@ -52,6 +58,7 @@ public class SytanixService : ISytanixService
             // own transaction.
             transaction?.Finish();
 
+#if ANDROID
             _sytanix.VirtualCare(mpi, phoneNumber, email, (responseType, errorType, message) =>
             {
                 TransactionTracer? transaction = _sentryService.StartTransaction(GetType().Name ?? "", "VirtualCareResponse");
@@ -76,6 +83,10 @@ public class SytanixService : ISytanixService
 
                 responseHandler(sytaNixResponseType, sytaNixErrorType, message);
             });
+#else
+            // No SYTANIX SDK off Android: the visit cannot open, so the caller hears of it as an error.
+            responseHandler(SYTANIXResponseType.ERROR, SYTANIXErrorType.SYTANIX_EXCEPTION, "Virtual care is available on Android only.");
+#endif
         });
     }
 
@@ -94,6 +105,7 @@ public class SytanixService : ISytanixService
 
             transaction?.Finish();
 
+#if ANDROID
             _sytanix.AllVisits(mpi, (responseType, errorType, message) =>
             {
                 TransactionTracer? transaction = _sentryService.StartTransaction(GetType().Name ?? "", "AllVisitsResponse");
@@ -113,6 +125,10 @@ public class SytanixService : ISytanixService
 
                 responseHandler(sytaNixResponseType, sytaNixErrorType, message);
             });
+#else
+            // No SYTANIX SDK off Android: the visit cannot open, so the caller hears of it as an error.
+            responseHandler(SYTANIXResponseType.ERROR, SYTANIXErrorType.SYTANIX_EXCEPTION, "Virtual care is available on Android only.");
+#endif
         });
     }
 
@@ -124,8 +140,8 @@ public class SytanixService : ISytanixService
         return sytanixEnvironment switch
         {
             "QA" => AppEnv.QA,
-            "Staging" => AppEnv.Staging,
-            "Prod" => AppEnv.Prod,
+            "Staging" => AppEnv.STAGING,
+            "Prod" => AppEnv.PROD,
             _ => AppEnv.QA
         };
     }
@@ -137,8 +153,8 @@ public class SytanixService : ISytanixService
     {
         return responseType switch
         {
-            ResponseType.Failure => SYTANIXResponseType.ERROR,
-            ResponseType.Success => SYTANIXResponseType.SUCCESS,
+            ResponseType.ERROR => SYTANIXResponseType.ERROR,
+            ResponseType.SUCCESS => SYTANIXResponseType.SUCCESS,
             _ => SYTANIXResponseType.ERROR
         };
     }
@@ -147,11 +163,11 @@ public class SytanixService : ISytanixService
     {
         return errorType switch
         {
-            ErrorType.Null => SYTANIXErrorType.NULL,
-            ErrorType.InactivityTimeout => SYTANIXErrorType.INACTIVITY_TIME_OUT,
-            ErrorType.UserException => SYTANIXErrorType.USER_EXCEPTION,
-            ErrorType.SytanixException => SYTANIXErrorType.SYTANIX_EXCEPTION,
-            ErrorType.CloseButton => SYTANIXErrorType.CLOSE_BUTTON,
+            ErrorType.NULL => SYTANIXErrorType.NULL,
+            ErrorType.INACTIVITY_TIME_OUT => SYTANIXErrorType.INACTIVITY_TIME_OUT,
+            ErrorType.USER_EXCEPTION => SYTANIXErrorType.USER_EXCEPTION,
+            ErrorType.SYTANIX_EXCEPTION => SYTANIXErrorType.SYTANIX_EXCEPTION,
+            ErrorType.CLOSE_BUTTON => SYTANIXErrorType.CLOSE_BUTTON,
             _ => SYTANIXErrorType.NULL
         };
     }

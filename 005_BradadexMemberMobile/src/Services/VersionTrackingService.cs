@@ -1,4 +1,6 @@
+#if ANDROID
 using Android.Content.PM;
+#endif
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Devices;
@@ -107,6 +109,7 @@ namespace Bradadex.Member.Mobile.Services
                 if (_settings.IsDevEnvironment || _settings.IsTestEnvironment)
                     return true;
 
+#if ANDROID
 #pragma warning disable CA1416
                 var ctx = Microsoft.Maui.ApplicationModel.Platform.AppContext;
                 string? packageName = ctx?.PackageName;
@@ -126,6 +129,7 @@ namespace Bradadex.Member.Mobile.Services
 
                 return installSourceInfo.Equals("com.google.android.packageinstaller", StringComparison.OrdinalIgnoreCase);
 #pragma warning restore CA1416
+#endif
             }
             catch (Exception e)
             {

@@ -1,8 +1,12 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.AndroidSpecific;
+#if ANDROID
 using Android.Views;
 using View = Android.Views.View;
+#else
+using View = System.Object;
+#endif
 
 namespace Bradadex.Member.Mobile.Behavior.KeyboardViewResizing;
 

@@ -1,9 +1,13 @@
+#if ANDROID
 using Android.Views;
+#endif
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using System.Reactive.Linq;
+#if ANDROID
 using View = Android.Views.View;
+#endif
 
 namespace Bradadex.Member.Mobile.Behavior.ScrollBehavior;
 
@@ -22,6 +26,7 @@ public class ScrollBehavior : PlatformBehavior<ScrollView>
     IDisposable _scrollObservable;
     IDisposable _scrollEndObservable;
 
+#if ANDROID
     protected override void OnAttachedTo(ScrollView bindable, View platformView)
     {
         base.OnAttachedTo(bindable, platformView);
@@ -91,6 +96,7 @@ public class ScrollBehavior : PlatformBehavior<ScrollView>
                                                   ep.EventArgs.Handled = false;
                                               });
     }
+#endif
 
     /// <summary>
     /// Setting a handler replaces any ScrollBehavior on the view with a new one; setting null only
@@ -228,6 +234,7 @@ public class OnScrolledEventArgs(GestureStatus status, Point total, Point delta)
     public Point Delta { get; } = delta;
 }
 
+#if ANDROID
 /// <summary>
 /// Turns raw touches into Started/Running/Completed/Canceled; long-press detection is off so a held
 /// finger does not interrupt the scroll stream.
@@ -299,3 +306,4 @@ public class ScrollGestureDetector : GestureDetector.SimpleOnGestureListener
         return base.OnFling(e1, e2 ?? e1, velocityX, velocityY);
     }
 }
+#endif

@@ -5,6 +5,12 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
+#if ANDROID
+using PlatformView = Android.Views.View;
+#else
+using PlatformView = System.Object;
+#endif
+
 namespace Bradadex.Member.Mobile.Helpers.RadioItemGroup;
 
 public class RadioGroupBehavior : PlatformBehavior<VisualElement>
@@ -78,13 +84,13 @@ public class RadioGroupBehavior : PlatformBehavior<VisualElement>
     /// <summary>
     /// Attaching joins the group before the platform base call runs.
     /// </summary>
-    protected override void OnAttachedTo( VisualElement? bindable, global::Android.Views.View? platformView )
+    protected override void OnAttachedTo( VisualElement? bindable, PlatformView? platformView )
     {
         AttachedTo( bindable );
         base.OnAttachedTo( bindable, platformView );
     }
 
-    protected override void OnDetachedFrom( VisualElement? bindable, global::Android.Views.View? platformView )
+    protected override void OnDetachedFrom( VisualElement? bindable, PlatformView? platformView )
     {
         DetachedFrom( bindable );
         base.OnDetachedFrom( bindable, platformView );

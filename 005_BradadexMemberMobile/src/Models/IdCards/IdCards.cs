@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using Microsoft.Maui.Controls;
+using Bradadex.Member.Mobile.Abstractions.MemberPortalModels;
 
 namespace Bradadex.Member.Mobile.Models.IdCards;
 

@@ -3,6 +3,8 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Maui;
 using System.Text.Json.Serialization;
 using System.Text.Json;
+using PropertyChangingEventArgs = System.ComponentModel.PropertyChangingEventArgs;
+using PropertyChangingEventHandler = System.ComponentModel.PropertyChangingEventHandler;
 
 
 namespace Bradadex.Member.Mobile.Models.Observables;

@@ -14,6 +14,8 @@ using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.ViewModels;
 
 using CommunitySnackbarOptions = CommunityToolkit.Maui.Core.SnackbarOptions;
+using DatePicker = Bradadex.Member.Mobile.Controls.Dialog.DatePicker;
+using Font = Microsoft.Maui.Font;
 
 namespace Bradadex.Member.Mobile.Services.Dialogs
 {

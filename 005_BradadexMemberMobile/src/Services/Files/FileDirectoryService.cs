@@ -1,7 +1,9 @@
 using System.Globalization;
+#if ANDROID
 using Android.Content;
 using Android.Provider;
 using Android.Webkit;
+#endif
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Storage;
 
@@ -172,6 +174,7 @@ public class FileDirectoryService
     {
         try
         {
+#if ANDROID
             // From Android 10 (API 29) files are added to Downloads through MediaStore; older
             // versions write straight to the public folder path.
             if (OperatingSystem.IsAndroidVersionAtLeast(29))
@@ -206,6 +209,7 @@ public class FileDirectoryService
             {
                 await File.WriteAllBytesAsync(Path.Combine(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads)?.AbsolutePath ?? string.Empty, fileName), fileData);
             }
+#endif
         }
         catch (Exception ex)
         {

@@ -11,5 +11,7 @@ public interface IWindowInsetsService : INotifyPropertyChanged
     /// </summary>
     IObservable<Thickness> WindowInsetsUpdated { get; }
     Thickness WindowInsets { get; }
+#if ANDROID
     AndroidX.Core.Graphics.Insets NativeWindowInsets { get; }
+#endif
 }

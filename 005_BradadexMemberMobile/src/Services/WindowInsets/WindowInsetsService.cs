@@ -3,7 +3,9 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using Microsoft.Maui;
+#if ANDROID
 using Insets = AndroidX.Core.Graphics.Insets;
+#endif
 
 namespace Bradadex.Member.Mobile.Services.WindowInsets;
 
@@ -18,7 +20,9 @@ public class WindowInsetsService : IWindowInsetsService, INotifyPropertyChanged
     private readonly CompositeDisposable _disposables = new();
     private readonly BehaviorSubject<Thickness?> _updated = new(null);
     private Thickness _windowInsets;
+#if ANDROID
     private Insets _nativeWindowInsets;
+#endif
 
     public IObservable<Thickness> WindowInsetsUpdated =>
         _updated.Where(windowInsets => windowInsets is not null).Select(windowInsets => windowInsets!.Value).DistinctUntilChanged().AsObservable();
@@ -37,6 +41,7 @@ public class WindowInsetsService : IWindowInsetsService, INotifyPropertyChanged
         }
     }
 
+#if ANDROID
     public Insets NativeWindowInsets
     {
         get => _nativeWindowInsets;
@@ -58,15 +63,18 @@ public class WindowInsetsService : IWindowInsetsService, INotifyPropertyChanged
                 _nativeWindowInsets.Bottom / scale);
         }
     }
+#endif
 
     public event PropertyChangedEventHandler? PropertyChanged;
 
     private WindowInsetsService()
     {
+#if ANDROID
         // WindowInsets stays zero until the first native update arrives.
         _nativeWindowInsets = Insets.None;
 
         _disposables.Add(new OnApplyWindowInsetsListener().WindowInsetsUpdated.Subscribe(windowInsets => { NativeWindowInsets = windowInsets; }));
+#endif
     }
 
     public static IWindowInsetsService Current => _lazyWindowInsetsService.Value;

@@ -1,11 +1,15 @@
+#if ANDROID
 using Android.Content;
 using Android.Views;
+#endif
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Platform;
 using System.Reactive.Linq;
+#if ANDROID
 using View = Android.Views.View;
+#endif
 
 namespace Bradadex.Member.Mobile.Behavior.ScrollBehavior.CollectionViewBehavior;
 
@@ -23,6 +27,7 @@ public class ScrollBehavior : PlatformBehavior<CollectionView>
     IDisposable? _scrollObservable;
     IDisposable? _scrollEndObservable;
 
+#if ANDROID
     protected override void OnAttachedTo(CollectionView bindable, View platformView)
     {
         base.OnAttachedTo(bindable, platformView);
@@ -89,6 +94,7 @@ public class ScrollBehavior : PlatformBehavior<CollectionView>
                                                   ep.EventArgs.Handled = false;
                                               });
     }
+#endif
 
     /// <summary>
     /// Any existing ScrollBehavior is replaced on every change; null removes it without adding a

@@ -4,6 +4,7 @@ namespace Bradadex.Member.Mobile.Services.Permission.Notification
 {
     public class NotificationPermission : Microsoft.Maui.ApplicationModel.Permissions.BasePlatformPermission
     {
+#if ANDROID
         private (string androidPermission, bool isRuntime)[]? _requiredPermissions;
 
         /// <summary>
@@ -27,5 +28,6 @@ namespace Bradadex.Member.Mobile.Services.Permission.Notification
                 return _requiredPermissions = [];
             }
         }
+#endif
     }
 }

@@ -1,0 +1,34 @@
+using AutoMapper;
+using Bradadex.Member.Mobile.Abstractions.MemberPortalModels;
+using Bradadex.Member.Mobile.Models;
+using MemberPlan = Bradadex.Member.Mobile.Models.MemberPlan;
+
+namespace Bradadex.Member.Mobile.Mappers;
+
+/// <summary>
+/// Family and plan benefits of the member portal, as FamilyService hands them to the app.
+/// </summary>
+public class FamilyProfile : Profile
+{
+    public FamilyProfile()
+    {
+        CreateMap<BradadexResult_family, FamilyResult>();
+        // The two read-only lists are computed from FamilyMembers and Plans.
+        CreateMap<FamilyDto, Family>()
+            .ForMember(x => x.FilteredFamilyMembers, opt => opt.Ignore())
+            .ForMember(x => x.PlanTypes, opt => opt.Ignore());
+        CreateMap<FamilyMemberDto, Models.Member>();
+        CreateMap<ContactInformationFull, ContactInformation>();
+        CreateMap<Cob, CoordinationOfBenefits>();
+        // The portal sends no Medicare, ASO, Nations or vision-management flags with a plan: they
+        // stay false.
+        CreateMap<Abstractions.MemberPortalModels.MemberPlan, MemberPlan>()
+            .ForMember(x => x.IsMedicarePlan, opt => opt.Ignore())
+            .ForMember(x => x.IsMedicalMedicarePlan, opt => opt.Ignore())
+            .ForMember(x => x.IsASOMedicalPlan, opt => opt.Ignore())
+            .ForMember(x => x.IsNationsDental, opt => opt.Ignore())
+            .ForMember(x => x.IsCommercialDental, opt => opt.Ignore())
+            .ForMember(x => x.CanVisionPlanBeManaged, opt => opt.Ignore());
+        CreateMap<PlanBenefitsResult, PlanBenefits>();
+    }
+}
