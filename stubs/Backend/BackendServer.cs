@@ -1,6 +1,7 @@
 // Stands in for the outside servers the app talks to: the member portal API (under /memberportal/), the config
-// API (/config) and the version API (/version/), later the B2C sign-in. One ASP.NET Core app on 127.0.0.1 answers
+// API (/config), the version API (/version/) and the B2C sign-in (B2CSignIn, over https on its own port). One ASP.NET Core app on 127.0.0.1 answers
 // their routes from a JSON data file of test members (members.json) and keeps what the app writes for the run.
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
@@ -12,21 +13,33 @@ namespace Bradadex.Backend;
 
 public static class BackendServer
 {
+	/// <summary>The sign-in stand-in's certificate (made at the first start with a sign-in port), for the device to trust.</summary>
+	public static X509Certificate2 SignInCertificate { get; private set; }
+
 	/// <summary>
 	/// Starts the stand-in on http://127.0.0.1:{port} and returns the running app (stop it with StopAsync or
-	/// DisposeAsync). The data file defaults to members.json beside the assembly.
+	/// DisposeAsync). The data file defaults to members.json beside the assembly. With a sign-in port, the B2C
+	/// sign-in stand-in also answers on https://127.0.0.1:{signInPort} with <see cref="SignInCertificate"/>.
 	/// </summary>
-	public static WebApplication Start(int port = 5080, string dataFile = null)
+	public static WebApplication Start(int port = 5080, string dataFile = null, int signInPort = 0)
 	{
 		var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
 		builder.Logging.SetMinimumLevel(LogLevel.Warning);
 		builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
+		if (signInPort != 0)
+		{
+			SignInCertificate ??= B2CSignIn.CreateCertificate();
+			builder.WebHost.UseUrls($"http://127.0.0.1:{port}", $"https://127.0.0.1:{signInPort}");
+			builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureHttpsDefaults(https => https.ServerCertificate = SignInCertificate));
+		}
 		builder.Services.AddSingleton(MemberStore.Load(dataFile ?? Path.Combine(AppContext.BaseDirectory, "members.json")));
 		var app = builder.Build();
 		app.MapMemberPortalApi();
 		app.MapConfigAndVersionApi();
-		// The B2C sign-in stand-in maps its routes here; it issues tokens whose claims are a member's "identity"
-		// entries in the data file (MemberStore.Members[name].Identity), and the member portal API reads them back.
+		// The B2C sign-in stand-in issues tokens whose claims are a member's "identity" entries in the data file
+		// (MemberStore.Members[name].Identity), and the member portal API reads them back.
+		if (signInPort != 0)
+			app.MapB2CSignIn(SignInCertificate, signInPort);
 		app.StartAsync().GetAwaiter().GetResult();
 		return app;
 	}

@@ -199,6 +199,18 @@ public static class MemberPortalApi
 			return new BradadexResult_GetClaimIDResult { Data = new GetClaimIDResult { Output = new GetClaimIDResultOutput { IsSuccessful = true, Data = ids } }, IsSuccessful = true };
 		},
 
+		// Nations benefits card and customer care
+		["GET " + R.GetBalance] = c => new BradadexResult_getBalanceResult { Data = new GetBalanceResult { Benefits = c.M.NationsBalances ?? throw Fail(404, "No Nations benefits card.") }, IsSuccessful = true },
+		["POST " + R.GetTransactions] = c =>
+		{
+			var r = c.Read<GetTransactionsRequest>();
+			DateTime? Date(string text) => string.IsNullOrEmpty(text) ? null : DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var day) ? day.Date : throw Fail(400, "Dates are yyyy-MM-dd.");
+			var (from, to) = (Date(r.FromDate), Date(r.ToDate));
+			var transactions = c.M.NationsTransactions.Where(t => t.TransactionDate?.Date is { } day && (from == null || day >= from) && (to == null || day <= to)).OrderByDescending(t => t.TransactionDate);
+			return new BradadexResult_getTransactionResult { Data = new GetTransactionResult { Transactions = transactions.ToList() }, IsSuccessful = true };
+		},
+		["GET " + R.CustomerCarePhoneNumber] = c => new CustomerCarePhoneNumber { PhoneNumber = c.Store.CustomerCarePhoneNumber },
+
 		// Pharmacy (CVS Caremark calls made through the portal)
 		["POST " + R.CvsMemberInfo] = c => CvsMemberInfo(c, c.Read<CvsMemberInfoRequest>()),
 		["POST " + R.CvsFindADrug] = c =>
@@ -307,16 +319,16 @@ public static class MemberPortalApi
 	});
 
 	/// <summary>The visible members' ID cards whose plan type ("M") or card type ("Medical") is in the comma list (all when none).</summary>
-	private static IEnumerable<IdCardRecord> IdCards(Call c, string requested)
+	private static IEnumerable<IdCardDto> IdCards(Call c, string requested)
 	{
 		var types = requested?.Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries);
 		return c.M.IdCards.Where(card => c.Person(card.MemberId) != null && (types == null || types.Length == 0
 			|| types.Any(t => string.Equals(t, card.PlanType, StringComparison.OrdinalIgnoreCase) || string.Equals(t, card.CardType, StringComparison.OrdinalIgnoreCase))));
 	}
 
-	private static IdCardRecord WithImages(Call c, IdCardRecord card) => Copy<IdCardRecord>(card, new
+	private static IdCardDto WithImages(Call c, IdCardDto card) => Copy<IdCardDto>(card, new
 	{
-		documents = new[] { "front", "back" }.Select(side => new IdCardDocument { MediaType = "image/png", Name = $"{card.CardType}-{card.MemberId}-{side}.png", Payload = Convert.FromBase64String(c.Store.CardImage) }),
+		documents = new[] { "front", "back" }.Select(side => new IdCardDocumentDto { MediaType = "image/png", Name = $"{card.CardType}-{card.MemberId}-{side}.png", Payload = Convert.FromBase64String(c.Store.CardImage) }),
 	});
 
 	private static DateTime? Day(string usDate) => DateTime.TryParseExact(usDate, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var day) ? day : null;

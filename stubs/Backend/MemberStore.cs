@@ -22,6 +22,7 @@ public class MemberStore
 	[JsonProperty("drugPrices")] public Dictionary<string, DrugPrice> DrugPrices { get; set; } = new();
 	/// <summary>Base64 PNG drawn on the ID card images.</summary>
 	[JsonProperty("cardImage")] public string CardImage { get; set; }
+	[JsonProperty("customerCarePhoneNumber")] public string CustomerCarePhoneNumber { get; set; }
 
 	private int _nextId = 1000;
 
@@ -71,8 +72,8 @@ public class MemberRecord
 	/// <summary>Claims a sign-in token for this member carries (UID, FIRST_NAME, ROLE, MEMBERID, patient...).</summary>
 	[JsonProperty("identity")] public Dictionary<string, string> Identity { get; set; } = new();
 	[JsonProperty("family")] public FamilyDto Family { get; set; }
-	[JsonProperty("planInfo")] public List<PlanInfoRecord> PlanInfo { get; set; } = new();
-	[JsonProperty("idCards")] public List<IdCardRecord> IdCards { get; set; } = new();
+	[JsonProperty("planInfo")] public List<PlanInfoMinified> PlanInfo { get; set; } = new();
+	[JsonProperty("idCards")] public List<IdCardDto> IdCards { get; set; } = new();
 	[JsonProperty("claims")] public List<ClaimRecord> Claims { get; set; } = new();
 	[JsonProperty("statements")] public List<StatementSummaryDtoV3> Statements { get; set; } = new();
 	/// <summary>Payment identifier -> its payments and invoices.</summary>
@@ -89,6 +90,9 @@ public class MemberRecord
 	[JsonProperty("communicationPreferences")] public CommunicationPreferencesResponse CommunicationPreferences { get; set; }
 	[JsonProperty("onboarding")] public OnboardingNavigationResponse Onboarding { get; set; }
 	[JsonProperty("cvs")] public CvsRecord Cvs { get; set; }
+	/// <summary>Nations benefits card: purse balances and card transactions.</summary>
+	[JsonProperty("nationsBalances")] public List<NationsBenefitsDto> NationsBalances { get; set; }
+	[JsonProperty("nationsTransactions")] public List<NationsTransactionDto> NationsTransactions { get; set; } = new();
 
 	// Written by the app during the run.
 	public List<RegisterDeviceRequest> Devices { get; } = new();
@@ -124,35 +128,6 @@ public class CvsRecord : CvsMemberInfoResultDto
 {
 	[JsonProperty("primaryPharmacyId")] public string PrimaryPharmacyId { get; set; }
 	public bool ShouldSerializePrimaryPharmacyId() => false;
-}
-
-/// <summary>A plan year of a member (PlanInfoMinified is still empty in the models: these names follow its callers).</summary>
-public class PlanInfoRecord
-{
-	[JsonProperty("memberId")] public string MemberId { get; set; }
-	[JsonProperty("productCatDesc")] public string ProductCatDesc { get; set; }
-	[JsonProperty("planName")] public string PlanName { get; set; }
-	[JsonProperty("beginDate")] public DateTimeOffset? BeginDate { get; set; }
-	[JsonProperty("endDate")] public DateTimeOffset? EndDate { get; set; }
-	[JsonProperty("isCurrentPlanYear")] public bool? IsCurrentPlanYear { get; set; }
-}
-
-/// <summary>An ID card (MemberIdCardsResponse is still empty in the models: these names follow MediaContainer).</summary>
-public class IdCardRecord
-{
-	[JsonProperty("isActive")] public bool IsActive { get; set; }
-	[JsonProperty("cardType")] public string CardType { get; set; }
-	[JsonProperty("planType")] public string PlanType { get; set; }
-	[JsonProperty("memberId")] public string MemberId { get; set; }
-	[JsonProperty("groupNumber")] public string GroupNumber { get; set; }
-	[JsonProperty("documents")] public List<IdCardDocument> Documents { get; set; }
-}
-
-public class IdCardDocument
-{
-	[JsonProperty("mediaType")] public string MediaType { get; set; }
-	[JsonProperty("name")] public string Name { get; set; }
-	[JsonProperty("payload")] public byte[] Payload { get; set; }
 }
 
 public class DrugPrice

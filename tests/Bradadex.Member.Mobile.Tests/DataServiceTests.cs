@@ -82,6 +82,8 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 
 	private FamilyService Family(string? mpi) => new(new NoAnalytics(), NullLogger<FamilyService>.Instance, Portal(mpi), Mapper);
 	private ClaimService Claims(string? mpi) => new(new NoAnalytics(), NullLogger<ClaimService>.Instance, Portal(mpi), Mapper, null!);
+	private NationsService Nations(string? mpi) => new(new NoAnalytics(), NullLogger<NationsService>.Instance, Portal(mpi), Mapper);
+	internal WellBeingService WellBeing(string? mpi) => new(new NoAnalytics(), NullLogger<WellBeingService>.Instance, Portal(mpi), Mapper);
 
 	[Fact]
 	public async Task FamilyAndPlansLoadForJane()
@@ -152,6 +154,70 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 		Assert.Equal(FamilyResultStatus.Failed, (await family.GetFamilyResultAsync()).Status);
 		Assert.Empty(await family.GetPlanInfoMinified(true));
 		Assert.Null(await Claims(mpi).GetClaims(DateTime.Today.AddYears(-1), DateTime.Today, ClaimsConstants.ClaimTypeFilter.AllTypes));
+	}
+
+	[Fact]
+	public async Task IdCardsOfJanesFamilyComeWithTheirImages()
+	{
+		var cards = (await Family(Jane).GetIdCardsAsync(["M", "V"])).ToList();
+
+		Assert.Equal([("Medical", "B100245301"), ("Vision", "B100245301"), ("Medical", "B100245302")], cards.Select(c => (c.CardType, c.MemberId)));
+		Assert.All(cards, c => Assert.Equal(("100245", 2), (c.GroupNumber, c.Documents.Count())));
+		Assert.Equal("image/png", cards[0].Documents.First().MediaType);
+		Assert.Equal(0x89, cards[0].Documents.First().Payload[0]);
+	}
+
+	[Theory]
+	[InlineData(false, 5)]
+	[InlineData(true, 4)]
+	public async Task PlanYearsOfJanesFamily(bool filterByClaimTypes, int count)
+	{
+		var plans = await Family(Jane).GetPlanInfoMinified(filterByClaimTypes);
+
+		Assert.Equal(count, plans.Count);
+		Assert.Equal(filterByClaimTypes, plans.OfType<MemberPlanInfo>().All(p => p.ProductCatDesc != "Vision"));
+		var lastYear = Assert.Single(plans, p => p.IsCurrentPlanYear == false);
+		Assert.Equal(DateTimeOffset.Now.Year - 1, lastYear.BeginDate?.Year);
+	}
+
+	[Fact]
+	public async Task NationsPursesOfJane()
+	{
+		var balances = (await Nations(Jane).GetNationsBalanceAsync()).ToList();
+
+		Assert.Equal([ExpenseType.OTC, ExpenseType.Grocery, ExpenseType.Dental], balances.Select(b => b.ExpenseTypeForBenefitType));
+		Assert.Equal((500d, 120d), (balances[2].DepositAmount, balances[2].AmountSpent));
+		Assert.Null(await Nations("M200000002").GetNationsBalanceAsync());
+	}
+
+	[Theory]
+	[InlineData(7, new[] { "NT5001" })]
+	[InlineData(30, new[] { "NT5001", "NT5002", "NT5003" })]
+	[InlineData(90, new[] { "NT5001", "NT5002", "NT5003", "NT5004", "NT5005" })]
+	public async Task NationsTransactionsOfThePastDays(int days, string[] ids)
+	{
+		var transactions = (await Nations(Jane).GetNationsTransactionsAsync(DateTime.Today.AddDays(-days).ToString("yyyy-MM-dd"), DateTime.Today.ToString("yyyy-MM-dd"))).ToList();
+
+		Assert.Equal(ids, transactions.Select(t => t.TransactionId));
+		Assert.All(transactions, t => Assert.Equal(t.TransactionId switch { "NT5002" => TransactionStatus.Declined, "NT5005" => TransactionStatus.BenefitLoad, _ => TransactionStatus.Approved }, t.Status));
+	}
+
+	[Fact]
+	public async Task WellBeingReimbursementsOfJanePerPlanYear()
+	{
+		var reimbursement = (await WellBeing(Jane).GetWellbeingReimbursementAsync()).Value!;
+
+		Assert.True(reimbursement.EligibleForFinicalReimbursement);
+		Assert.Equal([(true, false, 100d), (false, true, 0d)], reimbursement.ReimbursementInfo.Select(i => (i.isCurrentYear == true, i.IsReimbursementLimitReached, i.ReimbursementRemainingAmount ?? -1)));
+		Assert.Equal("150", (await WellBeing(Jane).GetWellBeingInfoAsync())!.ReimbursementValue);
+	}
+
+	[Fact]
+	public async Task CustomerCarePhoneNumberComesFromThePortal()
+	{
+		var service = new CustomerCareService(new NoAnalytics(), NullLogger<CustomerCareService>.Instance, Portal(Jane), Mapper);
+
+		Assert.Equal("1-800-555-0142", await service.GetCustomerCarePhoneNumberAsync());
 	}
 
 	[Fact]
@@ -257,5 +323,31 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 		public void Clear(string? sharedName = null) => _values.Clear();
 		public void Set<T>(string key, T value, string? sharedName = null) => _values[key] = value;
 		public T Get<T>(string key, T defaultValue, string? sharedName = null) => _values.TryGetValue(key, out var value) ? (T)value! : defaultValue;
+	}
+}
+
+/// <summary>
+/// A well-being reimbursement claim created through WellBeingService, on a backend of its own so that the claims
+/// DataServiceTests reads stay those of the data file.
+/// </summary>
+public class WellBeingClaimTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
+{
+	[Fact]
+	public async Task ACreatedReimbursementClaimGetsItsClaimId()
+	{
+		var service = new DataServiceTests(backend).WellBeing("M100000001");
+		var request = new CreateWellbeingClaimRequestModel
+		{
+			AcceptTermsAndConditions = true, Category = "Fitness", Cost = 45.5, Date = DateTime.Today.ToString("d"), Description = "Gym membership",
+			Signature = "Jane Rivera", Files = [new AttachmentModel { Name = "receipt.pdf", File = [1, 2, 3] }],
+		};
+
+		var created = (await service.CreateWellbeingClaimAsync(request)).Value;
+		var status = (await service.GetClaimIdAsync(created!.StatusUrl)).Value!.Output;
+
+		Assert.True(status.IsSuccessful);
+		Assert.StartsWith("WB", status.Data.CurrentYearClaimId);
+		Assert.Null(status.Data.PreviousYearClaimId);
+		Assert.Null((await service.CreateWellbeingClaimAsync(new CreateWellbeingClaimRequestModel { Category = "Fitness", Cost = 10, Date = DateTime.Today.ToString("d") })).Value);
 	}
 }

@@ -1,6 +1,7 @@
 using AutoMapper;
 using Bradadex.Member.Mobile.Abstractions.MemberPortalModels;
 using Bradadex.Member.Mobile.Models;
+using Bradadex.Member.Mobile.Models.IdCards;
 using MemberPlan = Bradadex.Member.Mobile.Models.MemberPlan;
 
 namespace Bradadex.Member.Mobile.Mappers;
@@ -30,5 +31,11 @@ public class FamilyProfile : Profile
             .ForMember(x => x.IsCommercialDental, opt => opt.Ignore())
             .ForMember(x => x.CanVisionPlanBeManaged, opt => opt.Ignore());
         CreateMap<PlanBenefitsResult, PlanBenefits>();
+        CreateMap<Abstractions.MemberPortalModels.PlanInfoMinified, MemberPlanInfo>();
+        // The ID cards answer is a wrapper around the list of cards.
+        CreateMap<MemberIdCardsResponse, List<MediaContainer>>()
+            .ConvertUsing((src, _, context) => context.Mapper.Map<List<MediaContainer>>(src.IdCards ?? []));
+        CreateMap<IdCardDto, MediaContainer>();
+        CreateMap<IdCardDocumentDto, MediaItem>();
     }
 }

@@ -14,7 +14,7 @@ namespace Bradadex.Member.Mobile.Services.Authentication;
 /// </summary>
 public class B2CAuthenticationServiceWrapper : IB2CAuthenticationServiceWrapper
 {
-    private static readonly string[] Scopes = Array.Empty<string>();
+    private static readonly string[] Scopes = { "openid" };
 
     private readonly B2CConstantsModel _b2cConstants;
     private readonly IBrowser _browser;

@@ -57,7 +57,7 @@ public class OnboardingService : BaseService, IOnboardingService
     public async Task<bool> ShouldViewOnboarding(Models.Family family)
     {
         _logger.LogDebug("OnboardingService.ShouldViewOnboarding started");
-        return (await CallAsync(async () =>
+        return (await CallAsync<bool>(async () =>
         {
             // Throws inside CallAsync, so handling is left to the base wrapper and not the caller.
             ArgumentNullException.ThrowIfNull(family, nameof(family));
@@ -88,7 +88,7 @@ public class OnboardingService : BaseService, IOnboardingService
 
     public async Task<bool> CompleteOnboardingAsync()
     {
-        return (await CallAsync(async () =>
+        return (await CallAsync<bool>(async () =>
         {
             OnboardingTaskUpdateRequest onboardingTaskUpdateRequest = new()
             {

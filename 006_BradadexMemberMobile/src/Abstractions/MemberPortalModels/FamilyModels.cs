@@ -219,6 +219,23 @@ namespace Bradadex.Member.Mobile.Abstractions.MemberPortalModels
 
     public class PlanInfoMinified
     {
+        [JsonProperty("memberId", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string MemberId { get; set; }
+
+        [JsonProperty("productCatDesc", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string ProductCatDesc { get; set; }
+
+        [JsonProperty("planName", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string PlanName { get; set; }
+
+        [JsonProperty("beginDate", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public System.DateTimeOffset? BeginDate { get; set; }
+
+        [JsonProperty("endDate", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public System.DateTimeOffset? EndDate { get; set; }
+
+        [JsonProperty("isCurrentPlanYear", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public bool? IsCurrentPlanYear { get; set; }
     }
 
     public class FamilyInfoModel
@@ -263,6 +280,41 @@ namespace Bradadex.Member.Mobile.Abstractions.MemberPortalModels
 
     public class MemberIdCardsResponse
     {
+        [JsonProperty("idCards", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public ICollection<IdCardDto> IdCards { get; set; }
+    }
+
+    public class IdCardDto
+    {
+        [JsonProperty("isActive", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public bool IsActive { get; set; }
+
+        [JsonProperty("cardType", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string CardType { get; set; }
+
+        [JsonProperty("planType", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string PlanType { get; set; }
+
+        [JsonProperty("memberId", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string MemberId { get; set; }
+
+        [JsonProperty("groupNumber", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string GroupNumber { get; set; }
+
+        [JsonProperty("documents", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public ICollection<IdCardDocumentDto> Documents { get; set; }
+    }
+
+    public class IdCardDocumentDto
+    {
+        [JsonProperty("mediaType", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string MediaType { get; set; }
+
+        [JsonProperty("name", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string Name { get; set; }
+
+        [JsonProperty("payload", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public byte[] Payload { get; set; }
     }
 
     public class OrderIdCardRequest

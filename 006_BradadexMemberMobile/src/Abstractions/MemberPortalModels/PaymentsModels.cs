@@ -271,10 +271,17 @@ namespace Bradadex.Member.Mobile.Abstractions.MemberPortalModels
 
     public class GetBalanceResult
     {
+        [JsonProperty("benefits", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public ICollection<NationsBenefitsDto> Benefits { get; set; }
     }
 
     public class GetTransactionsRequest
     {
+        [JsonProperty("fromDate", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string FromDate { get; set; }
+
+        [JsonProperty("toDate", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string ToDate { get; set; }
     }
 
     public class BradadexResult_getTransactionResult
@@ -295,5 +302,31 @@ namespace Bradadex.Member.Mobile.Abstractions.MemberPortalModels
 
     public class GetTransactionResult
     {
+        [JsonProperty("transactions", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public ICollection<NationsTransactionDto> Transactions { get; set; }
+    }
+
+    public class NationsTransactionDto
+    {
+        [JsonProperty("transactionId", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string TransactionId { get; set; }
+
+        [JsonProperty("transactionDate", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public System.DateTimeOffset? TransactionDate { get; set; }
+
+        [JsonProperty("merchantName", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string MerchantName { get; set; }
+
+        [JsonProperty("amount", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public double? Amount { get; set; }
+
+        [JsonProperty("walletCode", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string WalletCode { get; set; }
+
+        [JsonProperty("transactionType", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string TransactionType { get; set; }
+
+        [JsonProperty("transactionStatus", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string TransactionStatus { get; set; }
     }
 }

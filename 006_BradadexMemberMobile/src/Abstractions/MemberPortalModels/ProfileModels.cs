@@ -551,6 +551,8 @@ namespace Bradadex.Member.Mobile.Abstractions.MemberPortalModels
 
     public class CustomerCarePhoneNumber
     {
+        [JsonProperty("phoneNumber", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string PhoneNumber { get; set; }
     }
 
     public class ContactNurseInfo

@@ -1,0 +1,126 @@
+using System.Net;
+using System.Net.Sockets;
+using Bradadex.Authentication.Services;
+using Bradadex.Backend;
+using Bradadex.Device;
+using Bradadex.Member.Mobile.Common;
+using Bradadex.Member.Mobile.Services.Authentication;
+using Bradadex.Member.Mobile.Services.Authentication.Biometrics;
+using Bradadex.Member.Mobile.Services.BrowserExtended;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Maui.Storage;
+using static Bradadex.Member.Mobile.Services.Authentication.AuthenticationConstants;
+
+namespace Bradadex.Member.Mobile.Tests;
+
+/// <summary>
+/// Starts the backend stand-in with its B2C sign-in on the port of the app's AzureB2C settings (one per test run:
+/// the port is fixed, so every sign-in test is in SignInFlowTests) and trusts its certificate as the device does.
+/// </summary>
+public sealed class SignInBackendFixture : IDisposable
+{
+	public SignInBackendFixture()
+	{
+		Constants = MobileUtilities.GetAppConfiguration(typeof(LoggedInUser)).GetSection("AzureB2C").Get<B2CConstantsModel>()!;
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		App = BackendServer.Start(port, signInPort: new Uri($"https://{Constants.Hostname}").Port);
+		DeviceSignIn.TrustCertificate(BackendServer.SignInCertificate);
+	}
+
+	public B2CConstantsModel Constants { get; }
+	public WebApplication App { get; }
+
+	public void Dispose() => App.StopAsync().GetAwaiter().GetResult();
+}
+
+/// <summary>
+/// The app's own sign-in (AuthenticationService -> B2CAuthenticationServiceWrapper -> MSAL) against the sign-in
+/// stand-in over https, MSAL opening the device's browser, which signs in the named test member.
+/// </summary>
+public class SignInFlowTests(SignInBackendFixture backend) : IClassFixture<SignInBackendFixture>
+{
+	private readonly DeviceBrowser _browser = new(TextWriter.Null);
+
+	/// <summary>The authentication service as MauiProgram.RegisterServices builds it, MSAL opening the device's browser.</summary>
+	private AuthenticationService Service(string member)
+	{
+		_browser.Member = member;
+		var wrapper = new B2CAuthenticationServiceWrapper(backend.Constants, new TestableBrowser(_browser));
+		return new AuthenticationService(wrapper, new JwtHandler(), new BiometricAuthentication(), new MemoryPreferences(),
+			backend.Constants, NullLogger<AuthenticationService>.Instance);
+	}
+
+	private static Task<B2CAuthenticationResult> SignIn(AuthenticationService service) => service.SignInAsync().WaitAsync(TimeSpan.FromSeconds(30));
+
+	[Fact]
+	public async Task MemberSignsInRenewsTheWebSessionAndSignsOut()
+	{
+		var service = Service("jane");
+
+		Assert.Equal(B2CAuthenticationResult.Success, await SignIn(service));
+		var user = service.CurrentlyLoggedInUser!;
+		Assert.Equal(("M100000001", "Jane", "Rivera", false), (user.Patient, user.FirstName, user.LastName, user.IsNonMember));
+
+		// The web views' session page answers with a new id token for the same member.
+		using var client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+		var location = (await client.GetAsync(await service.GetReAuthenticationUrl())).Headers.Location!.ToString();
+		Assert.StartsWith("https://jwt.ms/#id_token=", location);
+		Assert.Equal("M100000001", new JwtHandler().ReadToken(location.Split("id_token=")[1])!.Claims.First(c => c.Type == "patient").Value);
+
+		Assert.True(await service.SignOutAsync());
+		Assert.Null(service.CurrentlyLoggedInUser);
+		Assert.Null(await service.GetAuthenticationToken());
+		Assert.False(await service.IsEligibleForBiometricSignInAsync());
+	}
+
+	[Fact]
+	public async Task SignedInMemberRenewsSilently()
+	{
+		var service = Service("jane");
+		Assert.Equal(B2CAuthenticationResult.Success, await SignIn(service));
+		var first = await service.GetAuthenticationToken();
+
+		// A forced renewal goes to the token endpoint with the refresh token, without the browser.
+		_browser.Member = null;
+		await service.GetReAuthenticationUrl(forceRefresh: true);
+		var renewed = await service.GetAuthenticationToken();
+
+		Assert.NotNull(renewed);
+		Assert.NotEqual(first!.RawData, renewed.RawData);
+		Assert.Equal("M100000001", service.CurrentlyLoggedInUser!.Patient);
+	}
+
+	[Fact]
+	public async Task NonMemberSignsInAsNonMember()
+	{
+		var service = Service("sam");
+
+		Assert.Equal(B2CAuthenticationResult.Success, await SignIn(service));
+		Assert.Equal(("M200000002", "Sam", true), (service.CurrentlyLoggedInUser!.Patient, service.CurrentlyLoggedInUser.FirstName, service.CurrentlyLoggedInUser.IsNonMember));
+	}
+
+	[Fact]
+	public async Task UnknownMemberIsNotSignedIn()
+	{
+		var service = Service("nobody");
+
+		Assert.Equal(B2CAuthenticationResult.Failed, await SignIn(service));
+		Assert.Null(service.CurrentlyLoggedInUser);
+		Assert.Null(await service.GetAuthenticationToken());
+	}
+
+	private sealed class MemoryPreferences : IPreferences
+	{
+		private readonly Dictionary<string, object?> _values = new();
+		public bool ContainsKey(string key, string? sharedName = null) => _values.ContainsKey(key);
+		public void Remove(string key, string? sharedName = null) => _values.Remove(key);
+		public void Clear(string? sharedName = null) => _values.Clear();
+		public void Set<T>(string key, T value, string? sharedName = null) => _values[key] = value;
+		public T Get<T>(string key, T defaultValue, string? sharedName = null) => _values.TryGetValue(key, out var value) ? (T)value! : defaultValue;
+	}
+}
