@@ -307,7 +307,7 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 		public Task<AuthenticationConstants.B2CAuthenticationResult> ExecuteBiometricsMFAChallenge(JwtSecurityTokenWrapper jwt) => throw new NotSupportedException();
 	}
 
-	private sealed class NoAnalytics : IAnalyticsService
+	internal sealed class NoAnalytics : IAnalyticsService
 	{
 		public Services.TransactionTracer StartTransaction(string name, string operation) => null!;
 		public void TrackEvent(string eventName, Dictionary<string, string>? properties = null) { }

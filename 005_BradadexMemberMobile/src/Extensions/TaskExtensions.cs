@@ -15,7 +15,7 @@ namespace Bradadex.Member.Mobile.Extensions
         /// </summary>
         /// <param name="tasks"></param>
         /// <returns></returns>
-        public static async Task WhenAllWithThrow(IEnumerable<Task> tasks)
+        public static async Task WhenAllWithThrow(this IEnumerable<Task> tasks)
         {
             // The sequence is enumerated twice, once here and once in ThrowOnException, so a
             // lazily built sequence produces its tasks twice.

@@ -16,6 +16,8 @@ public class Member
 
     public string LastName { get; set; }
 
+    public string FullName => $"{FirstName} {LastName}";
+
     public string FamilyRole { get; set; }
 
     public string BirthDate { get; set; }

@@ -8,7 +8,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using Bradadex.Member.Mobile.Constants;
+using static Bradadex.Member.Mobile.Constants;
 using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.Helpers;
 using Bradadex.Member.Mobile.Models;

@@ -11,6 +11,7 @@ using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Files;
+using FileResult = Bradadex.Member.Mobile.Services.Files.FileResult;
 using Bradadex.Member.Mobile.Views.Claims.Subviews;
 
 namespace Bradadex.Member.Mobile.ViewModels;
@@ -474,7 +475,7 @@ public partial class ClaimDetailViewModel(
                     LogAnalyticsEvent("Claims (Mobile) - Click - ADL Link", "core_claims_adl");
                 }
 
-                await GoToAsync("PdfViewerPage", queryAttributes: new ShellNavigationQueryParameters
+                await GoToAsync("PdfViewerPage", routeParameters: new ShellNavigationQueryParameters
                 {
                     { "PDFFilePath", fileResult.FilePath },
                     { "pageTitle", GetDocPageTitle(doctype) }
@@ -503,7 +504,7 @@ public partial class ClaimDetailViewModel(
             // When the cached result is null, the tap does nothing.
             if (fileResult != null)
             {
-                await GoToAsync("PdfViewerPage", queryAttributes: new ShellNavigationQueryParameters
+                await GoToAsync("PdfViewerPage", routeParameters: new ShellNavigationQueryParameters
                 {
                     { "PDFFilePath", fileResult.FilePath },
                     { "pageTitle", GetDocPageTitle(doctype) }

@@ -12,6 +12,7 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Storage;
+using Bradadex.Common;
 using Bradadex.Member.Mobile.Common.Extensions;
 using Bradadex.Member.Mobile.Helpers;
 using Bradadex.Member.Mobile.Models;

@@ -1,9 +1,7 @@
 using System.Collections.ObjectModel;
-using CommunityToolkit.Maui.Core.Extensions;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Platform;
-using Bradadex.Common.Abstractions.Utilities.Extensions;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Resources.Localization;

@@ -7,9 +7,7 @@ using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Files;
-using Bradadex.Member.Mobile.Structures;
 using Bradadex.Member.Mobile.Helpers;
-using Bradadex.Authentication.Helpers;
 using Bradadex.Member.Mobile.Models;
 
 namespace Bradadex.Member.Mobile.ViewModels;
@@ -248,7 +246,7 @@ public partial class DocumentCenterViewModel : ViewModelBase
 
             // PDFs open straight in the viewer, and the completion snackbar follows navigation.
             // Other file types get a snackbar with a link instead.
-            if (fileResult.FileName.IsPdf())
+            if (StringHelper.IsPdf(fileResult.FileName))
             {
                 LogAnalyticsEvent("DocumentCenter (Mobile) - View - File Download Document View",
                     "core_document-center_file-download-view-document");

@@ -7,7 +7,8 @@ using Bradadex.Member.Mobile.Services.BrowserExtended;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Files;
-using Bradadex.Member.Mobile.ViewModels.MyBenefits;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
 
 namespace Bradadex.Member.Mobile.ViewModels;

@@ -5,7 +5,7 @@ using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels;
-using ClaimsConstants = Bradadex.Member.Mobile.Models.Constants.ClaimsConstants;
+using ClaimsConstants = Bradadex.Member.Mobile.ClaimsConstants;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 

@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Config;
+using Bradadex.Config.Api.Client.Abstractions;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;

@@ -6,12 +6,10 @@ using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Files;
 using Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels;
-using Bradadex.Member.Mobile.Shared.Models.Enums;
 using System.Collections.ObjectModel;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services.Dialogs;
-using Bradadex.Member.Mobile.Views.Extensions;
 using FontAttributes = Microsoft.Maui.Controls.FontAttributes;
 
 namespace Bradadex.Member.Mobile.ViewModels

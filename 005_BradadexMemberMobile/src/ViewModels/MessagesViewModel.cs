@@ -19,6 +19,7 @@ using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
+using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Permission.Notification;
 using Bradadex.Member.Mobile.Views;
@@ -50,6 +51,40 @@ public partial class MessagesViewModel : ViewModelBase
     private bool _showApiErrorSnackbarForInboxAndArchive = false;
 
     private readonly List<InboxFilterOptions> _inboxFilterOptionsList;
+
+    public MessagesViewModel(
+        IServiceProvider serviceProvider,
+        IDeviceDisplay deviceDisplay,
+        ISecureMessageService secureMessageService,
+        IDialogService dialogService,
+        ILocalizationManager localizationManager,
+        IMessengerWrapper messengerWrapper,
+        ITestableLogger<MessagesViewModel> logger,
+        IPermissionService permissionService,
+        IConfigService configService,
+        IConnectivity connectivity,
+        ICommunicationService communicationService,
+        INavigationService navigationService,
+        IFamilyService familyService,
+        IAnalyticsService analyticsService)
+        : base(communicationService, logger, navigationService, familyService, analyticsService)
+    {
+        _serviceProvider = serviceProvider;
+        this.deviceDisplay = deviceDisplay;
+        _secureMessageService = secureMessageService;
+        _dialogService = dialogService;
+        _localizationManager = localizationManager;
+        _messengerWrapper = messengerWrapper;
+        _logger = logger;
+        _permissionService = permissionService;
+        _configService = configService;
+        this.connectivity = connectivity;
+        // One set of options per tab: inbox, then archive.
+        _inboxFilterOptionsList = [new InboxFilterOptions(), new InboxFilterOptions()];
+        _tabItems = [];
+        _inboxMessageList = [];
+        _archiveMessageList = [];
+    }
 
     [ObservableProperty]
     private bool _showMessageDiscardSnackbar = false;
@@ -103,7 +138,7 @@ public partial class MessagesViewModel : ViewModelBase
     /// counts as unstarred. One unstarred thread in the selection turns the bulk action into
     /// "star". An empty selection also makes this false.
     /// </summary>
-    public bool ShowBulkUnstar => IsEditMode && GetSelectedThreads() is { } threads && !threads.IsNullOrEmpty() && threads.All(t => t.IsFavorite.GetValueOrDefault());
+    public bool ShowBulkUnstar => IsEditMode && GetSelectedThreads() is { } threads && threads.Any() && threads.All(t => t.IsFavorite.GetValueOrDefault());
 
     public int SortAndFilterAppliedCount => ActiveSortAndFilterCount();
 

@@ -4,7 +4,7 @@ using System.Globalization;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bradadex.Common.Extensions;
-using Bradadex.Member.Mobile.Constants;
+using static Bradadex.Member.Mobile.Constants;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
@@ -14,7 +14,6 @@ using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Onboarding;
 using Bradadex.Member.Mobile.Views;
 using Bradadex.Member.Mobile.Resources.Strings;
-using Bradadex.Services.MemberPortalApi.Clients;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 

@@ -1,14 +1,13 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Bradadex.Common.Extensions;
-using Bradadex.Member.Mobile.Constants;
+using static Bradadex.Member.Mobile.Constants;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Authentication;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Onboarding;
-using Bradadex.Services.MemberPortalApi.Clients;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 

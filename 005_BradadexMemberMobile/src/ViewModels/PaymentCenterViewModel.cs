@@ -9,14 +9,16 @@ using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Dialogs;
+using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Files;
+using FileResult = Bradadex.Member.Mobile.Services.Files.FileResult;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 
-public partial class PaymentCenterViewModel(INavigationService navigationService, IAppFlowHelperService appFlowHelperService, IMemberPortalApiFamilyService memberPortalApiFamilyService, ILocalStorageWrapper localStorageWrapper, 
-    IMemberApiService memberApiService, IMessengerWrapper messenger, IAppWindowService appWindowService, IDialogService dialogService, IFileDirectoryService fileDirectoryService, IPaymentService paymentService,
+public partial class PaymentCenterViewModel(INavigationService navigationService, ICommunicationService communicationService, IFamilyService familyService, IAnalyticsService analyticsService, 
+    IMessengerWrapper messenger, IAppWindowService appWindowService, IDialogService dialogService, IFileDirectoryService fileDirectoryService, IPaymentService paymentService,
     ITestableLogger<PaymentCenterViewModel> viewLogger, IDateTimeWrapper dateTimeWrapper, ILocalizationManager localizationManager, IMainThreadService mainThreadService)
-    : ViewModelBase(navigationService, appFlowHelperService, memberPortalApiFamilyService, localStorageWrapper, memberApiService)
+    : ViewModelBase(communicationService, viewLogger, navigationService, familyService, analyticsService)
 {
     [ObservableProperty]
     [NotifyCanExecuteChangedFor(nameof(ManageWalletCommand))]

@@ -50,6 +50,11 @@ public partial class PharmacySearchResultsViewModel : ViewModelBase, IQueryAttri
     [ObservableProperty]
     private bool _showErrorMessage;
 
+    /// <summary>
+    /// The zip code passed in by the pharmacy search page, under this property's name.
+    /// </summary>
+    public string? PharmacySearchResultsZipCode => ZipCode;
+
     #endregion
 
     #region Constructors

@@ -33,14 +33,14 @@ public partial class PharmacySearchViewModel : ViewModelBase
     ZipCode.Value = string.Empty;
     ZipCode.Validations.Add(new IsNotNullOrEmptyRule<string>
     {
-        ValidationMessage = new LocalizedString(nameof(Globalization.AppResources.DrugCostPharmacySearch_PharmacyResultsPage_ZipCodeError)),
+        ValidationMessage = new LocalizedString(nameof(Resources.Localization.AppResources.DrugCostPharmacySearch_PharmacyResultsPage_ZipCodeError)),
     });
     // The pattern is anchored only at the start, so any value that begins with five digits passes,
     // e.g. "12345" and also "12345-6789".
     ZipCode.Validations.Add(new IsRegexRule<string>
     {
         Regex = "^\\d{5}",
-        ValidationMessage = new LocalizedString(nameof(Globalization.AppResources.DrugCostPharmacySearch_PharmacyResultsPage_ZipCodeError)),
+        ValidationMessage = new LocalizedString(nameof(Resources.Localization.AppResources.DrugCostPharmacySearch_PharmacyResultsPage_ZipCodeError)),
     });
   }
     

@@ -39,7 +39,7 @@ public partial class ProfileViewModel : ViewModelBase
     [ObservableProperty]
     IList<ProfileMenuItem> _helpAndSupportMenuItems = [];
     [ObservableProperty]
-    IList<Member> _membersList = [];
+    IList<Models.Member> _membersList = [];
 
     public ProfileViewModel(
         IAnalyticsService analyticsService,

@@ -8,7 +8,6 @@ using Microsoft.Maui.Storage;
 using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.Helpers;
 using Bradadex.Member.Mobile.Models;
-using Bradadex.Member.Mobile.Models.Enums.Extensions;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;

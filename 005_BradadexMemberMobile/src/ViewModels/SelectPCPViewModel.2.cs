@@ -13,6 +13,8 @@ using System.Threading.Tasks;
 
 namespace Bradadex.Member.Mobile.ViewModels
 {
+    using Views = Bradadex.Member.Mobile.Views.PrimaryCareProvider;
+
     public partial class SelectPCPViewModel : ViewModelBase
     {
         private readonly ISessionService _sessionService;

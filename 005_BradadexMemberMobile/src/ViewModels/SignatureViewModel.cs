@@ -8,8 +8,6 @@ using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
-using Bradadex.Member.Mobile.Utilities;
-using Bradadex.Member.Mobile.Utilities.Mapping;
 
 namespace Bradadex.Member.Mobile.ViewModels
 {

@@ -1,6 +1,5 @@
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Dialogs;
-using Bradadex.Member.Mobile.Utilities;
 
 namespace Bradadex.Member.Mobile.ViewModels
 {

@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Services;
-using Bradadex.Member.Mobile.Utilities;
 
 namespace Bradadex.Member.Mobile.ViewModels
 {

@@ -116,15 +116,19 @@ public abstract partial class ViewModelBase : ObservableObject, IViewModelBase, 
     protected virtual Task GoToContactUsPage() => GoToAsync(PageNameConstants.ContactUsPage);
 
     /// <summary>
-    /// Loads the member's family into Family; forceRefresh skips the cached one.
+    /// Loads the member's family into Family; forceRefresh skips the cached one, and subscriberOnly
+    /// keeps it only when the signed-in member is the subscriber.
     /// </summary>
-    protected async Task FetchFamilyAsync(bool forceRefresh = false)
+    protected async Task FetchFamilyAsync(bool forceRefresh = false, bool subscriberOnly = false)
     {
         if (FamilyService is null)
             return;
 
-        Family = await FamilyService.GetFamilyAsync(forceRefresh);
+        var family = await FamilyService.GetFamilyAsync(forceRefresh);
+        Family = subscriberOnly && family?.IsSubscriber != true ? null : family;
     }
+
+    protected void LogError(string message, Exception exception) => Logger?.LogError(exception, message);
 
     partial void OnAccountNotReadyChanged(bool value) => AccountNotReadyChanged(value);
 

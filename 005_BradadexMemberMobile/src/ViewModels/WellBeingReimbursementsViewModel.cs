@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Graphics;
-using Bradadex.Member.Mobile.Constants;
 using Bradadex.Member.Mobile.Helpers;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;

@@ -1,4 +1,3 @@
-using Bradadex.Member.Mobile.Controls.Primitives;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.ViewModels;
 namespace Bradadex.Member.Mobile.Views;

@@ -1,7 +1,6 @@
 using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Converters;
-using Bradadex.Member.Mobile.Behaviors;
-using Bradadex.Member.Mobile.Constants;
+using static Bradadex.Member.Mobile.Constants;
 using Bradadex.Member.Mobile.ViewModels;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
@@ -23,9 +22,9 @@ public partial class ClaimsFilterPage : FadePage
         // Focus and unfocus events are forwarded to the view model as commands, so focus state
         // lives there rather than on the page.
         var focusBehavior = new EventToCommandBehavior { EventName = nameof(Entry.Focused) };
-        focusBehavior.SetBinding(EventToCommandBehavior.CommandProperty, static (ClaimsFilterViewModel vm) => vm.FocusCommand);
+        focusBehavior.SetBinding(EventToCommandBehavior.CommandProperty, nameof(ClaimsFilterViewModel.FocusCommand));
         var unfocusBehavior = new EventToCommandBehavior { EventName = nameof(Entry.Unfocused) };
-        unfocusBehavior.SetBinding(EventToCommandBehavior.CommandProperty, static (ClaimsFilterViewModel vm) => vm.UnFocusCommand);
+        unfocusBehavior.SetBinding(EventToCommandBehavior.CommandProperty, nameof(ClaimsFilterViewModel.UnFocusCommand));
         endDateEntry.Behaviors.Add(focusBehavior);
         endDateEntry.Behaviors.Add(unfocusBehavior);
 
@@ -44,7 +43,7 @@ public partial class ClaimsFilterPage : FadePage
         // The page-wide date error is separate from the underline check: it shows only when
         // IsScreenWideDateError is set, even if the end date is invalid.
         dateErrorLabel.SetBinding(IsVisibleProperty, static (ClaimsFilterViewModel vm) => vm.IsScreenWideDateError);
-        dateErrorLabel.SetBinding(Label.TextProperty, static (ClaimsFilterViewModel vm) => vm.DateErrorMessageFullPageWidth.Value);
+        dateErrorLabel.SetBinding(Label.TextProperty, $"{nameof(ClaimsFilterViewModel.DateErrorMessageFullPageWidth)}.Value");
 
         var memberHeader = new Label();
         // Header, separator and list share one visibility source, so they always appear or hide
@@ -64,14 +63,14 @@ public partial class ClaimsFilterPage : FadePage
         memberList.SetBinding(IsVisibleProperty, static (ClaimsFilterViewModel vm) => vm.HasMemberFilters);
 
         var applyButton = new Button();
-        applyButton.SetBinding(Button.CommandProperty, static (ClaimsFilterViewModel vm) => vm.ApplyCommand);
+        applyButton.SetBinding(Button.CommandProperty, nameof(ClaimsFilterViewModel.ApplyCommand));
         applyButton.SetBinding(IsEnabledProperty, static (ClaimsFilterViewModel vm) => vm.EnableApplyFilter);
         // Apply and reset both hide while IsBusy is true, so neither command can start again
         // mid-run; the activity indicator shows in their place.
         applyButton.SetBinding(IsVisibleProperty, static (ClaimsFilterViewModel vm) => vm.IsBusy, converter: new InvertedBoolConverter());
 
         var resetAllButton = new Button();
-        resetAllButton.SetBinding(Button.CommandProperty, static (ClaimsFilterViewModel vm) => vm.ResetAllCommand);
+        resetAllButton.SetBinding(Button.CommandProperty, nameof(ClaimsFilterViewModel.ResetAllCommand));
         resetAllButton.SetBinding(IsVisibleProperty, static (ClaimsFilterViewModel vm) => vm.IsBusy, converter: new InvertedBoolConverter());
 
         var busyIndicator = new ActivityIndicator();

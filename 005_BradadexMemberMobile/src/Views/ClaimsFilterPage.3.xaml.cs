@@ -37,7 +37,7 @@ public partial class ClaimsFilterPage : FadePage
         Grid.SetColumn(label, 0);
         label.SetBinding(Label.TextProperty, binding: new Binding(path: "Name"));
         label.SetDynamicResource(Label.TextColorProperty, key: "Black-80");
-        grid.Children.Add(child: label);
+        grid.Children.Add(label);
 
         var switch_ = new Controls.PlainSwitch
         {
@@ -59,7 +59,7 @@ public partial class ClaimsFilterPage : FadePage
         switch_.SetBinding(Controls.PlainSwitch.ToggledCommandProperty, binding: new Binding(path: "MemberToggledCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(ClaimsFilterViewModel))));
         switch_.VerticalOptions = LayoutOptions.Center;
         switch_.WidthRequest = 52;
-        grid.Children.Add(child: switch_);
+        grid.Children.Add(switch_);
         return grid;
     }
     #endregion

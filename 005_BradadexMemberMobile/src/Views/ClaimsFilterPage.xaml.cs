@@ -21,7 +21,7 @@ public partial class ClaimsFilterPage : FadePage
     private void ApplyBindings()
     {
         // BackCommandProperty is declared on FadePage, so this binding applies to the page itself.
-        SetBinding(BackCommandProperty, nameof(ClaimsFilterViewModel.BackCommand));
+        this.SetBinding(BackCommandProperty, nameof(ClaimsFilterViewModel.BackCommand));
 
         SortByDropDown.SetBinding(DropDown.ItemsSourceProperty, nameof(ClaimsFilterViewModel.SortByOptions), BindingMode.TwoWay);
         SortByDropDown.SetBinding(DropDown.SelectedItemProperty, nameof(ClaimsFilterViewModel.SelectedFilterSortBy), BindingMode.TwoWay);

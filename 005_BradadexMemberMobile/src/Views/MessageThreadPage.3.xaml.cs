@@ -1,12 +1,8 @@
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.ViewModels;
-using HeapInc.Maui.Lib.Services;
 using CommunityToolkit.Maui.Views;
-using Bradadex.Service.PCP.Models.DataModels;
-using Bradadex.Service.Common.Enums;
 using Bradadex.Member.Mobile.Controls;
 using CommunityToolkit.Mvvm.Messaging;
-using Bradadex.Member.Mobile.Interfaces;
 
 namespace Bradadex.Member.Mobile.Views;
 

@@ -1,5 +1,4 @@
 using Bradadex.Member.Mobile.Views.SecureMessage.Template;
-using Bradadex.Member.Mobile.Views.Shared;
 
 namespace Bradadex.Member.Mobile.Views;
 

@@ -13,6 +13,7 @@ namespace Bradadex.Member.Mobile.Views ;
 
 public partial class NewMessagePage : FadePage
 {
+	private NewMessagePage page; private BaseView baseView; private ScrollView scrollView; private BradadexEditor topicEntry; private BradadexEditor EditorBox; private AttachmentsView attachmentStack;
 
 	/// <summary>
 	/// Builds the page in code; FindResource throws if a key is in neither page nor application

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Messaging;
-using Bradadex.Member.Mobile.Constants;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.ViewModels;
 

@@ -1,13 +1,8 @@
 using System;
-using Bradadex.Member.Mobile.Log.Interface;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.ViewModels;
 using Bradadex.Mobile.Data;
-using Bradadex.Mobile.Framework;
-using Bradadex.Rules;
 using CommunityToolkit.Mvvm.Messaging;
-using Bradadex.Member.Mobile.Shared;
-using Bradadex.Member.Mobile.ClickTime;
 using Microsoft.Maui.Controls.Xaml;
 
 namespace Bradadex.Member.Mobile.Views {

@@ -11,6 +11,8 @@ public partial class SecureMessagingFooterControl : ContentView
 {
 	private sealed partial class fr
 	{
+		internal SecureMessagingFooterControl root;
+
 		internal object LoadDataTemplate()
 		{
 			var footerGrid = new Grid

@@ -12,7 +12,7 @@ namespace Bradadex.Member.Mobile.Extensions.Localization
     /// A markup extension that provides localized values which respond to culture changes dynamically.
     /// </summary>
     [AcceptEmptyServiceProvider]
-    [ContentProperty(nameof(TranslateExtension.Bindings))]
+    [ContentProperty(nameof(TranslateExtension.Source))]
     public class TranslateExtension : IMarkupExtension<BindingBase>, IMarkupExtension, IMultiValueConverter
     {
         /// <summary>

@@ -252,8 +252,8 @@ public partial class UpdateAddressV2PageViewModel : ViewModelBase
 
                 await _dialogService.DisplayCustomerServiceSnackBarAsync(
                 _localizationManager.GetValue("Profile_UpdateAddressPage_ErrorSnackText"),
-                    onCloseClicked: () => LogAnalyticsEvent("Profile&Settings (Mobile) - View - Save Address Error Message Close", "core_profile-settings_save-address-error-close"),
-                    onCustomerServiceClicked: () => LogAnalyticsEvent("Profile&Settings (Mobile) - View - Save Address Error Message Contact", "core_profile-settings_save-address-error-contact-us"));
+                    onClose: () => LogAnalyticsEvent("Profile&Settings (Mobile) - View - Save Address Error Message Close", "core_profile-settings_save-address-error-close"),
+                    onContact: () => LogAnalyticsEvent("Profile&Settings (Mobile) - View - Save Address Error Message Contact", "core_profile-settings_save-address-error-contact-us"));
             }
         }
         catch (Exception ex)

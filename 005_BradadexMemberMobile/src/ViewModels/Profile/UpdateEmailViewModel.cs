@@ -17,6 +17,22 @@ namespace Bradadex.Member.Mobile.ViewModels.Profile
         private readonly IDialogService _dialogService;
         private readonly ILocalizationManager _localizationService;
 
+        public UpdateEmailViewModel(
+            IAnalyticsService analyticsService,
+            ICommunicationService communicationService,
+            INavigationService navigationService,
+            ITestableLogger<UpdateEmailViewModel> logger,
+            IProfileAndSettingsService profileAndSettingsService,
+            IDialogService dialogService,
+            ILocalizationManager localizationService)
+            : base(communicationService, logger, navigationService, null, analyticsService)
+        {
+            _logger = logger;
+            _profileAndSettingsService = profileAndSettingsService;
+            _dialogService = dialogService;
+            _localizationService = localizationService;
+        }
+
         [ObservableProperty]
         bool _isSaveEnabled;
 
@@ -67,10 +83,10 @@ namespace Bradadex.Member.Mobile.ViewModels.Profile
             {
                 LogAnalyticsEvent("Contact Information (Mobile) - View - Save Communication Email Error Message", "core_contact-info_save-comm-email-error");
 
-                await _dialogService.DisplayCustomerServiceSnackBarAsync(_localizationService.GetValue("Profile_UpdateEmailPage_ErrorSnackText"), onCloseTapped: () =>
+                await _dialogService.DisplayCustomerServiceSnackBarAsync(_localizationService.GetValue("Profile_UpdateEmailPage_ErrorSnackText"), onClose: () =>
                 {
                     LogAnalyticsEvent("Contact Information: Communication Email Save Error Snackbar Close", "core_contact-info_save-comm-email-error-close");
-                }, onActionTapped: () =>
+                }, onContact: () =>
                 {
                     LogAnalyticsEvent("Contact Information: Communication Email Save Error Snackbar Contact Us", "core_contact-info_save-comm-email-error-contact-us");
                 });

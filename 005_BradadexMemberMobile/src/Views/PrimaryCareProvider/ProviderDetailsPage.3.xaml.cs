@@ -1,7 +1,5 @@
-using Bradadex.Member.Mobile.Common.Constants;
 using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.ViewModels;
-using Bradadex.Member.Mobile.Views.Base;
 
 namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
 

@@ -1,5 +1,4 @@
 using Bradadex.Member.Mobile.ViewModels;
-using Bradadex.Member.Mobile.Views.Base;
 
 namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
 

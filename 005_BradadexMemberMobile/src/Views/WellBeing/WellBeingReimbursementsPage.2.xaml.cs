@@ -4,7 +4,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Internals;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.ViewModels;
-using Bradadex.Mobile.Data.Enums;
 
 namespace Bradadex.Member.Mobile.Views.WellBeing;
 

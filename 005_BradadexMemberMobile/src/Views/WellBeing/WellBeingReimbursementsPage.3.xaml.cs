@@ -1,13 +1,11 @@
 using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.ViewModels;
 using Bradadex.Member.Mobile.Resources.Strings.WellBeing;
-using Bradadex.Member.Mobile.Controls.Buttons;
 using Bradadex.Member.Mobile.Controls.Expanders;
 using Bradadex.Member.Mobile.Extensions.Localization;
 using System.Runtime.CompilerServices;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Helpers;
-using Bradadex.Member.Mobile.Maps;
 using CommunityToolkit.Maui.Views;
 
 namespace Bradadex.Member.Mobile.Views.WellBeing;

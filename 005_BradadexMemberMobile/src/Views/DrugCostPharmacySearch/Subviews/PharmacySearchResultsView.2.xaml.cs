@@ -7,14 +7,8 @@ using MauiMap = Microsoft.Maui.Controls.Maps.Map;
 
 namespace Bradadex.Member.Mobile.Views.DrugCostPharmacySearch.Subviews;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PharmacySearchResultsView : ContentView
 {
-	public PharmacySearchResultsView()
-	{
-		InitializeComponent();
-	}
-
 	private void InitializeComponent()
 	{
 		PharmacySearchResults = this;

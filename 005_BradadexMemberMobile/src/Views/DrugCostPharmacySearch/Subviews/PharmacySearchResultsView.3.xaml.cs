@@ -1,13 +1,9 @@
 using HeapInc.Maui;
 using Microsoft.Maui.Controls.Maps;
 using Microsoft.Maui.Maps;
-using Bradadex.Member.Mobile.Configuration;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Services;
-using Bradadex.Member.Mobile.Services.Analytics;
-using Bradadex.Member.Mobile.Utility;
 using Bradadex.Member.Mobile.ViewModels;
-using Bradadex.Member.Mobile.Views.DrugCost.Controls;
 using Bradadex.Member.Mobile.Views.DrugCostPharmacySearch.Subviews;
 
 namespace Bradadex.Member.Mobile.Views.DrugCostPharmacySearch.Subviews;

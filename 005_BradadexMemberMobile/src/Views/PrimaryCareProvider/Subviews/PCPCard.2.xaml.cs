@@ -10,6 +10,8 @@ namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider.Subviews;
 
 public partial class PCPCard : ContentView
 {   
+    private PCPCard pcpCard;
+
     /// <summary>
     /// Builds the card in code. Resource lookups throw if a style key is absent from
     /// Application.Current.Resources.

@@ -1,0 +1,198 @@
+using System.IdentityModel.Tokens.Jwt;
+using System.Net.Http.Headers;
+using System.Reflection;
+using AutoMapper;
+using Bradadex.Common.Exceptions;
+using Bradadex.Member.Mobile.Mappers;
+using Bradadex.Member.Mobile.Messages;
+using Bradadex.Member.Mobile.Models;
+using Bradadex.Member.Mobile.Services;
+using Bradadex.Member.Mobile.Services.Abstractions.ServiceModels;
+using Bradadex.Member.Mobile.Services.Authentication;
+using Bradadex.Member.Mobile.Services.Data;
+using Bradadex.Member.Mobile.Services.Dialogs;
+using Bradadex.Member.Mobile.Services.Files;
+using Bradadex.Member.Mobile.ViewModels;
+using Bradadex.Member.Mobile.ViewModels.Profile;
+using Bradadex.Services.MemberPortalApi;
+using Microsoft.Extensions.Logging.Abstractions;
+using static Bradadex.Member.Mobile.Tests.InfrastructureServiceTests;
+
+namespace Bradadex.Member.Mobile.Tests;
+
+/// <summary>
+/// The payment, inbox filter and profile view models over the real services, signed in against
+/// the backend stand-in.
+/// </summary>
+public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
+{
+	private const string Jane = "M100000001", Leo = "M100000002";
+	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(ThreadsProfile).Assembly)).CreateMapper();
+	private readonly (INavigationService Service, Fake<INavigationService> Calls) _navigation = Fake<INavigationService>.Create();
+
+	private MemberPortalClient Portal(string mpi) => new(new HttpClient(new Bearer(mpi) { InnerHandler = new HttpClientHandler() })
+		{ BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/memberportal/") }, NullLogger<MemberPortalClient>.Instance);
+
+	private FamilyService Family(string mpi) => new(Fake<IAnalyticsService>.Create().Service, NullLogger<FamilyService>.Instance, Portal(mpi), Mapper);
+
+	private static ITestableLogger<T> Log<T>() where T : class => Fake<ITestableLogger<T>>.Create().Service;
+
+	private PaymentCenterViewModel PaymentCenter(string mpi, string memberId, string guid)
+	{
+		var signedIn = SignedInAs.Create(new LoggedInUser { MemberId = memberId, Guid = guid });
+		var payments = new PaymentService(Fake<IAnalyticsService>.Create().Service, NullLogger<PaymentService>.Instance, Portal(mpi), signedIn, LocalizationManager.Current, Mapper, null!);
+		return new PaymentCenterViewModel(_navigation.Service, Fake<ICommunicationService>.Create().Service, Family(mpi), Fake<IAnalyticsService>.Create().Service,
+			new MessengerWrapper(), Fake<IAppWindowService>.Create().Service, Fake<IDialogService>.Create().Service, Fake<IFileDirectoryService>.Create().Service, payments,
+			Log<PaymentCenterViewModel>(), new DateTimeWrapper(), LocalizationManager.Current, MainThreadNow.Create());
+	}
+
+	[Fact]
+	public async Task PaymentCenterShowsTheBalanceAndTheHistoryByMonth()
+	{
+		var vm = PaymentCenter(Jane, "B100245301", "6a1f0c52-9d3e-4b8f-a2c4-5e6f7a8b9c01");
+
+		await vm.InitializeAsync();
+
+		Assert.Equal(412.5, vm.StatementSummary!.CurrentBalanceDue);
+		Assert.True(vm.OutstandingOptionEnabled);
+		Assert.Equal("Subscriber", vm.PaymentOutletType);
+		Assert.NotEmpty(vm.Payments);
+		Assert.True(vm.IsBillingHistoryVisible);
+		Assert.False(vm.IsNoBillingHistoryVisible);
+	}
+
+	[Fact]
+	public async Task PaymentCenterStopsForAMemberWithoutStatements()
+	{
+		var vm = PaymentCenter(Leo, "B100245302", "6a1f0c52-9d3e-4b8f-a2c4-5e6f7a8b9c02");
+
+		await Assert.ThrowsAnyAsync<Exception>(vm.InitializeAsync);
+		Assert.Empty(vm.Payments);
+	}
+
+	private InboxSortAndFilterViewModel InboxFilter(string mpi, InboxFilterOptions options)
+	{
+		var vm = new InboxSortAndFilterViewModel(Fake<IAnalyticsService>.Create().Service, Fake<ICommunicationService>.Create().Service, _navigation.Service,
+			Log<InboxSortAndFilterViewModel>(), Family(mpi), LocalizationManager.Current) { InboxFilterOptions = options };
+		return vm;
+	}
+
+	private InboxFilterOptions Returned() => (InboxFilterOptions)((IDictionary<string, object>)_navigation.Calls.Calls.Last(c => c.Name == nameof(INavigationService.PopAsync)).Args[0])[nameof(InboxFilterOptions)];
+
+	[Fact]
+	public async Task InboxFilterListsAllMembersAndHandsBackTheChosenMemberAndOrder()
+	{
+		var vm = InboxFilter(Jane, new InboxFilterOptions { Mpi = Leo });
+
+		await vm.InitializeAsync();
+		Assert.Equal(Leo, vm.SelectedMember.Mpi);
+		Assert.Equal(3, vm.MemberOrDependentList.Count);
+		Assert.Equal("0", vm.MemberOrDependentList[0].MemberId);
+
+		vm.SelectedSortByDate = vm.SortByDateOptions[1];
+		vm.SortByDateChangedCommand.Execute(null);
+		await vm.ApplyChangesCommand.ExecuteAsync(null);
+		Assert.Equal(new InboxFilterOptions { Mpi = Leo, SortOrder = InboxSortOrder.OldestToNewest }, Returned());
+
+		vm.SelectedMember = vm.MemberOrDependentList[0];
+		await vm.ApplyChangesCommand.ExecuteAsync(null);
+		Assert.Null(Returned().Mpi);
+
+		await vm.ResetChangesCommand.ExecuteAsync(null);
+		Assert.Equal(new InboxFilterOptions(), Returned());
+	}
+
+	private UpdateEmailViewModel UpdateEmail(string mpi, out ProfileAndSettingsService profile)
+	{
+		profile = new ProfileAndSettingsService(Fake<IAnalyticsService>.Create().Service, NullLogger<ProfileAndSettingsService>.Instance, Portal(mpi), Mapper);
+		var vm = new UpdateEmailViewModel(Fake<IAnalyticsService>.Create().Service, Fake<ICommunicationService>.Create().Service, _navigation.Service,
+			Log<UpdateEmailViewModel>(), profile, Fake<IDialogService>.Create().Service, LocalizationManager.Current);
+		vm.ApplyQueryAttributes(new Dictionary<string, object> { ["EmailAddress"] = "jane@example.com" });
+		return vm;
+	}
+
+	[Theory]
+	[InlineData("not-an-address", "not-an-address", false)]
+	[InlineData("jane@example.com", "jane@example.com", false)]
+	[InlineData("jane.b@example.com", "jane.c@example.com", false)]
+	[InlineData("jane.b@example.com", "jane.b@example.com", true)]
+	public async Task SaveNeedsANewValidEmailConfirmedTheSame(string email, string confirm, bool saveEnabled)
+	{
+		var vm = UpdateEmail(Jane, out _);
+		await vm.InitializeAsync();
+
+		vm.NewEmailAddress.Value = email;
+		vm.TextChangedCommand.Execute(null);
+		vm.ConfirmNewEmailAddress.Value = confirm;
+		vm.ConfirmEmailAddressUnfocusedCommand.Execute(null);
+
+		Assert.Equal(saveEnabled, vm.IsSaveEnabled);
+	}
+
+	[Fact]
+	public async Task SavedEmailIsKeptByTheBackendAndThePageCloses()
+	{
+		var vm = UpdateEmail(Jane, out var profile);
+		await vm.InitializeAsync();
+		vm.NewEmailAddress.Value = vm.ConfirmNewEmailAddress.Value = "jane.saved@example.com";
+
+		await vm.SaveEmailCommand.ExecuteAsync(null);
+
+		Assert.Equal("jane.saved@example.com", vm.EmailAddress);
+		Assert.Equal("jane.saved@example.com", (await profile.GetProfileAndSettingsAsync()).Value.ContactInformation.CommunicationEmail);
+		Assert.Contains(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
+	}
+
+	[Fact]
+	public async Task ARejectedEmailKeepsThePageOpenForAnotherTry()
+	{
+		var vm = UpdateEmail(Jane, out _);
+		await vm.InitializeAsync();
+		vm.NewEmailAddress.Value = "not-an-address";
+
+		await vm.SaveEmailCommand.ExecuteAsync(null);
+
+		Assert.Equal("jane@example.com", vm.EmailAddress);
+		Assert.True(vm.IsSaveEnabled);
+		Assert.DoesNotContain(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
+	}
+
+	/// <summary>Signs the requests in as a member: a bearer token whose "patient" claim is the MPI.</summary>
+	private sealed class Bearer(string mpi) : DelegatingHandler
+	{
+		protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+		{
+			request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", new JwtSecurityTokenHandler().WriteToken(new JwtSecurityToken(claims: [new System.Security.Claims.Claim("patient", mpi)])));
+			return base.SendAsync(request, cancellationToken);
+		}
+	}
+
+	/// <summary>The sign-in service with only its current user set.</summary>
+	public class SignedInAs : DispatchProxy
+	{
+		private ILoggedInUser _user;
+
+		public static IBradenoAuthenticationService Create(ILoggedInUser user)
+		{
+			var service = DispatchProxy.Create<IBradenoAuthenticationService, SignedInAs>();
+			((SignedInAs)(object)service)._user = user;
+			return service;
+		}
+
+		protected override object Invoke(MethodInfo method, object[] args) => method.Name == "get_CurrentlyLoggedInUser" ? _user : null;
+	}
+
+	/// <summary>A main thread that runs the action at once.</summary>
+	public class MainThreadNow : DispatchProxy
+	{
+		public static IMainThreadService Create() => DispatchProxy.Create<IMainThreadService, MainThreadNow>();
+
+		protected override object Invoke(MethodInfo method, object[] args)
+		{
+			if (args[0] is Func<Task> run)
+				return run();
+			((Action)args[0])();
+			return method.ReturnType == typeof(Task) ? Task.CompletedTask : null;
+		}
+	}
+}
