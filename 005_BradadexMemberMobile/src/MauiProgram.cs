@@ -1,4 +1,6 @@
+#if ANDROID
 using AndroidX.AppCompat.Widget;
+#endif
 using AutoMapper;
 using CommunityToolkit.Maui;
 using CommunityToolkit.Maui.Core;
@@ -28,7 +30,9 @@ using Bradadex.Config.Api.Client.Abstractions;
 using Bradadex.Member.Mobile.Common;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Controls.Map;
+#if ANDROID
 using Bradadex.Member.Mobile.Droid.Extensions;
+#endif
 using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.Models.Config;
@@ -65,7 +69,6 @@ using Bradadex.Member.Mobile.Views.PrimaryCareProvider;
 using Bradadex.Member.Mobile.Views.Profile;
 using Bradadex.Mobile.Data;
 using Bradadex.Services.MemberPortalApi;
-using Bradadex.Services.MemberPortalApi.Configuration;
 using Sentry.Maui;
 using Plugin.StoreReview.Abstractions;
 using Plugin.StoreReview;
@@ -99,6 +102,7 @@ public static class MauiProgram
 		var builder = MauiApp.CreateBuilder();
 
 		builder
+			.UseMauiApp<App>()
 			.UseSentry(options =>
 			{
 				// Keeps Sentry from attaching default personal data to crash reports.
@@ -132,7 +136,7 @@ public static class MauiProgram
 				handlers.AddHandler(typeof(Bradadex.Member.Mobile.Controls.ComboBoxBackgroundView), typeof(Bradadex.Member.Mobile.Controls.ComboBoxViewHandler));
 				handlers.AddHandler(typeof(Bradadex.Member.Mobile.Controls.InlinePicker), typeof(Bradadex.Member.Mobile.Controls.InlinePickerViewHandler));
 			})
-			.UseMauiEssentials(essentials =>
+			.ConfigureEssentials(essentials =>
 			{
 				// Version tracking is started at startup so the VersionTracking.Default registered
 				// later has launch history to report.
@@ -172,6 +176,7 @@ public static class MauiProgram
 
 		// The key names this appended mapping; the delegate runs each time a Label handler maps
 		// its properties.
+#if ANDROID
 		LabelHandler.Mapper.AppendToMapping("LabelRendererCustomization", (handler, view) =>
 		{
 			if(handler is not LabelHandler labelHandler || view is not Label label)
@@ -184,6 +189,7 @@ public static class MauiProgram
 				labelHandler.PlatformView.RecalculateSpanPositions(label);
 			};
 		});
+#endif
 	}
 	
 	/// <summary>

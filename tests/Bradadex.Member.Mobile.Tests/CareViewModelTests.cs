@@ -7,7 +7,13 @@ using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.ViewModels;
 using Bradadex.Services.MemberPortalApi;
+using System.Reflection;
+using Bradadex.Member.Mobile.Messages;
+using Bradadex.Member.Mobile.Models.Config;
+using Bradadex.Member.Mobile.Services.Authentication;
+using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Maui.Networking;
 
 namespace Bradadex.Member.Mobile.Tests;
 
@@ -79,5 +85,77 @@ public class CareViewModelTests(DataBackendFixture backend) : IClassFixture<Data
 
 		Assert.Same(provider, details.PrimaryCareProvider);
 		Assert.Empty(query);
+	}
+
+	// Virtual care: the VirtualCare flag picks the category pages (V2) or the single details page (V1).
+	private static T Fake<T>() where T : class => InfrastructureServiceTests.Fake<T>.Create().Service;
+
+	private SytanixService Sytanix() => new(RunsActions<IMainThreadService>.Create(), Fake<IConfigService>(), new BackgroundServiceSettings(), Fake<ISentryService>());
+
+	private VirtualCareViewModel VirtualCare(bool virtualCareFlag) => new(new DataServiceTests.NoAnalytics(), Fake<IBackgroundService>(), _communication.Service, new Online(),
+		Log<VirtualCareViewModel>(), Fake<IMessengerWrapper>(), _navigation.Service, virtualCareFlag ? RunsActions<IConfigService>.Create() : Fake<IConfigService>(), Family(Jane), Sytanix(), Fake<IWebViewService>());
+
+	[Theory]
+	[InlineData(true, "Everyday Health Care", "EverydayVirtualCarePage")]
+	[InlineData(false, "Everyday Health Care", "VirtualCareTypeDetailsPage")]
+	[InlineData(true, "Behavioral Health Care", "BehavioralHealthCarePage")]
+	[InlineData(false, "Behavioral Health Care", "VirtualCareTypeDetailsPage")]
+	[InlineData(true, "Nutrition and Diet", "VirtualCareTypeDetailsV2Page")]
+	public async Task VirtualCareCategoryRoutesFollowTheFlag(bool flag, string category, string route)
+	{
+		var vm = VirtualCare(flag);
+		await vm.InitializeAsync();
+
+		await vm.GoToNextVirtualCarePageCommand.ExecuteAsync(category);
+
+		Assert.Equal([route], Routes);
+		Assert.False(vm.IsVirtualCareLoading);
+	}
+
+	[Fact]
+	public async Task MemberSelectLeadsToPhoneNumberWhoseVisitFailsOffAndroidToTheSytanixErrorPage()
+	{
+		var family = Family(Jane);
+		var select = new MemberSelectPageViewModel(new DataServiceTests.NoAnalytics(), Fake<IBackgroundService>(), _communication.Service, new Online(), Log<MemberSelectPageViewModel>(),
+			Fake<IMessengerWrapper>(), _navigation.Service, family, Fake<IConfigService>(), Sytanix(), Fake<IWebViewService>())
+			{ PageType = "Urgent Care", MemberSelectionType = MemberSelectType.AdultVisit };
+		await select.InitializeAsync();
+		var member = select.FamilyMembers.First(m => !m.IsDisabled);
+		await select.MemberSelectedCommand.ExecuteAsync(member);
+		Assert.Equal(["VisitPhoneNumberPage"], Routes);
+
+		var phone = new VisitPhoneNumberViewModel(new DataServiceTests.NoAnalytics(), Fake<IBackgroundService>(), _communication.Service, new Online(), Log<VisitPhoneNumberViewModel>(),
+			Fake<IMessengerWrapper>(), _navigation.Service, Fake<IConfigService>(), family, Sytanix(), Fake<IWebViewService>(), Fake<IBradenoAuthenticationService>())
+			{ MemberMpi = member.Member.Mpi };
+		phone.PhoneNumber.Value = "555-01";
+		await phone.CallVirtualCareCommand.ExecuteAsync(null);
+		Assert.False(phone.PhoneNumber.IsValid);
+		Assert.Equal(["VisitPhoneNumberPage"], Routes);
+
+		phone.PhoneNumber.Value = "(555) 555-0100";
+		await phone.CallVirtualCareCommand.ExecuteAsync(null);
+		Assert.True(phone.PhoneNumber.IsValid);
+		Assert.Equal(["VisitPhoneNumberPage", "VirtualCareSytanixErrorPage"], Routes);
+	}
+
+	/// <summary>Runs every Action it is handed and answers true to every yes/no question (a main thread, a flag that is on).</summary>
+	public class RunsActions<T> : DispatchProxy where T : class
+	{
+		public static T Create() => DispatchProxy.Create<T, RunsActions<T>>();
+
+		protected override object? Invoke(MethodInfo? method, object?[]? args)
+		{
+			if (args?.FirstOrDefault() is Action action)
+				action();
+			var type = method!.ReturnType;
+			return type == typeof(bool) ? true : type == typeof(Task) ? Task.CompletedTask : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+		}
+	}
+
+	private sealed class Online : IConnectivity
+	{
+		public IEnumerable<ConnectionProfile> ConnectionProfiles => [ConnectionProfile.WiFi];
+		public NetworkAccess NetworkAccess => NetworkAccess.Internet;
+		public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged { add { } remove { } }
 	}
 }

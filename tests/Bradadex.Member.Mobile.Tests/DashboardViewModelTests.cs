@@ -18,6 +18,7 @@ using Bradadex.Mobile.Data;
 using Bradadex.Services.MemberPortalApi;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging.Abstractions;
+using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 using static Bradadex.Member.Mobile.Services.Authentication.AuthenticationConstants;
@@ -106,6 +107,92 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 		Assert.Equal(apiError, login.ShowApiError);
 	}
 
+	/// <summary>The app's services signed in as the named member, against the backend stand-in.</summary>
+	private async Task<(SignedIn Auth, MemberPortalClient Portal, ConfigService Config, FamilyService Family)> SignedInServices(string mpi, string role)
+	{
+		var auth = new SignedIn(mpi, role, B2CAuthenticationResult.Success);
+		await auth.SignInAsync();
+		var portal = new MemberPortalClient(new HttpClient(new AuthenticationHandler(auth) { InnerHandler = new HttpClientHandler() })
+			{ BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/memberportal/") }, NullLogger<MemberPortalClient>.Instance);
+		var configHttp = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/config/") };
+		configHttp.DefaultRequestHeaders.Add("Ocp-Apim-Subscription-Key", "local-dev-key");
+		var config = new ConfigService(new ConfigApiClient(configHttp), new ConfigurationBuilder().Build(), NullLogger<ConfigService>.Instance);
+		return (auth, portal, config, new FamilyService(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, portal, Mapper));
+	}
+
+	[Fact]
+	public async Task JanesDashboardHasATabPerPlanTypeOfHerFamily()
+	{
+		var (auth, portal, config, family) = await SignedInServices("M100000001", RoleConstants.Member);
+		var services = new Microsoft.Extensions.DependencyInjection.ServiceCollection();
+		foreach (var lazyView in new Func<IServiceProvider, object>[] { sp => new Views.HomeLazyView(sp), sp => new Views.MedicalLazyView(sp), sp => new Views.PharmacyLazyView(sp),
+			sp => new Views.DentalLazyView(sp), sp => new Views.VisionLazyView(sp), sp => new Views.WellBeingLazyView(sp), sp => new Views.WellBeingMedicareLazyView(sp), sp => new Views.ChphohLazyView(sp) })
+			Microsoft.Extensions.DependencyInjection.ServiceCollectionServiceExtensions.AddTransient(services, lazyView(null!).GetType(), lazyView);
+		var analytics = new DataServiceTests.NoAnalytics();
+		var dashboard = new DashboardViewModel(Microsoft.Extensions.DependencyInjection.ServiceCollectionContainerBuilderExtensions.BuildServiceProvider(services), null!, config,
+			new SecureMessageService(analytics, NullLogger<SecureMessageService>.Instance, portal, Mapper), auth, null!, _navigation, family, analytics,
+			new TestableLogger<DashboardViewModel>(NullLogger<DashboardViewModel>.Instance));
+
+		await dashboard.InitializeAsync();
+
+		Assert.Equal(["tab_Dashboard_Home", "tab_Dashboard_Medical", "tab_Dashboard_Pharmacy", "tab_Dashboard_Dental", "tab_Dashboard_Vision", "tab_Dashboard_WellBeing"],
+			dashboard.TabItems.Select(t => t.AutomationId));
+		Assert.IsType<Views.WellBeingLazyView>(dashboard.TabItems[^1].LazyView);
+		Assert.Same(dashboard.TabItems[0], dashboard.SelectedTabItem);
+		Assert.True(dashboard.IsTabBarVisible);
+		Assert.False(dashboard.ShowApiError || dashboard.IsLoading);
+	}
+
+	[Fact]
+	public async Task NonMemberSamGetsTheVitalityDashboard()
+	{
+		DispatcherProvider.SetCurrent(new Inline());
+		var login = Login("M200000002", RoleConstants.NonMember, true);
+		await login.SignInCommand.ExecuteAsync(null);
+		Assert.Equal(["NonMemberDashboardPage"], _navigation.Routes);
+		var (_, _, _, family) = await SignedInServices("M200000002", RoleConstants.NonMember);
+		var dashboard = new NonMemberDashboardViewModel(null!, _navigation, family, new DataServiceTests.NoAnalytics(),
+			new TestableLogger<NonMemberDashboardViewModel>(NullLogger<NonMemberDashboardViewModel>.Instance));
+
+		await dashboard.InitializeAsync();
+		await dashboard.OpenVitalityCommand.ExecuteAsync(null);
+
+		Assert.Equal(["vitality_search", "vitality_goals", "vitality_rewards"], dashboard.VitalityInformations.Select(v => v.ImageName));
+		Assert.Equal("BaseWebViewPage", _navigation.Routes[^1]);
+		Assert.Equal(BaseWebViewViewModel.BaseWebViewPageType.Vitality, _navigation.Parameters["BaseWebViewPageType"]);
+	}
+
+	[Fact]
+	public async Task OnboardingStepsFollowWhatOnboardingLoadedForJane()
+	{
+		var (auth, portal, config, family) = await SignedInServices("M100000001", RoleConstants.Member);
+		var analytics = new DataServiceTests.NoAnalytics();
+		var onboarding = new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, portal, new Preferences(), config,
+			new WellBeingService(analytics, NullLogger<WellBeingService>.Instance, portal, Mapper), family,
+			new ProfileAndSettingsService(analytics, NullLogger<ProfileAndSettingsService>.Instance, portal, Mapper));
+		Assert.True(await onboarding.LoadOnboardingData(await family.GetFamilyAsync()));
+		while (onboarding.IsIdCardLoading)
+			await Task.Delay(20);
+		var (skipsKeyBenefits, skipsIdCard, skipsPcp) = (onboarding.ShouldSuppressKeyBenefits, onboarding.ShouldSuppressIdCard, onboarding.ShouldSuppressSelectPCP);
+		var logger = new TestableLogger<OnboardingViewModelBase>(NullLogger<OnboardingViewModelBase>.Instance);
+		var four = new OnboardingViewModelFour(analytics, null!, family, _navigation, logger, auth, null!, onboarding);
+		var five = new OnboardingViewModelFive(analytics, null!, family, _navigation, logger, auth, null!, onboarding);
+		var six = new OnboardingViewModelSix(analytics, null!, family, _navigation, logger, auth, null!, onboarding);
+
+		foreach (var step in new OnboardingViewModelBase[] { four, five, six })
+		{
+			await step.InitializeAsync();
+			await step.NextStepCommand.ExecuteAsync(null);
+		}
+		await six.SkipForNowCommand.ExecuteAsync(null);
+
+		Assert.Equal(onboarding.IdCardInformation?.Any(c => c.IsActive) != true, four.ShowNoIdCard);
+		Assert.Equal(["OnboardingPageFive", skipsPcp ? "//LoginPage/DashboardPage" : "OnboardingPageSix", "//LoginPage/DashboardPage/SelectPCPPage", "//LoginPage/DashboardPage"],
+			_navigation.Routes);
+		Assert.Equal((skipsKeyBenefits ? 3 : 4, six.TotalSteps - 1, six.TotalSteps), (four.CurrentStep, five.CurrentStep, six.CurrentStep));
+		Assert.Equal(6 - (skipsKeyBenefits ? 1 : 0) - (skipsIdCard ? 1 : 0), six.TotalSteps);
+	}
+
 	/// <summary>The B2C step's outcome for the named member: on success the member and a token naming them.</summary>
 	private sealed class SignedIn(string mpi, string role, B2CAuthenticationResult result) : IBradenoAuthenticationService
 	{
@@ -160,6 +247,16 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 		public string? InstallationId { get; set; }
 		public Task<bool> RegisterDeviceAsync() => Task.FromResult(DeviceRegistered = true);
 		public Task ShowRecertReminder(CancellationToken cancellationToken) => Task.CompletedTask;
+	}
+
+	/// <summary>Runs dispatched work at once on the calling thread (the spans of the Vitality title need a dispatcher).</summary>
+	private sealed class Inline : IDispatcher, IDispatcherProvider
+	{
+		public bool IsDispatchRequired => false;
+		public bool Dispatch(Action action) { action(); return true; }
+		public bool DispatchDelayed(TimeSpan delay, Action action) { action(); return true; }
+		public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
+		public IDispatcher GetForCurrentThread() => this;
 	}
 
 	private sealed class Online : IConnectivity

@@ -157,6 +157,146 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 		Assert.DoesNotContain(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
 	}
 
+	private SecureMessageService Messages(string mpi) => new(Fake<IAnalyticsService>.Create().Service, NullLogger<SecureMessageService>.Instance, Portal(mpi), Mapper);
+
+	private MessagesViewModel Inbox(string mpi)
+	{
+		var services = new Microsoft.Extensions.DependencyInjection.ServiceCollection();
+		Microsoft.Extensions.DependencyInjection.ServiceCollectionServiceExtensions.AddTransient(services, sp => new Views.InboxLazyView(sp));
+		Microsoft.Extensions.DependencyInjection.ServiceCollectionServiceExtensions.AddTransient(services, sp => new Views.ArchiveLazyView(sp));
+		return new MessagesViewModel(Microsoft.Extensions.DependencyInjection.ServiceCollectionContainerBuilderExtensions.BuildServiceProvider(services),
+			Fake<Microsoft.Maui.Devices.IDeviceDisplay>.Create().Service, Messages(mpi), Fake<IDialogService>.Create().Service, LocalizationManager.Current, new MessengerWrapper(),
+			Log<MessagesViewModel>(), Fake<IPermissionService>.Create().Service, Fake<IConfigService>.Create().Service, new Online(),
+			Fake<ICommunicationService>.Create().Service, _navigation.Service, Family(mpi), Fake<IAnalyticsService>.Create().Service);
+	}
+
+	[Fact]
+	public async Task InboxListsTheFamilysThreadsAndFiltersByMember()
+	{
+		var vm = Inbox(Jane);
+
+		await vm.InitializeAsync();
+		Assert.Subset(vm.InboxMessageList.Select(t => t.Id).ToHashSet(), new HashSet<string> { "T9001", "T9002", "T9003" });
+		Assert.Contains(vm.ArchiveMessageList, t => t.Id == "T9004");
+		Assert.DoesNotContain(vm.InboxMessageList, t => t.Id == "T9004");
+
+		vm.ApplyQueryAttributes(new Dictionary<string, object> { [nameof(InboxFilterOptions)] = new InboxFilterOptions { Mpi = Leo } });
+		await vm.InitializeAsync();
+		Assert.Contains(vm.InboxMessageList, t => t.Id == "T9002");
+		Assert.All(vm.InboxMessageList, t => Assert.Equal(Leo, t.RegardingMpi));
+		Assert.Equal(1, vm.SortAndFilterAppliedCount);
+	}
+
+	private MessageThreadViewModel Thread(string mpi, out SecureMessageService messages) =>
+		new(Fake<IAnalyticsService>.Create().Service, Fake<IAppWindowService>.Create().Service, Fake<ICommunicationService>.Create().Service, _navigation.Service,
+			messages = Messages(mpi), Log<MessageThreadViewModel>(), Fake<Microsoft.Maui.ApplicationModel.IBrowser>.Create().Service, Fake<IDialogService>.Create().Service,
+			Fake<IDocumentService>.Create().Service, Fake<IFileDirectoryService>.Create().Service, new MessengerWrapper(), Fake<Microsoft.Maui.Storage.IFilePicker>.Create().Service,
+			Fake<Microsoft.Maui.Media.IMediaPicker>.Create().Service, Fake<IPermissionService>.Create().Service, new Microsoft.Extensions.Configuration.ConfigurationBuilder().Build(), LocalizationManager.Current);
+
+	[Fact]
+	public async Task AThreadOpensWithItsMessagesAndAReplyIsKeptByTheBackend()
+	{
+		var vm = Thread(Jane, out var messages);
+		vm.ThreadId = "T9001";
+		await vm.InitializeAsync();
+		var before = vm.MessageList.Count;
+		Assert.Equal("Question about my claim", vm.MessageThread!.Topic);
+
+
+		vm.Reply.Value = "Thanks, that answers it.";
+		await vm.SendMessageCommand.ExecuteAsync(null);
+
+		Assert.Equal(before + 1, vm.MessageList.Count);
+		Assert.Contains((await messages.GetMessagesByThreadId("T9001")).Data.Threads.Messages, m => m.MessageBody == "Thanks, that answers it.");
+	}
+
+	private NewMessageViewModel NewMessage(string mpi, out SecureMessageService messages) =>
+		new(Fake<IAnalyticsService>.Create().Service, Fake<ICommunicationService>.Create().Service, _navigation.Service, Family(mpi), messages = Messages(mpi),
+			Log<NewMessageViewModel>(), Fake<IDialogService>.Create().Service, new MessengerWrapper(), Fake<Microsoft.Maui.Storage.IFilePicker>.Create().Service,
+			Fake<Microsoft.Maui.Media.IMediaPicker>.Create().Service, Fake<IPermissionService>.Create().Service, new Microsoft.Extensions.Configuration.ConfigurationBuilder().Build(), LocalizationManager.Current);
+
+	[Fact]
+	public async Task ANewMessageNeedsTopicAndTextAndOpensItsNewThread()
+	{
+		var vm = NewMessage(Jane, out var messages);
+		await vm.InitializeAsync();
+		Assert.Equal(Jane, vm.SelectedMember.Mpi);
+		Assert.True(vm.ShowDropDown);
+
+		vm.Message.Value = "Is my flu shot covered?";
+		await vm.SendCommand.ExecuteAsync(null);
+		Assert.False(vm.Topic.IsValid);
+		Assert.DoesNotContain(nameof(INavigationService.GoToAsync), _navigation.Calls.Names);
+
+		vm.Topic.Value = "Flu shot";
+		vm.SelectedMember = vm.MemberOrDependentList.First(m => m.Mpi == Leo);
+		await vm.SendCommand.ExecuteAsync(null);
+
+		var opened = _navigation.Calls.Calls.Last(c => c.Name == nameof(INavigationService.GoToAsync));
+		var threadId = (string)((IDictionary<string, object>)opened.Args[1])["MessageThreadId"];
+		var thread = (await messages.GetMessagesByThreadId(threadId)).Data.Threads;
+		Assert.Equal(("Flu shot", Leo), (thread.Topic, thread.RegardingMpi));
+	}
+
+	private UpdatePhoneNumbersViewModel Phones(string mpi, out ProfileAndSettingsService profile) =>
+		new(Fake<IAnalyticsService>.Create().Service, Family(mpi), Log<UpdatePhoneNumbersViewModel>(), _navigation.Service, Fake<ICommunicationService>.Create().Service,
+			Fake<IDialogService>.Create().Service, LocalizationManager.Current,
+			profile = new ProfileAndSettingsService(Fake<IAnalyticsService>.Create().Service, NullLogger<ProfileAndSettingsService>.Instance, Portal(mpi), Mapper));
+
+	[Fact]
+	public async Task SavedPhoneNumbersAreKeptByTheBackendWithTheirType()
+	{
+		var vm = Phones(Jane, out var profile);
+		await vm.InitializeAsync();
+
+		vm.PrimaryPhoneNumber.Value = "5185550142";
+		vm.IsPrimaryPhoneMobile = true;
+		vm.IsSecondaryPhoneVisible = true;
+		vm.SecondaryPhoneNumber.Value = "5185550199";
+		vm.IsSecondaryPhoneMobile = false;
+		await vm.SaveCommand.ExecuteAsync(null);
+
+		var contact = (await profile.GetProfileAndSettingsAsync()).Value.ContactInformation;
+		Assert.Equal(("5185550142", "Mobile"), (contact.PrimaryPhone.PhoneNumber, contact.PrimaryPhone.PhoneType));
+		Assert.Equal(("5185550199", "Landline"), (contact.SecondaryPhone.PhoneNumber, contact.SecondaryPhone.PhoneType));
+		Assert.Contains(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
+	}
+
+	private async Task<(UpdateAddressV2PageViewModel Vm, CommPrefsService Prefs)> HomeAddress(string mpi)
+	{
+		var prefs = new CommPrefsService(Fake<IAnalyticsService>.Create().Service, NullLogger<CommPrefsService>.Instance, Portal(mpi), Mapper);
+		var vm = new UpdateAddressV2PageViewModel(prefs, Fake<IDialogService>.Create().Service, _navigation.Service, Fake<ICommunicationService>.Create().Service,
+			Log<ViewModelBase>(), Fake<IAnalyticsService>.Create().Service, LocalizationManager.Current);
+		vm.ApplyQueryAttributes(new Dictionary<string, object> { ["UpdateAddressType"] = "H", ["UpdateAddressAddresses"] = (await prefs.GetMemberCommunicationPreferencesAsync()).Value });
+		await vm.InitializeAsync();
+		return (vm, prefs);
+	}
+
+	[Fact]
+	public async Task AnAddressWithABadZipIsRefusedAndAGoodOneIsKept()
+	{
+		var (vm, prefs) = await HomeAddress(Jane);
+		vm.Street.Value = "12 Birch Lane";
+		vm.ZipCode.Value = "12";
+
+		await vm.SubmitCommand.ExecuteAsync(null);
+		Assert.DoesNotContain(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
+		Assert.NotEqual("12 Birch Lane", (await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress.Line1);
+
+		vm.ZipCode.Value = "12208";
+		await vm.SubmitCommand.ExecuteAsync(null);
+		Assert.Contains(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
+		Assert.Equal(("12 Birch Lane", "12208"), ((await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress.Line1, (await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress.ZipCode));
+	}
+
+	/// <summary>A device that is online.</summary>
+	private sealed class Online : Microsoft.Maui.Networking.IConnectivity
+	{
+		public IEnumerable<Microsoft.Maui.Networking.ConnectionProfile> ConnectionProfiles => [];
+		public Microsoft.Maui.Networking.NetworkAccess NetworkAccess => Microsoft.Maui.Networking.NetworkAccess.Internet;
+		public event EventHandler<Microsoft.Maui.Networking.ConnectivityChangedEventArgs> ConnectivityChanged { add { } remove { } }
+	}
+
 	/// <summary>Signs the requests in as a member: a bearer token whose "patient" claim is the MPI.</summary>
 	private sealed class Bearer(string mpi) : DelegatingHandler
 	{

@@ -32,4 +32,5 @@ public enum DrugPharmacyActionType : int
     Call,
     Direction,
     Update,
+    PharmacySearch,
 }

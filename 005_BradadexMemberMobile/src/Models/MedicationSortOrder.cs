@@ -8,6 +8,7 @@ namespace Bradadex.Member.Mobile.Models
 		A_Z,
 		Z_A,
 		NewestToOldest,
-		OldestToNewest
+		OldestToNewest,
+		Default = A_Z
 	}
 }

@@ -39,6 +39,11 @@ public class MemberPlan
     public bool CanVisionPlanBeManaged { get; set; }
 
     /// <summary>
+    /// A Medicare plan's vision benefits are managed on EyeMed's Medicare site.
+    /// </summary>
+    public bool IsMedicareEyeMed => IsMedicarePlan;
+
+    /// <summary>
     /// The eligibility effective date as MM/dd/yyyy, or empty when unknown.
     /// </summary>
     public string EffectiveDate => EligibilityEffectiveDate?.ToString("MM/dd/yyyy") ?? string.Empty;

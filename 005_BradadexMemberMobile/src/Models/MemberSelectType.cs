@@ -9,5 +9,7 @@ public enum MemberSelectType
     /// </summary>
     AdultVisit,
     PediatricVisit,
-    DischargeSummary
+    DischargeSummary,
+    UrgentCare = AdultVisit,
+    PedAdolCare = PediatricVisit
 }

@@ -7,5 +7,6 @@ public enum PortalPhoneType
 {
     Unknown,
     Home,
-    Mobile
+    Mobile,
+    Landline
 }

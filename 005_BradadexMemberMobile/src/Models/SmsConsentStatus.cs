@@ -9,5 +9,6 @@ public enum SmsConsentStatus
     NotInitiated,
     OptedIn,
     OptedOut,
-    OptedOutCarrier
+    OptedOutCarrier,
+    OptedOutMember
 }

@@ -17,4 +17,8 @@ public class AffiliateApp
     /// The Google Play id, which is also the Android package name.
     /// </summary>
     public string GooglePlayId { get; set; }
+
+    public string Phone { get; set; }
+
+    public string Email { get; set; }
 }

@@ -7,6 +7,7 @@ namespace Bradadex.Member.Mobile.Services;
 public interface ITestableLogger<out T> where T : class
 {
     void LogError(Exception ex, string message);
+    void LogError(Exception ex, string message, params object[] args);
     void LogError(string message);
     void LogInformation(string message);
     void LogDebug(string message);

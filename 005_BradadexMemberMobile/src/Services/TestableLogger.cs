@@ -35,6 +35,14 @@ namespace Bradadex.Member.Mobile.Services
         }
 
         /// <summary>
+        /// Logs an error with an exception and a message template filled from args.
+        /// </summary>
+        public void LogError(Exception ex, string message, params object[] args)
+        {
+            _logger?.LogError(ex, message, args);
+        }
+
+        /// <summary>
         /// Logs an error message.
         /// </summary>
         /// <param name="message">The message to log.</param>

@@ -113,7 +113,7 @@ public partial class BaseWebViewViewModel : ViewModelBase
         try
         {
             if (!await _webViewService.GetValidSSOSession())
-                Logger?.LogWarning("The SSO session could not be refreshed for {PageType}", PageType);
+                Logger?.LogInformation($"The SSO session could not be refreshed for {PageType}");
             NavigateToWebViewSource();
         }
         catch (Exception ex)

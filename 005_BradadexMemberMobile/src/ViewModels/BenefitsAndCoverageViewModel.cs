@@ -18,6 +18,7 @@ using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Files;
+using FileResult = Bradadex.Member.Mobile.Services.Files.FileResult;
 
 namespace Bradadex.Member.Mobile.ViewModels
 {

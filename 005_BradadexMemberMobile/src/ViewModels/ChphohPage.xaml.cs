@@ -50,7 +50,7 @@ public partial class ChphohViewModel(
     private async Task Logout()
     {
         // The sign-out service shows its own toast, so no message is shown here.
-        bool success = await _authenticationService.SignOutAsync(showToast: true);
+        bool success = await _authenticationService.SignOutAsync(true);
         if (success)
         {
             // The "///" route makes the login page the new shell root, so back navigation cannot

@@ -99,13 +99,13 @@ public partial class DentalViewModel : ViewModelBase
         {
 			LogAnalyticsEvent("Dental (Mobile) - Click - Manage Dental Benefits Button", " core_dental_manage-dental-benefits-button", new Dictionary<string, string> { { "key_DentalType", "Delta Dental" } });
 
-            await CommunicationService.OpenAsync(url: "https://www.deltadental.com");
+            await CommunicationService.OpenAsync("https://www.deltadental.com");
         }
 		else if (Family?.HasDentaQuestDentalPlan ?? false)
 		{
 			LogAnalyticsEvent("Dental (Mobile) - Click - Manage Dental Benefits Button", " core_dental_manage-dental-benefits-button", new Dictionary<string, string> { { "key_DentalType", "DentaQuest" } });
 
-			await CommunicationService.OpenAsync(url: _configService.GetSettingValue<string>("DentaQuestUrl"));
+			await CommunicationService.OpenAsync(_configService.GetSettingValue<string>("DentaQuestUrl"));
 		}
 		else if (Family?.HasNationsDentalPlan ?? false)
 		{
@@ -124,7 +124,7 @@ public partial class DentalViewModel : ViewModelBase
             }
             else
             {
-				await CommunicationService.OpenAsync(url: _configService.GetSettingValue<string>("NationsUrl"));
+				await CommunicationService.OpenAsync(_configService.GetSettingValue<string>("NationsUrl"));
             }
 		}
     }

@@ -10,6 +10,7 @@ using Bradadex.Member.Mobile.Services.Files;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
+using FileResult = Bradadex.Member.Mobile.Services.Files.FileResult;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 

@@ -11,6 +11,7 @@ using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using FontAttributes = Microsoft.Maui.Controls.FontAttributes;
+using FileResult = Bradadex.Member.Mobile.Services.Files.FileResult;
 
 namespace Bradadex.Member.Mobile.ViewModels
 {
@@ -360,8 +361,7 @@ namespace Bradadex.Member.Mobile.ViewModels
                 // snackbar is placed above the tab bar.
                 await _dialogService.DisplayCustomerServiceSnackBarAsync(_localizationManager.GetValue("Common_DownloadErrorMessage"),
                     () => LogAnalyticsEvent("MyBenefits (Mobile) - Click - Member Guide Download Error Snackbar Close", "core_my-benefits_member-guide-download-error-snackbar-close"),
-                    () => LogAnalyticsEvent("MyBenefits (Mobile) - Click - Member Guide Download Error Snackbar Contact Us", "core_my-benefits_member-guide-download-error-snackbar-contact-us"), 
-                    aboveTabBar: true);
+                    () => LogAnalyticsEvent("MyBenefits (Mobile) - Click - Member Guide Download Error Snackbar Contact Us", "core_my-benefits_member-guide-download-error-snackbar-contact-us"));
             }
         }
 

@@ -93,6 +93,8 @@ public partial class MessageThreadViewModel : ViewModelBase
     [ObservableProperty]
     public partial string? ThreadId { get; set; }
 
+    public string? MessageThreadId => ThreadId;
+
     [ObservableProperty]
     public partial string? ThreadStatus { get; set; }
 

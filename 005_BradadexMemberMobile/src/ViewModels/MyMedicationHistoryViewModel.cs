@@ -8,7 +8,6 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Maui.Controls;
 using Bradadex.Member.Mobile.Models;
-using Bradadex.Member.Mobile.Models.Claims.Services;
 using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
@@ -177,6 +176,7 @@ public partial class MyMedicationHistoryViewModel : ViewModelBase
             Mpi = Family?.Mpi,
             SortOrder = MedicationSortOrder.NewestToOldest,
             Priscriber = new LocalizedString("Medication_History_Sort_By_Prescriber_All").Value,
+            Prescribers = medicationDummyHistories.Select(m => m.PrescriberName).Distinct().ToList(),
         };
 
         // The list is filtered on first load, when the collection is still empty, and on the

@@ -60,9 +60,9 @@ public partial class NewMessageViewModel : ViewModelBase
         _localizationManager = localizationManager;
 
         Topic = new ValidatableObject<string> { Value = string.Empty };
-        Topic.Validations.Add(new IsNotNullOrEmptyRule<string> { ValidationMessage = new LocalizedString(() => _localizationManager.GetValue("SecureMessaging_Topic_Empty_Text")) });
+        Topic.Validations.Add(new IsNotNullOrEmptyRule<string> { RuleType = RuleType.OnAction, ValidationMessage = new LocalizedString(() => _localizationManager.GetValue("SecureMessaging_Topic_Empty_Text")) });
         Message = new ValidatableObject<string> { Value = string.Empty };
-        Message.Validations.Add(new IsNotNullOrEmptyRule<string> { ValidationMessage = new LocalizedString(() => _localizationManager.GetValue("SecureMessaging_Message_Empty_Text")) });
+        Message.Validations.Add(new IsNotNullOrEmptyRule<string> { RuleType = RuleType.OnAction, ValidationMessage = new LocalizedString(() => _localizationManager.GetValue("SecureMessaging_Message_Empty_Text")) });
     }
 
     [ObservableProperty]

@@ -114,7 +114,7 @@ public partial class OnboardingViewModelTwo : OnboardingViewModelBase
         LogAnalyticsEvent("Onboarding (Mobile) - Click - Step Two Continue Button", "core_onboarding_step-two-continue-button-click");
         UpdateProfileAndSettings body = new UpdateProfileAndSettings()
         {
-            PlanInfoAndDocs = PaperlessPreferencesIsToggled ? PlanInfoType.Email : PlanInfoType.Paper,
+            PlanInfoAndDocs = PaperlessPreferencesIsToggled ? PlanInfoType.Email : PlanInfoType.Mail,
             SmsConsentStatus = SMSPreferencesIsToggled ? SmsConsentStatus.OptedIn : SmsConsentStatus.OptedOutMember
         };
 

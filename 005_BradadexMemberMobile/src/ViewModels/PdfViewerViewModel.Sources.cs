@@ -6,6 +6,8 @@ namespace Bradadex.Member.Mobile.ViewModels;
 
 public partial class PdfViewerViewModel : ViewModelBase
 {
+    public const string PDFFilePath = nameof(PDFFilePath);
+
     [ObservableProperty]
     private string _filePath;
 

@@ -237,7 +237,7 @@ namespace Bradadex.Member.Mobile.ViewModels
 
                 LocalizedSpanHelper.CreateLinkSpan(
                     new LocalizedString("Pharmacy_FAQPage_FAQ_Description1_Part2"),
-                    tapCommand: this.CVSLinkCommand,
+                    command: this.CVSLinkCommand,
                     true),
 
                 LocalizedSpanHelper.CreateNormalSpan(

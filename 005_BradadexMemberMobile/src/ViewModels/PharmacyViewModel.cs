@@ -149,7 +149,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
                 { "VirtualCareType", "Everyday Health Care" },
                 { "VendorCard", vendor }
             };
-            await GoToAsync(nameof(VirtualCareTypeDetailsV2Page), queryParametersV2);
+            await GoToAsync("VirtualCareTypeDetailsV2Page", queryParametersV2);
         }
         else
         {
@@ -157,7 +157,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
             {
                 { "VirtualCareType", "Everyday Health Care" }
             };
-            await GoToAsync(nameof(VirtualCareTypeDetailsPage), queryParameters);
+            await GoToAsync("VirtualCareTypeDetailsPage", queryParameters);
         }
     }
 
@@ -178,7 +178,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
                 }
             }
         };
-        return GoToAsync(nameof(ClaimsPage), queryParameters);
+        return GoToAsync("ClaimsPage", queryParameters);
     }
 
     [RelayCommand]
@@ -187,7 +187,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
         LogAnalyticsEvent("Pharmacy (Mobile) - Click - Drug Cost and Pharmacy Search Card",
             "core_pharmacy_drug-cost-and-pharmacy-search-card", null);
 
-        await GoToAsync(nameof(DrugCostAndPharmacySearchPage), null);
+        await GoToAsync("DrugCostAndPharmacySearchPage", null);
     }
 
     [RelayCommand]
@@ -196,7 +196,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
         LogAnalyticsEvent("Pharmacy (Mobile) - Click - Select Pharmacy",
             "core_pharmacy_select-pharmacy", null);
 
-        await GoToAsync(nameof(PharmacySearchPage), null);
+        await GoToAsync("PharmacySearchPage", null);
     }
 
     [RelayCommand]
@@ -210,7 +210,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
             { "BaseWebViewPageType", BaseWebViewViewModel.BaseWebViewPageType.CheckOrderStatus }
         };
 
-        await GoToAsync(nameof(BaseWebViewPage), queryParameters);
+        await GoToAsync("BaseWebViewPage", queryParameters);
     }
 
     [RelayCommand]
@@ -223,7 +223,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
             { "BaseWebViewPageType", BaseWebViewViewModel.BaseWebViewPageType.CVS }
         };
 
-        await GoToAsync(nameof(BaseWebViewPage), queryParameters);
+        await GoToAsync("BaseWebViewPage", queryParameters);
     }
 
     [RelayCommand]
@@ -260,7 +260,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
                 LogAnalyticsEvent("Pharmacy (Mobile) - Click - Update Pharmacy",
                     "core_pharmacy_update-pharmacy", null);
 
-                await GoToAsync(nameof(PharmacySearchPage), null);
+                await GoToAsync("PharmacySearchPage", null);
                 break;
         }
     }
@@ -271,7 +271,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
         LogAnalyticsEvent("Pharmacy (Mobile) - Click - Other FAQ Link",
             "core_pharmacy_faq-button", null);
 
-        await GoToAsync(nameof(PharmacyFAQPage), null);
+        await GoToAsync("PharmacyFAQPage", null);
     }
 
     public override async Task InitializeAsync()

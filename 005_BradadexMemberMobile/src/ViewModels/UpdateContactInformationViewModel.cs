@@ -9,6 +9,8 @@ using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
+using Bradadex.Member.Mobile.Views;
+using Bradadex.Member.Mobile.Views.Profile;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 public partial class UpdateContactInformationViewModel : ViewModelBase
@@ -146,7 +148,7 @@ public partial class UpdateContactInformationViewModel : ViewModelBase
         }
         else
         {
-            using var response = await _profileAndSettingsService.GetProfileAndSettingsAsync();
+            var response = await _profileAndSettingsService.GetProfileAndSettingsAsync();
 
             // A 500 shows the API error state and a 404 the account-not-ready state; the object
             // below is still built, with null fields, in either case.

@@ -86,8 +86,15 @@ public abstract partial class ViewModelBase : ObservableObject, IViewModelBase, 
         IsInitialized = true;
     }
 
+    /// <summary>
+    /// Shell skips [QueryProperty] on a view model that takes the query itself, so the base sets
+    /// those properties from the query.
+    /// </summary>
     public virtual void ApplyQueryAttributes(IDictionary<string, object> query)
     {
+        foreach (var attribute in GetType().GetCustomAttributes(typeof(QueryPropertyAttribute), true).Cast<QueryPropertyAttribute>())
+            if (query.TryGetValue(attribute.QueryId, out var value))
+                GetType().GetProperty(attribute.Name)?.SetValue(this, value);
     }
 
     /// <summary>
@@ -117,15 +124,19 @@ public abstract partial class ViewModelBase : ObservableObject, IViewModelBase, 
 
     /// <summary>
     /// Loads the member's family into Family; forceRefresh skips the cached one, and subscriberOnly
-    /// keeps it only when the signed-in member is the subscriber.
+    /// keeps it only when the signed-in member is the subscriber. forceLoad is forceRefresh by
+    /// another name (so are isCallItFamily, a fresh call for the family, and refetch); skipAnalytics
+    /// false also logs that the family was loaded.
     /// </summary>
-    protected async Task FetchFamilyAsync(bool forceRefresh = false, bool subscriberOnly = false)
+    protected async Task FetchFamilyAsync(bool forceRefresh = false, bool subscriberOnly = false, bool forceLoad = false, bool skipAnalytics = true, bool isCallItFamily = false, bool refetch = false)
     {
         if (FamilyService is null)
             return;
 
-        var family = await FamilyService.GetFamilyAsync(forceRefresh);
+        var family = await FamilyService.GetFamilyAsync(forceRefresh || forceLoad || isCallItFamily || refetch);
         Family = subscriberOnly && family?.IsSubscriber != true ? null : family;
+        if (!skipAnalytics && Family is not null)
+            AnalyticsService?.TrackEvent("Family Loaded");
     }
 
     protected void LogError(string message, Exception exception) => Logger?.LogError(exception, message);

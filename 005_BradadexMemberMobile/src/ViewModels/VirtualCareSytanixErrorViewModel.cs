@@ -9,6 +9,12 @@ public partial class VirtualCareSytanixErrorViewModel : ViewModelBase
 {
     private ITestableLogger<VirtualCareSytanixErrorViewModel> _logger;
 
+    public VirtualCareSytanixErrorViewModel(IAnalyticsService analyticsService, ICommunicationService communicationService, INavigationService navigationService, ITestableLogger<VirtualCareSytanixErrorViewModel> logger)
+        : base(communicationService, logger, navigationService, null, analyticsService)
+    {
+        _logger = logger;
+    }
+
     protected override void LogPageViewAnalyticsEvent() => LogAnalyticsEvent("VirtualCare (Mobile) - View - SSO Error Screen", "core_virtual-care_error-screen-view", null);
  
     [RelayCommand]

@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Networking;
-using Bradadex.Authentication.Models;
 using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.Helpers;
 using Bradadex.Member.Mobile.Messages;
@@ -12,7 +11,6 @@ using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
-using MyMVPAPISDK.Helpers;
 using Sentry.Protocol;
 using StringComparison = System.StringComparison;
 

@@ -12,8 +12,6 @@ using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
-using Bradadex.Mobile.Data.Models;
-using Bradadex.Authentication.Models;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 

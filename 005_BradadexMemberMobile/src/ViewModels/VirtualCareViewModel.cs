@@ -1,8 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bradadex.Member.Mobile.Constants;
-using Bradadex.Member.Mobile.Exceptions;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Observables;
@@ -91,6 +89,11 @@ public partial class VirtualCareViewModel(
         // appearances.
         IsFirstVisit = false;
     }
+
+    /// <summary>
+    /// Run by VirtualCarePage once it has loaded.
+    /// </summary>
+    public Task InitializePageAsync() => InitializeAsync();
 
     public override void OnViewAppearing()
     {

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bradadex.Member.Mobile.Models;
-using Bradadex.Member.Mobile.Models.Observables.FamilyModels.Extensions;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;

@@ -18,6 +18,7 @@ public class AttachmentsView : ContentView
 	public static readonly BindableProperty ContactUsTappedCommandProperty = BindableProperty.Create(nameof(ContactUsTappedCommand), typeof(ICommand), typeof(AttachmentsView), null);
 	public static readonly BindableProperty DeleteAttachmentAutomationIdProperty = BindableProperty.Create(nameof(DeleteAttachmentAutomationId), typeof(string), typeof(AttachmentsView), null);
 	public static readonly BindableProperty DeleteAttachmentTappedCommandProperty = BindableProperty.Create(nameof(DeleteAttachmentTappedCommand), typeof(ICommand), typeof(AttachmentsView), null);
+	public static readonly BindableProperty SaveAttachmentTappedCommandProperty = BindableProperty.Create(nameof(SaveAttachmentTappedCommand), typeof(ICommand), typeof(AttachmentsView), null);
 	public static readonly BindableProperty DeleteCommandProperty = BindableProperty.Create(nameof(DeleteCommand), typeof(ICommand), typeof(AttachmentsView), null);
 
 	private readonly VerticalStackLayout _rows = new() { Spacing = 8 };
@@ -31,6 +32,7 @@ public class AttachmentsView : ContentView
 	public ICommand ContactUsTappedCommand { get => (ICommand)GetValue(ContactUsTappedCommandProperty); set => SetValue(ContactUsTappedCommandProperty, value); }
 	public string DeleteAttachmentAutomationId { get => (string)GetValue(DeleteAttachmentAutomationIdProperty); set => SetValue(DeleteAttachmentAutomationIdProperty, value); }
 	public ICommand DeleteAttachmentTappedCommand { get => (ICommand)GetValue(DeleteAttachmentTappedCommandProperty); set => SetValue(DeleteAttachmentTappedCommandProperty, value); }
+	public ICommand SaveAttachmentTappedCommand { get => (ICommand)GetValue(SaveAttachmentTappedCommandProperty); set => SetValue(SaveAttachmentTappedCommandProperty, value); }
 	public ICommand DeleteCommand { get => (ICommand)GetValue(DeleteCommandProperty); set => SetValue(DeleteCommandProperty, value); }
 
 	private void Refresh()

@@ -3,9 +3,6 @@ using CommunityToolkit.Mvvm.DependencyInjection;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
-using Bradadex.Member.Mobile.Configuration;
-using Bradadex.Member.Mobile.Utilities.Extensions;
-using Bradadex.Member.Mobile.Utilities.Logging;
 using Bradadex.Member.Mobile.ViewModels;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Controls.Shapes;
@@ -17,7 +14,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Bradadex.Member.Mobile.Views
 {
-    [XamlFilePath("Views\\BenefitsAndCoverage\\BenefitsAndCoveragePage.xaml")]
     public partial class BenefitsAndCoveragePage : FadePage
     {
         // Bindings used by the page layout, relative to BenefitsAndCoverageViewModel.

@@ -4,4 +4,5 @@ namespace Bradadex.Member.Mobile.Views;
 
 public partial class DeductibleAndLimitsPage : FadePage
 {
+    DeductibleAndLimitsViewModel ViewModel => BindingContext as DeductibleAndLimitsViewModel;
 }

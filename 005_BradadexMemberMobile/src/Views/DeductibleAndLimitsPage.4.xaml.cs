@@ -6,7 +6,6 @@ using Bradadex.Member.Mobile.ViewModels;
 
 namespace Bradadex.Member.Mobile.Views;
 
-[XamlFilePath("Views\\DeductibleAndLimits\\DeductibleAndLimitsPage.xaml")]
 public partial class DeductibleAndLimitsPage : FadePage
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Behaviors;
-using CommunityToolkit.Maui.Core.Extensions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Maui.Controls.Xaml;
 using Bradadex.Member.Mobile.Controls;
@@ -8,6 +7,8 @@ using Bradadex.Member.Mobile.Extensions.Localization;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.MemberPortal;
 using Bradadex.Member.Mobile.Views.Kickout;
+using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
+using CommonShimmerViewAlt = Bradadex.Member.Mobile.Controls.CommonShimmerView;
 
 namespace Bradadex.Member.Mobile.Views;
 

@@ -131,17 +131,5 @@ public partial class DocumentCenterPage : FadePage
 
 		return container;
 	}
-
-	/// <summary>
-	/// Looks in the page's resources first, then the application's; returns null when neither has
-	/// the key, so the "as" casts above leave Style or converter unset rather than throwing.
-	/// </summary>
-	private object FindResource(string key)
-	{
-		if (Resources.TryGetValue(key, out var value))
-			return value;
-
-		return Application.Current?.Resources.TryGetValue(key, out value) == true ? value : null;
-	}
 	#endregion
 }

@@ -1,6 +1,6 @@
 namespace Bradadex.Member.Mobile.Views;
 
-public partial class DrugCostAndPharmacySearchPage : global::Bradadex.Member.Mobile.Controls.FadePage
+public partial class DrugCostAndPharmacySearchPage : global::Bradadex.Member.Mobile.Views.FadePage
 {
 	public DrugCostAndPharmacySearchPage(ViewModels.DrugCostAndPharmacySearchViewModel vm)
 	{

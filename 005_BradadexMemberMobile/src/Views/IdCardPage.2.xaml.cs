@@ -1,19 +1,18 @@
 using CommunityToolkit.Mvvm.Messaging;
-using IdCardView;
-using ScreenBrightnessControl.Shared;
+using Bradadex.Member.Mobile.ViewModels;
 
 namespace Bradadex.Member.Mobile.Views;
 
 [XamlFilePath("Views\\IdCard\\IdCardPage.xaml")]
 public partial class IdCardPage : FadePage
 {
-	public IdCardPage()
+	public IdCardPage(IdCardViewModel viewModel)
 	{
 		// InitializeComponent must run before BindingContext is set so the XAML bindings exist to
 		// receive it.
 		InitializeComponent();
 		// The view model comes from the service container rather than being created by the page.
-		BindingContext = Ioc.Resolve<IIdCardViewModel>();
+		BindingContext = viewModel;
 	}
 
 	private sealed partial class CapturedState

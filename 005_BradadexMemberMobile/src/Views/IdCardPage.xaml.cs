@@ -7,6 +7,9 @@ namespace Bradadex.Member.Mobile.Views
 {
     public partial class IdCardPage : FadePage
     {
+        // No IdCardPage.xaml: the page's tree is the one BuildLayout builds.
+        private void InitializeComponent() => BuildLayout();
+
         /// <summary>
         /// Builds the page in code with typed bindings. Each lambda's parameter type names the
         /// BindingContext that binding expects at that point in the tree, so moving a view to a

@@ -16,16 +16,16 @@ public partial class MessageThreadPage : FadePage
         BindingBase.Create(static (MessageThreadViewModel vm) => vm.IsPopupVisible);
 
     private static BindingBase CreateBackCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.BackCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.BackCommand as System.Windows.Input.ICommand);
 
     private static BindingBase CreateSendMessageCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.SendMessageCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.SendMessageCommand as System.Windows.Input.ICommand);
 
     private static BindingBase CreateIsFromReplyMessageBinding() =>
         BindingBase.Create(static (MessageThreadViewModel vm) => vm.IsFromReplyMessage);
 
     private static BindingBase CreateCloseClickedCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.CloseClickedCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.CloseClickedCommand as System.Windows.Input.ICommand);
 
     private static BindingBase CreateIsLoadingBinding() =>
         BindingBase.Create(static (MessageThreadViewModel vm) => vm.IsLoading);
@@ -44,23 +44,23 @@ public partial class MessageThreadPage : FadePage
     /// binding produces null rather than throwing.
     /// </summary>
     private static BindingBase CreateReplyErrorsBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.Reply?.Errors);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.Reply?.Errors as System.Collections.IEnumerable);
 
     /// <summary>
     /// Because Reply can be null, the bound value is a nullable bool, so a target expecting a plain
     /// bool sees null until Reply exists.
     /// </summary>
     private static BindingBase CreateReplyIsValidBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.Reply?.IsValid);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.Reply?.IsValid as bool?);
 
     private static BindingBase CreateReplyBinding() =>
         BindingBase.Create(static (MessageThreadViewModel vm) => vm.Reply);
 
     private static BindingBase CreateFocusedCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.FocusedCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.FocusedCommand as System.Windows.Input.ICommand);
 
     private static BindingBase CreateEditorUnFocusedCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.EditorUnFocusedCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.EditorUnFocusedCommand as System.Windows.Input.ICommand);
 
     /// <summary>
     /// The count is a nullable int: null while NewAttachments is null, 0 only once an empty
@@ -73,13 +73,13 @@ public partial class MessageThreadPage : FadePage
         BindingBase.Create(static (MessageThreadViewModel vm) => vm.NewAttachments);
 
     private static BindingBase CreateContactUsClickCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.ContactUsClickCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.ContactUsClickCommand as System.Windows.Input.ICommand);
 
     private static BindingBase CreateDeleteAttachmentCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.DeleteAttachmentCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.DeleteAttachmentCommand as System.Windows.Input.ICommand);
 
     private static BindingBase CreateSaveAttachmentClickedCommandBinding() =>
-        BindingBase.Create(static (MessageThreadViewModel vm) => vm.SaveAttachmentClickedCommand);
+        BindingBase.Create(static (MessageThreadViewModel vm) => vm.SaveAttachmentClickedCommand as System.Windows.Input.ICommand);
 
     /// <summary>
     /// Both thread fields go through MessageThread?, so name and topic stay null until the thread

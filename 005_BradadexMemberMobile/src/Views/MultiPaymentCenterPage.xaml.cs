@@ -1,3 +1,5 @@
+using Bradadex.Member.Mobile.ViewModels;
+
 namespace Bradadex.Member.Mobile.Views;
 
 /// <summary>

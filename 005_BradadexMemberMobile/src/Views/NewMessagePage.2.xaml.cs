@@ -9,6 +9,7 @@ using Bradadex.Member.Mobile.Behavior.KeyboardViewResizing;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Converters;
 using Bradadex.Member.Mobile.Extensions.Localization;
+using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 namespace Bradadex.Member.Mobile.Views ;
 
 public partial class NewMessagePage : FadePage

@@ -1,6 +1,5 @@
 using Bradadex.Member.Mobile.ViewModels;
 using Bradadex.Member.Mobile.Controls;
-using Bradadex.Member.Mobile.Util;
 
 namespace Bradadex.Member.Mobile.Views;
 

@@ -3,11 +3,15 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Extensions.Localization;
+using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 
 namespace Bradadex.Member.Mobile.Views;
 
 public partial class VirtualCarePage : FadePage
 {
+    private VirtualCarePage page;
+    private Grid layout;
+
     [System.Diagnostics.CodeAnalysis.MemberNotNull("page")]
     private void InitializeComponent()
     {
@@ -39,7 +43,7 @@ public partial class VirtualCarePage : FadePage
             VerticalOptions = LayoutOptions.Fill
         };
 
-        var contentGrid = new Grid
+        var contentGrid = layout = new Grid
         {
             Padding = new Thickness(20, 30),
             RowDefinitions =

@@ -1,6 +1,7 @@
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Bradadex.Member.Mobile.ViewModels;
+using Bradadex.Member.Mobile.Services.Dialogs;
 using FadeInCommand = Bradadex.Member.Mobile.ViewActions.NonParameterAction.FadeInCommand;
 using FadeOutCommand = Bradadex.Member.Mobile.ViewActions.NonParameterAction.FadeOutCommand;
 
@@ -8,6 +9,11 @@ namespace Bradadex.Member.Mobile.Views;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class VirtualCarePage : FadePage {
+    private readonly ILogger<VirtualCarePage> _logger;
+    private readonly IServiceProvider _serviceProvider;
+    private readonly IConfiguration _configuration;
+    private IDialogService _pageService => _serviceProvider.GetRequiredService<IDialogService>();
+
 
     public VirtualCarePage(VirtualCareViewModel viewModel, ILogger<VirtualCarePage> logger, 
     IServiceProvider serviceProvider, IConfiguration configuration) : base() {

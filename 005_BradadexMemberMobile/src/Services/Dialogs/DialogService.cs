@@ -95,7 +95,7 @@ namespace Bradadex.Member.Mobile.Services.Dialogs
         #region IDialogService implementations
 
         public async Task DisplaySnackbarAsync(FormattedString formattedMessage, SnackbarType snackbarType = SnackbarType.Default,
-            string? actionButtonImage = null, Action? action = null)
+            string? actionButtonImage = null, Action? action = null, TimeSpan? duration = null)
         {
             var visualOptions = new CommunitySnackbarOptions
             {
@@ -123,14 +123,14 @@ namespace Bradadex.Member.Mobile.Services.Dialogs
                 // Default and any unlisted type fall back to "light_cancel" when no image was
                 // given.
                 var snackBar = new Snackbar(formattedMessage, actionButtonImage ?? "light_cancel",
-                    action, GetDefaultSnackBarDuration(), visualOptions);
+                    action, duration ?? GetDefaultSnackBarDuration(), visualOptions);
 
                 await snackBar.ShowAsync();
             });
         }
 
         public async Task DisplayCustomerServiceSnackBarAsync(string message = null,
-            Action onClose = null, Action onContact = null, bool navigateToContactUs = true)
+            Action onClose = null, Action onContact = null, bool navigateToContactUs = true, bool dismissAfter10Seconds = false)
         {
             // Strips trailing dots, then exclamation marks, then spaces, once each in that order,
             // then adds ". " before the care text, e.g. "Failed!" becomes "Failed. ". A null or
@@ -139,7 +139,7 @@ namespace Bradadex.Member.Mobile.Services.Dialogs
             await DisplaySnackbarAsync(StringHelper.FormatWithHyperlinks($"{message}{_localizationManager.GetValue("ContactUs_ContactCustomerCareCenter_Message")}", ContactCustomerCareSpanOptions,
                 onContact == null ?
                 ContactCustomerCareHyperLinkOptions :
-                ContactCustomerCareHyperLinkOptionsWithOnContactCallback(onContact, navigateToContactUs)), SnackbarType.Alert, null, onClose);
+                ContactCustomerCareHyperLinkOptionsWithOnContactCallback(onContact, navigateToContactUs)), SnackbarType.Alert, null, onClose, dismissAfter10Seconds ? TimeSpan.FromSeconds(10) : null);
         }
 
         TimeSpan GetDefaultSnackBarDuration()

@@ -38,13 +38,13 @@ namespace Bradadex.Member.Mobile.Services.Dialogs
         /// </summary>
         Task<DateTime?> DisplayDatePickerAsync(DateTime? date = null, DateTime? minDate = null, CancellationToken? cancellationToken = null);
 
-        Task DisplaySnackbarAsync(FormattedString formattedMessage, SnackbarType snackbarType = SnackbarType.Default, string? actionButtonImage = null, Action? action = null);
+        Task DisplaySnackbarAsync(FormattedString formattedMessage, SnackbarType type = SnackbarType.Default, string? actionButtonImage = null, Action? action = null, TimeSpan? duration = null);
 
         /// <summary>
         /// Always shown as an alert snackbar; onClose runs from the action button and onContact
         /// from the care link before any navigation.
         /// </summary>
-        Task DisplayCustomerServiceSnackBarAsync(string? message = null, Action? onClose = null, Action? onContact = null, bool navigateToContactUs = true);
+        Task DisplayCustomerServiceSnackBarAsync(string? message = null, Action? onClose = null, Action? onContact = null, bool navigateToContactUs = true, bool dismissAfter10Seconds = false);
 
         void DisplayPopup(Type type, IDictionary<string, object> parameters = null);
 

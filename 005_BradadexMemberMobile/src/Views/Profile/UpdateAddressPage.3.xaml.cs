@@ -6,11 +6,6 @@ namespace Bradadex.Member.Mobile.Views.Profile;
 
 public partial class UpdateAddressPage : FadePage
 {
-    public UpdateAddressPage()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Binding paths are plain strings resolved against the page's BindingContext at runtime, so
     /// renaming a view-model member breaks them silently; nameof is used where a single member is

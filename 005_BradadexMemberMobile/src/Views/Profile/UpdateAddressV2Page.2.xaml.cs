@@ -7,7 +7,6 @@ using Bradadex.Member.Mobile.Common;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Extensions.Localization;
 using Bradadex.Member.Mobile.Models.Observables;
-using Bradadex.Member.Mobile.Services.MemberPortal;
 using Bradadex.Member.Mobile.ViewModels.Profile;
 
 namespace Bradadex.Member.Mobile.Views.Profile;

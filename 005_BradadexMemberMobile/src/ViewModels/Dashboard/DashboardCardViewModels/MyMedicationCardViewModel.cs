@@ -53,7 +53,7 @@ public partial class MyMedicationCardViewModel : ViewModelBase, IDashboardCardVi
     private Task OnViewMoreMedications()
     {
         LogAnalyticsEvent("Pharmacy (Mobile) - Click - View More Medications Button", "core_pharmacy_view-more-medications-button");
-        return GoToAsync(nameof(MyMedicationHistoryPage));
+        return GoToAsync("MyMedicationHistoryPage");
     }
 
     /// <summary>
@@ -76,7 +76,7 @@ public partial class MyMedicationCardViewModel : ViewModelBase, IDashboardCardVi
             // claim is always null here, so the page always receives a plain object as
             // "ClaimDetailSelectedClaim".
             ClaimSummary? claim = null;
-            await GoToAsync($"{nameof(ClaimDetailPage)}", new ShellNavigationQueryParameters
+            await GoToAsync($"{"ClaimDetailPage"}", new ShellNavigationQueryParameters
             {
                 { "ClaimDetailSelectedClaim", claim ?? new object() }
             });
@@ -85,7 +85,7 @@ public partial class MyMedicationCardViewModel : ViewModelBase, IDashboardCardVi
         {
             // The window covers the last 90 days, ending now. Start and end are formatted with
             // ToShortDateString, so their text follows the device culture.
-            await GoToAsync(nameof(ClaimsPage), new ShellNavigationQueryParameters
+            await GoToAsync("ClaimsPage", new ShellNavigationQueryParameters
             {
                 {"ClaimsFilterOptions",
                 new ClaimsFilterOptions{ClaimTypeFilter = ClaimsConstants.ClaimTypeFilter.Pharmacy,
@@ -112,7 +112,7 @@ public partial class MyMedicationCardViewModel : ViewModelBase, IDashboardCardVi
             {
                 { "BaseWebViewPageType", BaseWebViewViewModel.BaseWebViewPageType.RefillCVS }
             };
-        await GoToAsync(nameof(BaseWebViewPage), shellParams);
+        await GoToAsync("BaseWebViewPage", shellParams);
     }
 
     /// <summary>

@@ -147,7 +147,7 @@ namespace Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels
                 ZipCode = "78923",
                 PhoneNumber = "1234567819",
                 IsNewPatientAllowed = true,
-                Languages = new[] { "Arabic" },
+                Languages = ["Arabic"],
                 Distance = 25,
                 MedicalNotes = "Primary Care and Pediatrics",
                 HospitalName = "Clara Mass Medical Center",

@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Markup;
 using Bradadex.Member.Mobile.Models.MemberPortal;
 using Bradadex.Member.Mobile.Resources.Strings;
 using Bradadex.Common.Exceptions;

@@ -1,0 +1,49 @@
+using Bradadex.Member.Mobile.Models.Observables;
+using System.Collections.ObjectModel;
+
+namespace Bradadex.Member.Mobile.Models
+{
+    /// <summary>
+    /// Card model for the aptihealth vendor.
+    /// </summary>
+    public class AptiHealthVirtualCareType : VirtualCareCareTypeModel
+    {
+        public AptiHealthVirtualCareType(VendorModel vendorModel)
+        {
+            VirtualCareType = VirtualCareType.AptiHealth;
+            CareType = new LocalizedString(() => vendorModel?.VendorName ?? string.Empty);
+            CareTypeImage = vendorModel?.ImageName;
+            AvgResponseTimeText = vendorModel?.WaitTime;
+            SubHeaderText = new LocalizedString("BehavioralHealth_AptiHealth_Header");
+            PillText = new LocalizedString("BehavioralHealth_Video_Appointment");
+            ConnectText = new LocalizedString("BehavioralHealth_AptiHealth_Overview");
+            ButtonText = new LocalizedString("BehavioralHealth_Schedule_Visit");
+            BulletPoints = new ObservableCollection<BulletModel>()
+            {
+                new BulletModel()
+                {
+                    Header = new LocalizedString("BehavioralHealth_WhatToExpect"),
+                    BulletText = new ObservableCollection<BulletTextModel>
+                    {
+                        new BulletTextModel()
+                        {
+                            Text = new LocalizedString("BehavioralHealth_AptiHealth_WhatToExpect_Line1")
+                        },
+                        new BulletTextModel()
+                        {
+                            Text = new LocalizedString("BehavioralHealth_AptiHealth_WhatToExpect_Line2")
+                        },
+                        new BulletTextModel()
+                        {
+                            Text = new LocalizedString("BehavioralHealth_AptiHealth_WhatToExpect_Line3")
+                        },
+                        new BulletTextModel()
+                        {
+                            Text = new LocalizedString("BehavioralHealth_AptiHealth_WhatToExpect_Line4")
+                        },
+                    }
+                }
+            };
+        }
+    }
+}

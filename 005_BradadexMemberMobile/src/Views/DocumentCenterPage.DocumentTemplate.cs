@@ -1,0 +1,14 @@
+namespace Bradadex.Member.Mobile.Views;
+
+public partial class DocumentCenterPage
+{
+    /// <summary>
+    /// The documents list's row template (DocumentCenterPage.2): each row is built by the page.
+    /// </summary>
+    private sealed class DocumentTemplate
+    {
+        public DocumentCenterPage root;
+
+        public object LoadDataTemplate() => root.CreateDocumentItemView();
+    }
+}

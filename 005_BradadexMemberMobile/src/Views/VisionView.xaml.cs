@@ -1,0 +1,13 @@
+using Bradadex.Member.Mobile.ViewModels;
+
+namespace Bradadex.Member.Mobile.Views;
+
+public partial class VisionView : ContentView
+{
+    public VisionView(VisionViewModel viewModel)
+    {
+        InitializeComponent();
+
+        BindingContext = viewModel;
+    }
+}
