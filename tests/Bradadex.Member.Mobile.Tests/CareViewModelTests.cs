@@ -138,6 +138,55 @@ public class CareViewModelTests(DataBackendFixture backend) : IClassFixture<Data
 		Assert.Equal(["VisitPhoneNumberPage", "VirtualCareSytanixErrorPage"], Routes);
 	}
 
+	// PCP search: the first commit's sample providers (all zip 78923, Hollywood CA, 25 miles) filtered by the search options.
+	private SelectPCPViewModel SelectPCP(IMessengerWrapper messenger) =>
+		new(_communication.Service, Log<SelectPCPViewModel>(), _navigation.Service, new DataServiceTests.NoAnalytics(), Fake<ISessionService>(), messenger);
+
+	[Theory]
+	[InlineData(PCPSearchByOption.ZipCode, "78923", null, null, "25", 4)]
+	[InlineData(PCPSearchByOption.ZipCode, "00000", null, null, "25", 0)]
+	[InlineData(PCPSearchByOption.ZipCode, "", null, null, "10", 0)]
+	[InlineData(PCPSearchByOption.City, "", "ca", "hollywood", "50", 4)]
+	[InlineData(PCPSearchByOption.City, "", "NY", "Hollywood", "50", 0)]
+	[InlineData(PCPSearchByOption.City, "", "CA", "Burbank", "50", 0)]
+	public void PcpSearchFiltersByZipOrStateAndCityWithinTheRadius(PCPSearchByOption by, string zip, string? state, string? city, string radius, int expected)
+	{
+		var (messenger, sent) = InfrastructureServiceTests.Fake<IMessengerWrapper>.Create();
+		var vm = SelectPCP(messenger);
+		Assert.True(vm.HasPrimaryCareProviders);
+		vm.SearchOptions.SearchByOption = vm.SearchByOptions.Single(o => o.Value == by);
+		vm.SearchOptions.ZipCode = zip;
+		vm.SearchOptions.State = state!;
+		vm.SearchOptions.City = city!;
+		vm.SearchOptions.MileRadius = new MileRadiusComboBoxModel { Value = radius };
+
+		vm.SearchCommand.Execute(null);
+
+		Assert.Equal(expected, vm.PrimaryCareProviders.Count);
+		Assert.Equal(expected > 0, vm.HasPrimaryCareProviders);
+		Assert.Equal((zip, radius), (vm.ZipCode, vm.MileRadius));
+		Assert.False(Assert.IsType<PCPSearchViewMessage>(sent.Calls.Single(c => c.Name == nameof(IMessengerWrapper.Send)).Args[0]).ShowSearchView);
+	}
+
+	[Fact]
+	public async Task PcpSortAndFilterAppliesOnlyWithALastNameAndClearAllResetsTheGender()
+	{
+		var vm = new PCPSortAndFilterViewModel(_communication.Service, Log<PCPSortAndFilterViewModel>(), _navigation.Service, new DataServiceTests.NoAnalytics());
+		vm.GenderRadioButtonCheckedCommand.Execute(vm.GenderOptions.Single(g => g.Gender == GenderType.Female));
+		Assert.Equal(GenderType.Female, vm.SelectedGender);
+		Assert.Single(vm.GenderOptions, g => g.IsChecked);
+
+		await vm.ApplyCommand.ExecuteAsync(null);
+		Assert.False(vm.ProviderLastName.IsValid);
+		vm.ProviderLastName.Value = "Smith";
+		await vm.ApplyCommand.ExecuteAsync(null);
+		Assert.True(vm.ProviderLastName.IsValid);
+		Assert.Single(_navigation.Fake.Calls, c => c.Name == nameof(INavigationService.PopAsync));
+
+		vm.ClearAllCommand.Execute(null);
+		Assert.Equal((GenderType.NoPreferences, ""), (vm.SelectedGender, vm.ProviderLastName.Value));
+	}
+
 	/// <summary>Runs every Action it is handed and answers true to every yes/no question (a main thread, a flag that is on).</summary>
 	public class RunsActions<T> : DispatchProxy where T : class
 	{

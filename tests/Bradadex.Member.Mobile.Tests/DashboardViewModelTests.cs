@@ -210,7 +210,7 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 			: new JwtSecurityToken(new JwtSecurityTokenHandler().WriteToken(new JwtSecurityToken(claims: [new System.Security.Claims.Claim("patient", mpi)]))));
 
 		public Task<bool> IsLoggedIn() => Task.FromResult(CurrentlyLoggedInUser != null);
-		public Task<bool> SignOutAsync(bool removeAccount = true) => throw new NotSupportedException();
+		public Task<bool> SignOutAsync(bool removeAccount = true, bool setIsLoggedInToFalse = true, bool logOutOfBrowserSession = false) => throw new NotSupportedException();
 		public Task<B2CAuthenticationResult> RegisterAsync() => throw new NotSupportedException();
 		public Task<string?> GetReAuthenticationUrl(bool forceRefresh = false) => throw new NotSupportedException();
 		public Task<bool> IsEligibleForBiometricSignInAsync() => Task.FromResult(false);

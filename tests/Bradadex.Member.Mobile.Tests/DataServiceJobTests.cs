@@ -106,7 +106,7 @@ public class DataServiceJobTests(DataBackendFixture backend) : IClassFixture<Dat
 		public Task<JwtSecurityToken?> GetAuthenticationToken() => throw new NotSupportedException();
 		public Task<AuthenticationConstants.B2CAuthenticationResult> SignInAsync() => throw new NotSupportedException();
 		public Task<bool> IsLoggedIn() => Task.FromResult(true);
-		public Task<bool> SignOutAsync(bool removeAccount = true) => throw new NotSupportedException();
+		public Task<bool> SignOutAsync(bool removeAccount = true, bool setIsLoggedInToFalse = true, bool logOutOfBrowserSession = false) => throw new NotSupportedException();
 		public Task<AuthenticationConstants.B2CAuthenticationResult> RegisterAsync() => throw new NotSupportedException();
 		public Task<string?> GetReAuthenticationUrl(bool forceRefresh = false) => throw new NotSupportedException();
 		public Task<bool> IsEligibleForBiometricSignInAsync() => throw new NotSupportedException();

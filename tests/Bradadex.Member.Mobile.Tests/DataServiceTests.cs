@@ -298,7 +298,7 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 		public TimeSpan SSORefreshTimeSpan => TimeSpan.Zero;
 		public Task<AuthenticationConstants.B2CAuthenticationResult> SignInAsync() => throw new NotSupportedException();
 		public Task<bool> IsLoggedIn() => Task.FromResult(mpi != null);
-		public Task<bool> SignOutAsync(bool removeAccount = true) => throw new NotSupportedException();
+		public Task<bool> SignOutAsync(bool removeAccount = true, bool setIsLoggedInToFalse = true, bool logOutOfBrowserSession = false) => throw new NotSupportedException();
 		public Task<AuthenticationConstants.B2CAuthenticationResult> RegisterAsync() => throw new NotSupportedException();
 		public Task<string?> GetReAuthenticationUrl(bool forceRefresh = false) => throw new NotSupportedException();
 		public Task<bool> IsEligibleForBiometricSignInAsync() => throw new NotSupportedException();

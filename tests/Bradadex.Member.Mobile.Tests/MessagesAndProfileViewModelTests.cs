@@ -13,6 +13,7 @@ using Bradadex.Member.Mobile.Services.Data;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Files;
 using Bradadex.Member.Mobile.ViewModels;
+using Bradadex.Member.Mobile.ViewModels.Members;
 using Bradadex.Member.Mobile.ViewModels.Profile;
 using Bradadex.Services.MemberPortalApi;
 using Microsoft.Extensions.Logging.Abstractions;
@@ -59,6 +60,88 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 		Assert.NotEmpty(vm.Payments);
 		Assert.True(vm.IsBillingHistoryVisible);
 		Assert.False(vm.IsNoBillingHistoryVisible);
+	}
+
+	[Fact]
+	public async Task MakeAPaymentOpensTheInstaMedWebViewWithTheTokenUrl()
+	{
+		var vm = PaymentCenter(Jane, "B100245301", "6a1f0c52-9d3e-4b8f-a2c4-5e6f7a8b9c01");
+		await vm.InitializeAsync();
+
+		vm.IsOutStandingBalancePayment = true;
+		await vm.ContinueCommand.ExecuteAsync(null);
+
+		var opened = _navigation.Calls.Calls.Last(c => c.Name == nameof(INavigationService.GoToAsync));
+		var url = (string)((IDictionary<string, object>)opened.Args[1])["InstamedSSOUrl"];
+		Assert.Equal("InstaMedWebViewPage", opened.Args[0]);
+		Assert.StartsWith("sso-", url);
+	}
+
+	[Theory]
+	[InlineData("https://pay.instamed.example/sso?token=sso-1", false)]
+	[InlineData("sso-1", true)]
+	[InlineData(null, true)]
+	public void InstaMedWebViewTakesOnlyAnAbsoluteTokenUrl(string? url, bool formatError)
+	{
+		var vm = new InstaMedWebViewViewModel(Fake<IAnalyticsService>.Create().Service, Fake<ICommunicationService>.Create().Service, Fake<IConfigService>.Create().Service,
+			MainThreadNow.Create(), _navigation.Service, Log<InstaMedWebViewViewModel>(), Fake<IWebViewService>.Create().Service, LocalizationManager.Current);
+
+		vm.ApplyQueryAttributes(url == null ? new Dictionary<string, object>() : new Dictionary<string, object> { ["InstamedSSOUrl"] = url });
+
+		Assert.Equal(formatError, vm.HasUrlFormatError);
+		Assert.Equal(formatError ? null : url, vm.WebViewUrl);
+	}
+
+	private NationsPrepaidExpenseCardViewModel NationsCard(string mpi) => new(Fake<ICommunicationService>.Create().Service, Log<NationsPrepaidExpenseCardViewModel>(), _navigation.Service,
+		Family(mpi), Fake<IAnalyticsService>.Create().Service, new NationsService(Fake<IAnalyticsService>.Create().Service, NullLogger<NationsService>.Instance, Portal(mpi), Mapper),
+		Fake<IConfigService>.Create().Service);
+
+	[Fact]
+	public async Task NationsCardShowsJanesPursesAndFiltersHerTransactions()
+	{
+		var vm = NationsCard(Jane);
+		await vm.InitializeAsync();
+
+		Assert.Equal([ExpenseType.OTC, ExpenseType.Grocery, ExpenseType.Dental], vm.Expenses.Select(e => e.ExpenseType));
+		Assert.Equal(380d, vm.Expenses[2].RemainingBalance);
+		Assert.Equal(["NT5001", "NT5002", "NT5003", "NT5004", "NT5005"], vm.NationTransactionDates.SelectMany(d => d).Select(t => t.TransactionId));
+
+		// The filter page hands back the dental purse and the past 30 days.
+		var filter = new TransactionsFilterViewModel(Fake<ICommunicationService>.Create().Service, Log<TransactionsFilterViewModel>(), _navigation.Service, Fake<IAnalyticsService>.Create().Service);
+		filter.ApplyQueryAttributes(new Dictionary<string, object> { [NavigationParametersConstants.TransactionFilterOptionsKey] = vm.FilterOptions });
+		Assert.Equal([TransactionsFilterByPurse.All, TransactionsFilterByPurse.OTC, TransactionsFilterByPurse.Dental], filter.FilterByPurseOptions.Select(p => p.Value));
+		foreach (var purse in filter.FilterByPurseOptions)
+			purse.IsSelected = purse.Value == TransactionsFilterByPurse.OTC;
+		filter.FilterByDateOption = filter.FilterByDateOptions.First(o => o.Value == TransactionsFilterByDate.Past30Days);
+		await filter.ApplyChangesCommand.ExecuteAsync(null);
+
+		var returned = (IDictionary<string, object>)_navigation.Calls.Calls.Last(c => c.Name == nameof(INavigationService.PopAsync)).Args[0];
+		vm.ApplyQueryAttributes(returned);
+		await vm.InitializeAsync();
+		Assert.Equal(["NT5001", "NT5002"], vm.NationTransactionDates.SelectMany(d => d).Select(t => t.TransactionId));
+		Assert.False(vm.IsShowTransactionErrorState);
+	}
+
+	[Fact]
+	public async Task ACustomRangeEndingInTheFutureOrStartingAfterItsEndIsRefused()
+	{
+		var filter = new TransactionsFilterViewModel(Fake<ICommunicationService>.Create().Service, Log<TransactionsFilterViewModel>(), _navigation.Service, Fake<IAnalyticsService>.Create().Service);
+		filter.FilterByDateOption = filter.FilterByDateOptions.First(o => o.Value == TransactionsFilterByDate.Custom);
+
+		filter.FilterByDateCustomStartDate = DateTime.Today.AddDays(-3);
+		filter.FilterByDateCustomEndDate = DateTime.Today.AddDays(-5);
+		await filter.ApplyChangesCommand.ExecuteAsync(null);
+		Assert.True(filter.FilterByDateCustomStartDateError);
+
+		filter.FilterByDateCustomStartDate = DateTime.Today.AddDays(-5);
+		filter.FilterByDateCustomEndDate = DateTime.Today.AddDays(1);
+		await filter.ApplyChangesCommand.ExecuteAsync(null);
+		Assert.True(filter.FilterByDateCustomEndDateError);
+		Assert.DoesNotContain(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
+
+		filter.FilterByDateCustomEndDate = DateTime.Today;
+		await filter.ApplyChangesCommand.ExecuteAsync(null);
+		Assert.Contains(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
 	}
 
 	[Fact]
@@ -287,6 +370,54 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 		await vm.SubmitCommand.ExecuteAsync(null);
 		Assert.Contains(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
 		Assert.Equal(("12 Birch Lane", "12208"), ((await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress.Line1, (await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress.ZipCode));
+	}
+
+	[Fact]
+	public async Task ACommunicationPreferenceIsKeptOnlyWithAMethodItOffers()
+	{
+		var prefs = new CommPrefsService(Fake<IAnalyticsService>.Create().Service, NullLogger<CommPrefsService>.Instance, Portal(Jane), Mapper);
+		var vm = new CommunicationPreferencesViewModel(Fake<IAnalyticsService>.Create().Service, Family(Jane), Log<CommunicationPreferencesViewModel>(),
+			Fake<ICommunicationService>.Create().Service, _navigation.Service, Fake<IDialogService>.Create().Service, LocalizationManager.Current, prefs);
+		await vm.InitializeAsync();
+		async Task<string> Kept() => (await prefs.GetMemberCommunicationPreferencesAsync()).Value.TransactionalPreferences.First(p => p.PreferenceKey == "EOB").SelectedMethodOfCommunicationId;
+		var eob = vm.Preferences.TransactionalPreferences.First(p => p.PreferenceKey == "EOB");
+
+		eob.SelectedMethodOfCommunicationId = "FAX";
+		await vm.SaveTransactionalPreferenceCommand.ExecuteAsync(eob);
+		Assert.Equal("EMAIL", await Kept());
+
+		eob.SelectedMethodOfCommunicationId = "MAIL";
+		await vm.SaveTransactionalPreferenceCommand.ExecuteAsync(eob);
+		Assert.Equal("MAIL", await Kept());
+		Assert.False(vm.IsLoading);
+	}
+
+	[Fact]
+	public async Task SavingSpanishSwitchesTheAppLanguageAndTheBackendKeepsIt()
+	{
+		var prefs = new CommPrefsService(Fake<IAnalyticsService>.Create().Service, NullLogger<CommPrefsService>.Instance, Portal(Jane), Mapper);
+		var manager = LocalizationManager.Current;
+		var previous = manager.CommPrefsService;
+		manager.CommPrefsService = new Lazy<ICommPrefsService>(prefs);
+		try
+		{
+			manager.CurrentCulture = LocalizationManager.DefaultCulture;
+			var vm = new AppLanguageViewModel(Fake<IAnalyticsService>.Create().Service, Fake<ICommunicationService>.Create().Service, Family(Jane), _navigation.Service,
+				Log<AppLanguageViewModel>(), Fake<IDialogService>.Create().Service, manager, prefs, new LocalizationTests.InMemoryPreferences());
+			await vm.InitializeAsync();
+			Assert.Equal("en-US", vm.SelectedLanguage.Value.Name);
+
+			vm.SelectedLanguage = vm.Languages.First(l => l.Value.Name == "es-US");
+			await vm.SaveLanguageCommand.ExecuteAsync(null);
+
+			Assert.Equal("es-US", manager.CurrentCulture.Name);
+			Assert.Equal("ES", (await prefs.GetMemberCommunicationPreferencesAsync()).Value.FacetsLanguage);
+		}
+		finally
+		{
+			manager.CurrentCulture = LocalizationManager.DefaultCulture;
+			manager.CommPrefsService = previous;
+		}
 	}
 
 	/// <summary>A device that is online.</summary>

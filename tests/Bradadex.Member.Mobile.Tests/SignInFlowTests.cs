@@ -7,6 +7,10 @@ using Bradadex.Member.Mobile.Common;
 using Bradadex.Member.Mobile.Services.Authentication;
 using Bradadex.Member.Mobile.Services.Authentication.Biometrics;
 using Bradadex.Member.Mobile.Services.BrowserExtended;
+using Bradadex.Member.Mobile.Services;
+using Bradadex.Member.Mobile.Services.Data;
+using Bradadex.Member.Mobile.Services.Data.Abstractions;
+using Bradadex.Member.Mobile.ViewModels;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging.Abstractions;
@@ -56,6 +60,23 @@ public class SignInFlowTests(SignInBackendFixture backend) : IClassFixture<SignI
 	}
 
 	private static Task<B2CAuthenticationResult> SignIn(AuthenticationService service) => service.SignInAsync().WaitAsync(TimeSpan.FromSeconds(30));
+
+	[Fact]
+	public async Task ProfileSignOutClearsTheMemberAndOpensTheLoginPage()
+	{
+		var service = Service("jane");
+		Assert.Equal(B2CAuthenticationResult.Success, await SignIn(service));
+		var (navigation, calls) = InfrastructureServiceTests.Fake<INavigationService>.Create();
+		var vm = new ProfileViewModel(InfrastructureServiceTests.Fake<IAnalyticsService>.Create().Service, service, InfrastructureServiceTests.Fake<ICommunicationService>.Create().Service,
+			InfrastructureServiceTests.Fake<IFamilyService>.Create().Service, navigation, InfrastructureServiceTests.Fake<ITestableLogger<ProfileViewModel>>.Create().Service,
+			InfrastructureServiceTests.Fake<IVersionTrackingService>.Create().Service, InfrastructureServiceTests.Fake<IConfigService>.Create().Service, new MemoryPreferences());
+
+		await vm.LogoutCommand.ExecuteAsync(null);
+
+		Assert.Null(service.CurrentlyLoggedInUser);
+		Assert.Null(await service.GetAuthenticationToken());
+		Assert.Equal("///LoginPage", calls.Calls.Last(c => c.Name == nameof(INavigationService.GoToAsync)).Args[0]);
+	}
 
 	[Fact]
 	public async Task MemberSignsInRenewsTheWebSessionAndSignsOut()

@@ -168,6 +168,8 @@ public class BradadexEntry : ContentView, IValidity
 
     public ICommand InputFieldFocusChangedCommand { get => (ICommand)GetValue(InputFieldFocusChangedCommandProperty); set => SetValue(InputFieldFocusChangedCommandProperty, value); }
 
+    public void UnFocusInputField() => _entry.Unfocus();
+
     static void OnStateChanged(BindableObject bindable, object oldValue, object newValue) =>
         ((BradadexEntry)bindable).UpdateState();
 

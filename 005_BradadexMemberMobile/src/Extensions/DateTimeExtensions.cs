@@ -8,4 +8,11 @@ public static class DateTimeExtensions
     public static int DaysLeftInMonth(
         this DateTime dateTime) =>
         DateTime.DaysInMonth(dateTime.Year, dateTime.Month) - dateTime.Day + 1;
+
+    /// <summary>
+    /// The last tick of the same calendar day (23:59:59.9999999).
+    /// </summary>
+    public static DateTime EndOfDay(
+        this DateTime dateTime) =>
+        dateTime.Date.AddDays(1).AddTicks(-1);
 }

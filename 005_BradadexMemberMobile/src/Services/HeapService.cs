@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using HeapInc.Maui;
+using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Services.Authentication;
 
 namespace Bradadex.Member.Mobile.Services;
@@ -35,5 +36,18 @@ public class HeapService : IHeapService
     public void AddUserProperties(Dictionary<string, string> properties)
     {
         Heap.AddUserProperties(properties ?? new Dictionary<string, string>());
+    }
+
+    /// <summary>
+    /// Tracks an interaction event under the given id, with its source and the event names of each state.
+    /// </summary>
+    public static void LogChasePointEvent(string id, string source, Dictionary<ExpanderState, HeapEventInfo> eventState)
+    {
+        var properties = new Dictionary<string, string> { { "source", source } };
+        foreach (var (state, info) in eventState ?? new Dictionary<ExpanderState, HeapEventInfo>())
+        {
+            properties[state.ToString()] = info?.HeapEventName;
+        }
+        Heap.Track(id, properties);
     }
 }

@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data.Abstractions;
+using Bradadex.Member.Mobile.Views;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 
@@ -49,7 +50,7 @@ public partial class MyFormularyViewModel : ViewModelBase
         // match what that page reads.
         var navigationParameters = new ShellNavigationQueryParameters
         {
-            { "BenefitsNavigatedFrom", nameof(AppPage.Pharmacy) }
+            { "BenefitsNavigatedFrom", nameof(TabType.Pharmacy) }
         };
 
         await GoToAsync(nameof(BenefitsAndCoveragePage), navigationParameters);

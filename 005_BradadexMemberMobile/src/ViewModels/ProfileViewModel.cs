@@ -252,7 +252,7 @@ public partial class ProfileViewModel : ViewModelBase
         var version = _versionTrackingService.GetAppVersion();
         // The version string is passed as the format argument to the localized Common_Version
         // resource.
-        AppVersion = new LocalizedString(resourceKey: nameof(Resources.Localization.AppResources.Common_Version), version);
+        AppVersion = new LocalizedString(resourceFormatKey: nameof(Resources.Localization.AppResources.Common_Version), version);
     }
 
     /// <summary>
@@ -265,6 +265,6 @@ public partial class ProfileViewModel : ViewModelBase
         var info = Family?.CommunicationLanguageInfo(accessCode);
         // Without a family or without language info, the communication-language subtitle stays
         // hidden.
-        _showCommunicationLanguage = info?.Show ?? false;
+        _showCommunicationLanguage = info?.isPrefered ?? false;
     }
 }

@@ -7,6 +7,7 @@ using Bradadex.Member.Mobile.Services.Authentication;
 using Bradadex.Member.Mobile.Services.Abstractions.ServiceModels.Authentication;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Resources.Strings;
+using Bradadex.Member.Mobile.Resources.Strings.Claims;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Files;
 using Bradadex.Member.Mobile.Services.MedicaidRecertReminders;
@@ -17,6 +18,7 @@ using System.Diagnostics.CodeAnalysis;
 using Bradadex.Member.Mobile.Models.Observables;
 using System.Globalization;
 using Bradadex.Member.Mobile.Services.AppStore;
+using FileResult = Bradadex.Member.Mobile.Services.Files.FileResult;
 
 namespace Bradadex.Member.Mobile.ViewModels
 {
@@ -234,7 +236,60 @@ namespace Bradadex.Member.Mobile.ViewModels
         [ObservableProperty]
         private DateTime _minStartDate;
 
+        [ObservableProperty]
+        private DateTime _maxStartDate;
+
+        [ObservableProperty]
+        private DateTime _maxEndDate;
+
+        /// <summary>
+        /// Names the date picker popups for screen readers.
+        /// </summary>
+        public string StartDateAccessibleName => ClaimsResources.Claims_FilterPage_StartDateHeader;
+
+        public string EndDateAccessibleName => ClaimsResources.Claims_FilterPage_EndDateHeader;
+
         #endregion
+
+        /// <summary>
+        /// True once a signed-in account is found; the page only runs account actions then.
+        /// </summary>
+        [ObservableProperty]
+        private bool _isMemberAuthorized;
+
+        public override async Task InitializeAsync()
+        {
+            IsMemberAuthorized = await _b2CAuthenticationServiceWrapper.GetAccountsAsync() != null;
+        }
+
+        /// <summary>
+        /// Confirms the address picked on the address page with a snackbar.
+        /// </summary>
+        public async Task AddressSelectedAsync(Address address)
+        {
+            await _dialogService.DisplaySnackbarAsync($"{address?.Line1}, {address?.City}, {address?.State} {address?.ZipCode}");
+        }
+
+        [ObservableProperty]
+        private bool _showMealBenefitTooltip;
+
+        [ObservableProperty]
+        private bool _showMealBenefitMainTooltip;
+
+        /// <summary>
+        /// The tooltip commands pass the name of the meal tooltip property they toggle.
+        /// </summary>
+        private void SetMealTooltip(string tooltipId, bool isShown)
+        {
+            if (tooltipId == nameof(ShowMealBenefitTooltip))
+            {
+                ShowMealBenefitTooltip = isShown;
+            }
+            else if (tooltipId == nameof(ShowMealBenefitMainTooltip))
+            {
+                ShowMealBenefitMainTooltip = isShown;
+            }
+        }
 
         [ObservableProperty]
         private Models.Member _benefitsMember;
@@ -371,7 +426,7 @@ namespace Bradadex.Member.Mobile.ViewModels
         [RelayCommand]
         private Task DisplayCustomerCareSnackbar()
         {
-            return _dialogService.DisplayCustomerServiceSnackBarAsync("Custom Message", OnClose: () => { Console.WriteLine("CC Snackbar: CLOSE"); }, OnContact: () => { Console.WriteLine("CC Snackbar: CONTACT"); });
+            return _dialogService.DisplayCustomerServiceSnackBarAsync("Custom Message", onClose: () => { Console.WriteLine("CC Snackbar: CLOSE"); }, onContact: () => { Console.WriteLine("CC Snackbar: CONTACT"); });
         }
 
         [RelayCommand]
@@ -476,12 +531,14 @@ namespace Bradadex.Member.Mobile.ViewModels
         [RelayCommand(AllowConcurrentExecutions = false)]
         private async Task OnTooltipExpanded(string tooltipId)
         {
+            SetMealTooltip(tooltipId, true);
             await _dialogService.DisplaySnackbarAsync(tooltipId + " Expanded");
         }
 
         [RelayCommand(AllowConcurrentExecutions = false)]
         private async Task OnTooltipCollapsed(string tooltipId)
         {
+            SetMealTooltip(tooltipId, false);
             await _dialogService.DisplaySnackbarAsync(tooltipId + " Collapsed");
         }
 

@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Extensions.Logging;
 using Bradadex.Member.Mobile.Models;
+using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Services;
 
 namespace Bradadex.Member.Mobile.ViewModels
@@ -14,6 +15,11 @@ namespace Bradadex.Member.Mobile.ViewModels
         /// </summary>
         [ObservableProperty]
         private bool _isSelected;
+
+        /// <summary>
+        /// The text the filter page's radio button shows.
+        /// </summary>
+        public LocalizedString Item => Description;
     }
 
     /// <summary>

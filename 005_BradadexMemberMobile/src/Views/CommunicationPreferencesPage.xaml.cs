@@ -1,6 +1,5 @@
 using Microsoft.Extensions.Logging;
 using Bradadex.Member.Mobile.ViewModels.Members;
-using Bradadex.Common.Abstractions.Interfaces;
 
 namespace Bradadex.Member.Mobile.Views;
 

@@ -17,5 +17,6 @@ public partial class CommunicationPreferencesV2Page : FadePage
     {
         // Builds the markup-defined controls; no named element can be used before this call.
         InitializeComponent();
+        Content = CreatePreferencesContent();
     }
 }

@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls;
@@ -16,7 +17,7 @@ public partial class CommunicationPreferencesV2Page : FadePage
     {
         // Back button
         var backButton = new ImageButton();
-        backButton.SetBinding(ImageButton.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.BackCommand);
+        backButton.SetBinding(ImageButton.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.BackCommand as ICommand);
 
         var loadingIndicator = new ActivityIndicator();
         loadingIndicator.SetBinding(ActivityIndicator.IsRunningProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.IsLoading);
@@ -25,10 +26,10 @@ public partial class CommunicationPreferencesV2Page : FadePage
         var emailLabel = new Label();
         // The null-conditional chain leaves the label empty while ProfileAndSettings or
         // ContactInformation is null.
-        emailLabel.SetBinding(Label.TextProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProfileAndSettings?.ContactInformation?.CommunicationEmail);
+        emailLabel.SetBinding(Label.TextProperty, "ProfileAndSettings.ContactInformation.CommunicationEmail");
 
         var updateEmailButton = new Button();
-        updateEmailButton.SetBinding(Button.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.GoToUpdateEmailPageCommand);
+        updateEmailButton.SetBinding(Button.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.GoToUpdateEmailPageCommand as ICommand);
 
         // Paperless / paper mail
         var paperlessRadioButton = new RadioButton();
@@ -39,7 +40,7 @@ public partial class CommunicationPreferencesV2Page : FadePage
         // selecting one option raises it on both buttons. The fixed true or false identifies which
         // button raised it, not its new state.
         var paperlessChanged = new EventToCommandBehavior { EventName = nameof(RadioButton.CheckedChanged), CommandParameter = true };
-        paperlessChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.RadioButtonCheckedCommand);
+        paperlessChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.RadioButtonCheckedCommand as ICommand);
         paperlessRadioButton.Behaviors.Add(paperlessChanged);
 
         var paperMailRadioButton = new RadioButton();
@@ -47,7 +48,7 @@ public partial class CommunicationPreferencesV2Page : FadePage
         // False marks the paper mail button; RadioButtonCheckedCommand is shared with the
         // paperless button.
         var paperMailChanged = new EventToCommandBehavior { EventName = nameof(RadioButton.CheckedChanged), CommandParameter = false };
-        paperMailChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.RadioButtonCheckedCommand);
+        paperMailChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.RadioButtonCheckedCommand as ICommand);
         paperMailRadioButton.Behaviors.Add(paperMailChanged);
 
         // Member updates and insights
@@ -63,18 +64,18 @@ public partial class CommunicationPreferencesV2Page : FadePage
         // No CommandParameter is set here, so the command does not get a fixed value the way the
         // radio buttons do.
         var memberUpdatesToggled = new EventToCommandBehavior { EventName = nameof(Switch.Toggled) };
-        memberUpdatesToggled.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ToggleMemberUpdatesInsightsCommand);
+        memberUpdatesToggled.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ToggleMemberUpdatesInsightsCommand as ICommand);
         memberUpdatesSwitch.Behaviors.Add(memberUpdatesToggled);
 
         var topicsExpander = new Expander();
-        topicsExpander.SetBinding(Expander.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ExpanderClickedCommand);
+        topicsExpander.SetBinding(Expander.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ExpanderClickedCommand as ICommand);
         // IsExpanded is bound alongside the expander's command, so the open state comes from
         // IsExpanderOpen.
         topicsExpander.SetBinding(Expander.IsExpandedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.IsExpanderOpen);
 
         var yourCareManagementCheckBox = new CheckBox();
         var yourCareManagementChanged = new EventToCommandBehavior { EventName = nameof(CheckBox.CheckedChanged) };
-        yourCareManagementChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.YourCareManagementOptionCheckedCommand);
+        yourCareManagementChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.YourCareManagementOptionCheckedCommand as ICommand);
         yourCareManagementCheckBox.Behaviors.Add(yourCareManagementChanged);
         yourCareManagementCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
         // The behavior is attached before IsChecked is bound, so the first value from the view
@@ -83,21 +84,21 @@ public partial class CommunicationPreferencesV2Page : FadePage
 
         var educationResourcesCheckBox = new CheckBox();
         var educationResourcesChanged = new EventToCommandBehavior { EventName = nameof(CheckBox.CheckedChanged) };
-        educationResourcesChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EducationResourcesOptionCheckedCommand);
+        educationResourcesChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EducationResourcesOptionCheckedCommand as ICommand);
         educationResourcesCheckBox.Behaviors.Add(educationResourcesChanged);
         educationResourcesCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
         educationResourcesCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EducationResourcesIsChecked);
 
         var eventsPromotionsCheckBox = new CheckBox();
         var eventsPromotionsChanged = new EventToCommandBehavior { EventName = nameof(CheckBox.CheckedChanged) };
-        eventsPromotionsChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EventsPromotionsOptionCheckedCommand);
+        eventsPromotionsChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EventsPromotionsOptionCheckedCommand as ICommand);
         eventsPromotionsCheckBox.Behaviors.Add(eventsPromotionsChanged);
         eventsPromotionsCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
         eventsPromotionsCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EventsPromotionsIsChecked);
 
         var provideFeedbackCheckBox = new CheckBox();
         var provideFeedbackChanged = new EventToCommandBehavior { EventName = nameof(CheckBox.CheckedChanged) };
-        provideFeedbackChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvideFeedbackOptionCheckedCommand);
+        provideFeedbackChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvideFeedbackOptionCheckedCommand as ICommand);
         provideFeedbackCheckBox.Behaviors.Add(provideFeedbackChanged);
         provideFeedbackCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
         provideFeedbackCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvideFeedbackIsChecked);
@@ -118,14 +119,14 @@ public partial class CommunicationPreferencesV2Page : FadePage
         var textMessageSwitch = new Switch();
         textMessageSwitch.SetBinding(Switch.IsToggledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.TextMessageIsToggled);
         var textMessageToggled = new EventToCommandBehavior { EventName = nameof(Switch.Toggled) };
-        textMessageToggled.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ToggleTextMessageCommand);
+        textMessageToggled.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ToggleTextMessageCommand as ICommand);
         textMessageSwitch.Behaviors.Add(textMessageToggled);
 
         var phoneEntry = new Entry();
         phoneEntry.SetBinding(Entry.TextProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.DynamicsPhone);
 
         var providePhoneButton = new Button();
-        providePhoneButton.SetBinding(Button.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvidePhoneNumberCommand);
+        providePhoneButton.SetBinding(Button.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvidePhoneNumberCommand as ICommand);
         // Entry.Text binds two-way by default, so this parameter carries the number as typed once
         // it reaches DynamicsPhone.
         providePhoneButton.SetBinding(Button.CommandParameterProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.DynamicsPhone);

@@ -4,7 +4,6 @@ using Bradadex.Member.Mobile.Views.DeductibleAndLimits.Subviews;
 
 namespace Bradadex.Member.Mobile.Views
 {
-	[XamlFilePath("Views\\DeductibleAndLimits\\DeductibleAndLimitsPage.xaml")]
 	public partial class DeductibleAndLimitsPage : FadePage
 	{
         private DataTemplate LoadDataTemplate()

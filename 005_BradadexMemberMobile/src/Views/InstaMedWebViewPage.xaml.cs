@@ -1,3 +1,6 @@
+using Bradadex.Member.Mobile.ViewModels;
+using Microsoft.Extensions.Logging;
+
 namespace Bradadex.Member.Mobile.Views;
 
 /// <summary>

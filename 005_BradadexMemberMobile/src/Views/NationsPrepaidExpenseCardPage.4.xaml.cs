@@ -1,13 +1,11 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
-using Bradadex.Member.Mobile.ViewModels.BenefitsAndCoverage;
 using Bradadex.Member.Mobile.Views.BenefitsAndCoverage.Subviews;
 using Microsoft.Maui.Graphics;
 using Mvvm = CommunityToolkit.Mvvm;
 
 namespace Bradadex.Member.Mobile.Views
 {
-	[XamlFilePath("Views\\BenefitsAndCoverage\\NationsPrepaidExpenseCardPage.xaml")]
     public partial class NationsPrepaidExpenseCardPage : FadePage
     {
         /// <summary>

@@ -2,6 +2,8 @@ namespace Bradadex.Member.Mobile.Views
 {
 	public partial class NationsPrepaidExpenseFAQPage : global::Bradadex.Member.Mobile.Views.FadePage 
 	{
+		public const string ScreenName = nameof(NationsPrepaidExpenseFAQPage);
+
 		public NationsPrepaidExpenseFAQPage(global::Bradadex.Member.Mobile.ViewModels.NationsPrepaidExpenseFAQViewModel viewModel)
 		{
 			InitializeComponent();

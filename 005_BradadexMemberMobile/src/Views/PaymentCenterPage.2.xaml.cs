@@ -1,11 +1,9 @@
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Bradadex.Member.Mobile.Shared;
-using Bradadex.Member.Mobile.Shared.Views;
 
 namespace Bradadex.Member.Mobile.Views;
 
-[XamlFilePath("Views\\PaymentCenter\\PaymentCenterPage.xaml")]
 public partial class PaymentCenterPage : FadePage
 {
     private sealed partial class PaymentCenterState

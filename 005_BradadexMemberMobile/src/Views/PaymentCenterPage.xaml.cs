@@ -7,7 +7,9 @@ using Bradadex.Member.Mobile.Converters;
 using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.ViewModels;
+#if ANDROID
 using AndroidX.RecyclerView.Widget;
+#endif
 using CollectionViewScrollBehavior = Bradadex.Member.Mobile.Behavior.ScrollBehavior.CollectionViewBehavior.ScrollBehavior;
 using OnScrolledEventArgs = Bradadex.Member.Mobile.Behavior.ScrollBehavior.OnScrolledEventArgs;
 
@@ -353,6 +355,7 @@ public partial class PaymentCenterPage : FadePage
 
     public void ScrollCollectionViewToPosition(double x, double y, bool animated = true)
     {
+#if ANDROID
         // Directly scroll the underlying Android RecyclerView by X and Y offset.
         if (PaymentAndBillingListView.Handler?.PlatformView is AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
         {
@@ -360,14 +363,17 @@ public partial class PaymentCenterPage : FadePage
             // pixels.
             recyclerView.ScrollBy((int)x, (int)y);
         }
+#endif
     }
 
     private double ScrollY()
     {
+#if ANDROID
         if (PaymentAndBillingListView.Handler?.PlatformView is AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
         {
             return recyclerView.ScrollY;
         }
+#endif
         return 0;
     }
 }

@@ -9,10 +9,7 @@ using Microsoft.Extensions.Logging;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Shared;
-using Bradadex.Services.MemberPortalApi.Mobile.SearchObjects;
-using Bradadex.Services.MemberPortalApi.Mobile.Vendor;
-using Bradadex.Services.MemberPortalApi.Mobile.Common.Enums;
-using VendorSearchResponse = Bradadex.Services.MemberPortalApi.Mobile.SearchObjects.VendorSearchResponse;
+using Bradadex.Member.Mobile.Extensions;
 
 namespace Bradadex.Member.Mobile.Views;
 

@@ -7,6 +7,7 @@ using Microsoft.Maui.Graphics;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Converters;
 using Bradadex.Member.Mobile.Extensions.Localization;
+using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 
 namespace Bradadex.Member.Mobile.Views
 {

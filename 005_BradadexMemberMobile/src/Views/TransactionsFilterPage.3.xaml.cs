@@ -7,12 +7,6 @@ namespace Bradadex.Member.Mobile.Views;
 
 public partial class TransactionsFilterPage : FadePage
 {
-    public TransactionsFilterPage(TransactionsFilterViewModel vm)
-    {
-        InitializeComponent();
-        this.BindingContext = vm;
-    }
-
     /// <summary>
     /// The factory runs once per RadioButton using the template, so each button gets its own
     /// shapes, name scope and state groups.

@@ -4,10 +4,9 @@ namespace Bradadex.Member.Mobile.Views;
 
 public partial class TransactionsFilterPage : FadePage
 {
-    public TransactionsFilterPage(TransactionsFilterViewModel viewModel)
+    public TransactionsFilterViewModel ViewModel
     {
-        InitializeComponent();
-        // Set after InitializeComponent so markup bindings resolve against this view model.
-        BindingContext = viewModel;
+        get => BindingContext as TransactionsFilterViewModel;
+        set => BindingContext = value;
     }
 }

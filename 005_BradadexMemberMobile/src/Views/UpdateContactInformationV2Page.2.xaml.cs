@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using CommunityToolkit.Maui.Converters;
 using Bradadex.Member.Mobile.ViewModels;
 
@@ -16,22 +17,22 @@ public partial class UpdateContactInformationV2Page : FadePage
     private View CreateHomeAddressView()
     {
         var line1 = new Label();
-        line1.SetBinding(Label.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.HomeAddress.Line1);
+        line1.SetBinding(Label.TextProperty, "MemberCommunicationPreferences.HomeAddress.Line1");
         var line1Placeholder = CreateLoadingPlaceholder();
 
         var line2 = new Label();
-        line2.SetBinding(Label.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.HomeAddress.Line2);
+        line2.SetBinding(Label.TextProperty, "MemberCommunicationPreferences.HomeAddress.Line2");
         // Line2 is hidden when it is null or empty, so a one-line street address leaves no blank
         // row.
-        line2.SetBinding(VisualElement.IsVisibleProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.HomeAddress.Line2, converter: new IsStringNotNullOrEmptyConverter());
+        line2.SetBinding(VisualElement.IsVisibleProperty, "MemberCommunicationPreferences.HomeAddress.Line2", converter: new IsStringNotNullOrEmptyConverter());
         var line2Placeholder = CreateLoadingPlaceholder();
 
         var citySpan = new Span();
-        citySpan.SetBinding(Span.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.HomeAddress.City);
+        citySpan.SetBinding(Span.TextProperty, "MemberCommunicationPreferences.HomeAddress.City");
         var stateSpan = new Span();
-        stateSpan.SetBinding(Span.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.HomeAddress.State);
+        stateSpan.SetBinding(Span.TextProperty, "MemberCommunicationPreferences.HomeAddress.State");
         var zipCodeSpan = new Span();
-        zipCodeSpan.SetBinding(Span.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.HomeAddress.ZipCode);
+        zipCodeSpan.SetBinding(Span.TextProperty, "MemberCommunicationPreferences.HomeAddress.ZipCode");
         // The separators are fixed text, so City "Springfield", State "IL" and ZipCode "62701"
         // show as "Springfield, IL 62701". An empty city still shows a leading ", ".
         var cityStateZip = new Label
@@ -45,7 +46,7 @@ public partial class UpdateContactInformationV2Page : FadePage
 
         var updateButton = new ImageButton();
         updateButton.SetBinding(ImageButton.SourceProperty, static (UpdateContactInformationViewModel vm) => vm.UpdateMailAddressIcon);
-        updateButton.SetBinding(ImageButton.CommandProperty, static (UpdateContactInformationViewModel vm) => vm.GoToUpdateAddressV2PageCommand);
+        updateButton.SetBinding(ImageButton.CommandProperty, static (UpdateContactInformationViewModel vm) => vm.GoToUpdateAddressV2PageCommand as ICommand);
         // The button is hidden while IsLoading is true, so the update page cannot be opened before
         // the address has loaded.
         updateButton.SetBinding(VisualElement.IsVisibleProperty, static (UpdateContactInformationViewModel vm) => vm.IsLoading, converter: new InvertedBoolConverter());
@@ -74,20 +75,20 @@ public partial class UpdateContactInformationV2Page : FadePage
     private View CreateMailingAddressView()
     {
         var line1 = new Label();
-        line1.SetBinding(Label.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.MailingAddress.Line1);
+        line1.SetBinding(Label.TextProperty, "MemberCommunicationPreferences.MailingAddress.Line1");
         var line1Placeholder = CreateLoadingPlaceholder();
 
         var line2 = new Label();
-        line2.SetBinding(Label.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.MailingAddress.Line2);
-        line2.SetBinding(VisualElement.IsVisibleProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.MailingAddress.Line2, converter: new IsStringNotNullOrEmptyConverter());
+        line2.SetBinding(Label.TextProperty, "MemberCommunicationPreferences.MailingAddress.Line2");
+        line2.SetBinding(VisualElement.IsVisibleProperty, "MemberCommunicationPreferences.MailingAddress.Line2", converter: new IsStringNotNullOrEmptyConverter());
         var line2Placeholder = CreateLoadingPlaceholder();
 
         var citySpan = new Span();
-        citySpan.SetBinding(Span.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.MailingAddress.City);
+        citySpan.SetBinding(Span.TextProperty, "MemberCommunicationPreferences.MailingAddress.City");
         var stateSpan = new Span();
-        stateSpan.SetBinding(Span.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.MailingAddress.State);
+        stateSpan.SetBinding(Span.TextProperty, "MemberCommunicationPreferences.MailingAddress.State");
         var zipCodeSpan = new Span();
-        zipCodeSpan.SetBinding(Span.TextProperty, static (UpdateContactInformationViewModel vm) => vm.MemberCommunicationPreferences.MailingAddress.ZipCode);
+        zipCodeSpan.SetBinding(Span.TextProperty, "MemberCommunicationPreferences.MailingAddress.ZipCode");
         var cityStateZip = new Label
         {
             FormattedText = new FormattedString

@@ -1,4 +1,3 @@
-using Bradadex.Member.Mobile.Models.ViewModels;
 using Bradadex.Member.Mobile.ViewModels;
 
 namespace Bradadex.Member.Mobile.Views

@@ -11,10 +11,10 @@ namespace Bradadex.Member.Mobile.Models.MemberPortal
     public partial class Deductible : ObservableObject, IEquatable<Deductible>
     {
         [ObservableProperty]
-        private LocalizedString _deductibleMetUnmetText;
+        public partial LocalizedString DeductibleMetUnmetText { get; set; }
 
         [ObservableProperty]
-        private LocalizedString _toolTipText;
+        public partial LocalizedString ToolTipText { get; set; }
 
         public double SpentAmount { get; set; }
         /// <summary>

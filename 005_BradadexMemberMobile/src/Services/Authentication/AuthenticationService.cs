@@ -8,6 +8,7 @@ using Bradadex.Member.Mobile.Services.Authentication;
 using Bradadex.Member.Mobile.Services.Authentication.Biometrics;
 using Microsoft.Extensions.Logging;
 using Microsoft.Identity.Client;
+using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Storage;
 using static Bradadex.Member.Mobile.Services.Authentication.AuthenticationConstants;
 
@@ -77,15 +78,22 @@ public class AuthenticationService : IBradenoAuthenticationService
         return CurrentlyLoggedInUser != null && await GetAuthenticationToken() != null;
     }
 
-    public async Task<bool> SignOutAsync(bool removeAccount = true)
+    public async Task<bool> SignOutAsync(bool removeAccount = true, bool setIsLoggedInToFalse = true, bool logOutOfBrowserSession = false)
     {
         try
         {
             var token = _token;
-            CurrentlyLoggedInUser?.ClearUser();
-            CurrentlyLoggedInUser = null;
-            _token = null;
-            _account = null;
+            if (setIsLoggedInToFalse)
+            {
+                CurrentlyLoggedInUser?.ClearUser();
+                CurrentlyLoggedInUser = null;
+                _token = null;
+                _account = null;
+            }
+
+            // B2C's end-session endpoint clears the sign-in cookie the browser keeps for the policy.
+            if (logOutOfBrowserSession)
+                await Browser.Default.OpenAsync($"https://{_b2cConstants.Hostname}/{_b2cConstants.Tenant}/{_b2cConstants.PolicySignIn}/oauth2/v2.0/logout?post_logout_redirect_uri=https%3A%2F%2Fjwt.ms", BrowserLaunchMode.External);
 
             if (removeAccount)
             {

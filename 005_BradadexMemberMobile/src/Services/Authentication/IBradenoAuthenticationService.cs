@@ -26,9 +26,10 @@ public interface IBradenoAuthenticationService
     Task<bool> IsLoggedIn();
     /// <summary>
     /// By default the account is also removed; pass false to keep it for a later silent or
-    /// biometric sign-in.
+    /// biometric sign-in. setIsLoggedInToFalse: false keeps the member and token in the app;
+    /// logOutOfBrowserSession also ends the B2C session the browser holds.
     /// </summary>
-    Task<bool> SignOutAsync(bool removeAccount = true);
+    Task<bool> SignOutAsync(bool removeAccount = true, bool setIsLoggedInToFalse = true, bool logOutOfBrowserSession = false);
     Task<AuthenticationConstants.B2CAuthenticationResult> RegisterAsync();
     /// <summary>
     /// May return null; forceRefresh asks for a fresh token first.

@@ -7,6 +7,8 @@ namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
 
 public partial class PCPSortAndFilterPage : FadePage
 {
+    private object BuildRadioButtonTemplate() => new RadioButtonTemplate(this).LoadDataTemplate();
+
     /// <summary>
     /// Builds the control template for the page's radio buttons in code: a 24x24 ring with a 12x12
     /// inner dot in a 25-wide first column, and the option's content in the remaining column.

@@ -10,11 +10,7 @@ namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
 [XamlFilePath("Views\\PrimaryCareProvider\\PCPSortAndFilterPage.xaml")]
 public partial class PCPSortAndFilterPage : FadePage
 {
-    public PCPSortAndFilterPage()
-   {
-		InitializeComponent();
-		BindingContext = new PCPSortAndFilterPageVM();
-	}
+    private object BuildGenderItemTemplate() => CreateGenderItemTemplate().CreateContent();
 
     private DataTemplate CreateGenderItemTemplate()
     {
@@ -56,17 +52,5 @@ public partial class PCPSortAndFilterPage : FadePage
 
             return radioButton;
         });
-    }
-
-    private object? FindResource(string key)
-    {
-        if (Resources.TryGetValue(key, out var value))
-        {
-            return value;
-        }
-
-        // Page resources win over app-wide ones; a key found in neither yields null, leaving that
-        // style, colour or converter unset.
-        return Application.Current?.Resources.TryGetValue(key, out value) == true ? value : null;
     }
 }

@@ -9,6 +9,8 @@ namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
 
 public partial class SelectPCPPage : FadePage, IRecipient<PCPSearchViewMessage>
 {
+    private SelectPCPViewModel ViewModel => (SelectPCPViewModel)BindingContext;
+
     public SelectPCPPage()
     {
         this.InitializeComponent();
@@ -18,19 +20,19 @@ public partial class SelectPCPPage : FadePage, IRecipient<PCPSearchViewMessage>
     /// Tapping outside the mile-radius picker reports it as unfocused, just as losing focus does,
     /// so the view model gets false from both paths and true only on focus.
     /// </summary>
-    private void UIElement_OnTap(object? sender, EventArgs e) => this.MileRadiusDropDownFocusChangedCommand?.Execute(false);
-    private void Picker_OnFocused(object? sender, FocusEventArgs e) => this.MileRadiusDropDownFocusChangedCommand?.Execute(true);
-    private void Picker_OnUnfocused(object? sender, FocusEventArgs e) => this.MileRadiusDropDownFocusChangedCommand?.Execute(false);
+    private void UIElement_OnTap(object? sender, EventArgs e) => ViewModel.MileRadiusDropDownFocusChangedCommand?.Execute(false);
+    private void Picker_OnFocused(object? sender, FocusEventArgs e) => ViewModel.MileRadiusDropDownFocusChangedCommand?.Execute(true);
+    private void Picker_OnUnfocused(object? sender, FocusEventArgs e) => ViewModel.MileRadiusDropDownFocusChangedCommand?.Execute(false);
 
     private void BackArrow_OnTapped(object? sender, TappedEventArgs e)
     {
         // The null-conditional call makes a tap do nothing while this command is unset.
-        this.CancelSearchCommand?.Execute(null);
+        ViewModel.CancelSearchCommand?.Execute(null);
     }
 
     private void SearchSelector_OnTapped(object? sender, TappedEventArgs e)
     {
-        this.SearchCommand?.Execute(null);
+        ViewModel.SearchCommand?.Execute(null);
     }
 
     /// <summary>
@@ -40,10 +42,10 @@ public partial class SelectPCPPage : FadePage, IRecipient<PCPSearchViewMessage>
     private async void Filter_OnTapped(object? sender, TappedEventArgs e)
     {
         bool avail = false;
-        Device.BeginInvokeOnMainThread(() => { avail = this.FilterCount > 0; });
+        Device.BeginInvokeOnMainThread(() => { avail = ViewModel.FilterCount > 0; });
         if (avail)
         {
-            await this.FilterCommand.ExecuteAsync(null);
+            await ViewModel.FilterCommand.ExecuteAsync(null);
         }
         else
         {

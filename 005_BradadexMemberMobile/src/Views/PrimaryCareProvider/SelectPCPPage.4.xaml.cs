@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.Services;
-using Bradadex.Member.Mobile.ViewModels.PrimaryCareProvider;
 
 namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
 

@@ -3,11 +3,8 @@ using Bradadex.Member.Mobile.Extensions;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Services;
-using Bradadex.Member.Mobile.Services.BaseClasses;
-using Bradadex.Member.Mobile.Views.Registration;
 
 namespace Bradadex.Member.Mobile.Views.PrimaryCareProvider;
-[global::Microsoft.Maui.Controls.Xaml.XamlFilePath("Views\\PrimaryCareProvider\\SelectPCPPage.xaml")]
 public partial class SelectPCPPage : FadePage, IRecipient<PCPSearchViewMessage>
 {
     /// <summary>

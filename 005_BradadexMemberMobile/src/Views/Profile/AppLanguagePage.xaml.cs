@@ -3,7 +3,6 @@ using Bradadex.Member.Mobile.Behavior.Window;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Extensions.Localization;
 using Bradadex.Member.Mobile.ViewModels;
-using Bradadex.Member.Mobile.ViewModels.Base;
 
 
 namespace Bradadex.Member.Mobile.Views.Profile;

@@ -1,8 +1,7 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Bradadex.Member.Mobile.Enumerations;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.Shared.Utilities;
-using Bradadex.Member.Mobile.Shared.Views;
-using Bradadex.Member.Mobile.ViewModels.Plans.Shared.Views.DeductiblesAndLimits;
 using Bradadex.Member.Mobile.Views.DeductibleAndLimits.Templates;
 
 namespace Bradadex.Member.Mobile.Views.DeductibleAndLimits.Subviews;
@@ -19,16 +18,16 @@ public partial class DeductiblesLimitsView : ContentView
     private void RegisterMessageSubscriptions()
     {
         // Only messages sent by a DeductiblesLimitsViewModel reach these handlers.
-        MessagingCenter.Subscribe<DeductiblesLimitsViewModel>(this, Messages.ZeroStateMessage, (sender) =>
+        WeakReferenceMessenger.Default.Register<ZeroStateMessage>(this, (_, sender) =>
         {
             LoadDataTemplate(EmptyPageTemplate.NoItem);
         });
 
-        MessagingCenter.Subscribe<DeductiblesLimitsViewModel, string>(this, Messages.UpdateDataTemplateMessage, (sender, template) =>
+        WeakReferenceMessenger.Default.Register<UpdateDataTemplateMessage>(this, (_, template) =>
         {
             // A template name that resolves to no EmptyPageTemplate value falls back to NoItem, so
             // an update message still shows the placeholder.
-            var emptyPageTemplate = Shared.Utilities.AppUtilities.GetEnumValue<EmptyPageTemplate>(template) ?? EmptyPageTemplate.NoItem;
+            var emptyPageTemplate = Shared.Utilities.AppUtilities.GetEnumValue<EmptyPageTemplate>(template.Value) ?? EmptyPageTemplate.NoItem;
             LoadDataTemplate(emptyPageTemplate);
         });
     }

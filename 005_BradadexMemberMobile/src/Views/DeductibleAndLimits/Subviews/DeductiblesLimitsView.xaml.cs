@@ -299,7 +299,7 @@ public partial class DeductiblesLimitsView : global::Microsoft.Maui.Controls.Con
             Binding = new Binding("IsExpanded", source: expander),
             Value = "True",
         };
-        expandedHeaderTrigger.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(20, 20, 20, 0) });
+        expandedHeaderTrigger.Setters.Add(new Setter { Property = Microsoft.Maui.Controls.Layout.PaddingProperty, Value = new Thickness(20, 20, 20, 0) });
         expanderHeader.Triggers.Add(expandedHeaderTrigger);
 
         Grid.SetColumn(expanderHeaderLabel, 0);
