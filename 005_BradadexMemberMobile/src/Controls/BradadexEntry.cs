@@ -89,6 +89,10 @@ public class BradadexEntry : ContentView, IValidity
 
     readonly Label _title = new();
     readonly BorderlessEntry _entry = new() { HorizontalOptions = LayoutOptions.Fill };
+
+    /// <summary>The inner entry's TextChanged, for behaviours listening on the field (EventToCommandBehavior).</summary>
+    public event EventHandler<TextChangedEventArgs> TextChanged { add => _entry.TextChanged += value; remove => _entry.TextChanged -= value; }
+
     readonly Image _icon = new() { WidthRequest = 24, HeightRequest = 24, VerticalOptions = LayoutOptions.Center };
     readonly Border _frame = new() { Padding = new Thickness(12, 0), StrokeShape = new RoundRectangle { CornerRadius = 12 } };
     readonly Label _error = new();

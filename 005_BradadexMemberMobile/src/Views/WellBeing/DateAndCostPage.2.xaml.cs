@@ -6,6 +6,9 @@ namespace Bradadex.Member.Mobile.Views.WellBeing;
 
 public partial class DateAndCostPage : FadePage
 {
+    private DateAndCostPage dateAndCostPage;
+    private BradadexEntry PurchaseDateEntry;
+
     #region OVERRIDES
 
     protected override void OnAppearing()

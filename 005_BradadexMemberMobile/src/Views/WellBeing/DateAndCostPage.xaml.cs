@@ -96,7 +96,7 @@ public partial class DateAndCostPage : FadePage
         PurchaseDateEntry.SetBinding(BradadexEntry.TextProperty, "PurchaseDateText.Value");
         PurchaseDateEntry.SetDynamicResource(BradadexEntry.TitleStyleProperty, "FormLabel");
         var dateMask = new MaskedBehavior { Mask = "xx/xx/xxxx", UnmaskedCharacter = 'x' };
-        ((ICollection<Behavior>)PurchaseDateEntry.GetValue(BradadexEntry.EntryBehaviorsProperty)).Add(dateMask);
+        ((ICollection<Microsoft.Maui.Controls.Behavior>)PurchaseDateEntry.GetValue(BradadexEntry.EntryBehaviorsProperty)).Add(dateMask);
         PurchaseDateEntry.Behaviors.Add(CreateTextChangedBehavior("PurchaseDateTextChangedCommand"));
         stack.Children.Add(PurchaseDateEntry);
 

@@ -7,6 +7,7 @@ using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Extensions.Localization;
 using Bradadex.Member.Mobile.ViewModels;
 using iOSPage = Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific.Page;
+using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 
 namespace Bradadex.Member.Mobile.Views.WellBeing;
 
@@ -268,4 +269,24 @@ public partial class ReviewRequestPage : FadePage
     /// </summary>
     private static T Resource<T>(string key) =>
         Application.Current!.Resources.TryGetValue(key, out var value) ? (T)value : default!;
+
+    /// <summary>
+    /// Resolves the view model from the app's services, as registered in MauiProgram.
+    /// </summary>
+    private static T VM<T>() where T : notnull =>
+        Microsoft.Extensions.DependencyInjection.ServiceProviderServiceExtensions.GetRequiredService<T>(IPlatformApplication.Current!.Services);
+
+    /// <summary>
+    /// One row per attachment, showing its file name.
+    /// </summary>
+    private static object LoadAttachmentTemplate()
+    {
+        var nameLabel = new Label
+        {
+            Style = Resource<Style>("BodyText"),
+            TextColor = Resource<Color>("Gray-700")
+        };
+        nameLabel.SetBinding(Label.TextProperty, nameof(Models.AttachmentModel.Name));
+        return nameLabel;
+    }
 }

@@ -10,7 +10,6 @@ using CommunityToolkit.Maui.Views;
 
 namespace Bradadex.Member.Mobile.Views.WellBeing;
 
-[XamlFilePath("Views\\WellBeing\\WellBeingReimbursementsPage.xaml")]
 public partial class WellBeingReimbursementsPage : FadePage
 {
     private WellBeingReimbursementsViewModel ViewModel => (WellBeingReimbursementsViewModel)BindingContext;
