@@ -30,6 +30,7 @@ public partial class DeductibleAndLimitsViewModel : ViewModelBase
     [ObservableProperty] private bool _has3rdPartyDentalCoverage;
     [ObservableProperty] private bool _has3rdPartyCoverageDeltaDental;
     [ObservableProperty] private bool _hasError;
+    [ObservableProperty] private Task<StackStatus> _selectedPerson;
 
     public DeductibleAndLimitsViewModel(ICommunicationService communicationService, ITestableLogger<DeductibleAndLimitsViewModel> logger,
         INavigationService navigationService, IFamilyService familyService, IAnalyticsService analyticsService,

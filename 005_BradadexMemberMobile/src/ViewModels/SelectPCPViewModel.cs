@@ -4,7 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.ApplicationModel;
 using Bradadex.Member.Mobile.Common.Helpers;
-using Bradadex.Member.Mobile.Constants;
+using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Messages;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.PrimaryCareProvider;
@@ -13,72 +13,21 @@ using Bradadex.Services.MemberPortalApiInterface.ConfigApi.Client.Models;
 using Shared.Models;
 using System.Collections.ObjectModel;
 using ValidationForFind = Bradadex.Member.Mobile.Models.ValidationForFind;
+using ValidationFor = Bradadex.Member.Mobile.Models.ValidationForFind;
 
 namespace Bradadex.Member.Mobile.ViewModels;
 
-public partial class SelectPCPViewModel : AbstractBaseViewModel
+public partial class SelectPCPViewModel
 {
     #region secondary properties
-
-    [ObservableProperty]
-    private ObservableCollection<string> _states;
-
-    [ObservableProperty]
-    private ObservableCollection<MileRadiusComboBoxModel> _mileRadiusOptions;
-
-    [ObservableProperty]
-    private ObservableCollection<EnumModel<PCPSearchByOption>> _searchByOptions;
 
     #endregion secondary properties
 
     #region primary properties
 
-    [ObservableProperty]
-    private PCPSearchModel _searchOptions;
-
     #endregion primary properties
 
     #region Commands
-
-    /// <summary>
-    /// Validation runs before the search-option null check, so Validate must cope with the fields
-    /// it dereferences itself.
-    /// </summary>
-    [RelayCommand]
-    private async Task Search()
-    {
-        // first off, mobile device is spinning the wheels on validation.
-        // it feels faster to dismiss in here.
-        if (Validate())
-            CloseLoadingPopup();
-        else
-            return;
-
-        // Both ids are required by the results page; without them the member sees the generic
-        // error overlay instead of an empty search.
-        if (SearchOptions is null || string.IsNullOrWhiteSpace(SearchOptions.BenefitPackageId) || string.IsNullOrWhiteSpace(SearchOptions.ServiceUserId))
-        {
-            Log.D(Common.Abstractions.Models.Common.debug, Common.Abstractions.Models.Common.error, $"SearchOptions is null || SearchOptions.BenefitPackageId is null or whitespace || SearchOptions.ServiceUserId is null or whitespace");
-            await NonViewNavigationHelper.ToOverlayAsync(nameof(GenericErrorOverlayPage), new() { { GenericErrorOverlayPage.NavParamOverlayErrorMessage, Formatting.GenericErrorMessageText } });
-            return;
-        }
-
-        // The buy-up flag is only ever cleared here, never set, so a buy-up navigation keeps
-        // whatever value is already stored.
-        if (!IsBuyUpNavigation)
-            Preferences.Set(PreferenceKeyForNonSecureStorage.IsBuyUpNavigationKey, false);
-
-        await TransitionViewToLoaded(nameof(GetPcpPage), new()
-        {
-            { nameof(PCPSearchModel), SearchOptions },
-        }, nameof(Search));
-    }
-
-    [RelayCommand]
-    private async Task EditSearchOptions()
-    {
-        await ReturnToPreviousViewAsync(default);
-    }
 
     [RelayCommand]
     private async Task TryCloseTmzpSearchOptionsOverlayAsync()
@@ -89,85 +38,6 @@ public partial class SelectPCPViewModel : AbstractBaseViewModel
     #endregion Commands
 
     #region command actions
-
-    [RelayCommand]
-    private async Task CountyFocusChanged(bool isFocused)
-    {
-        // The stored county still holds its placeholder text, which means the member never entered
-        // one, so the field is blanked rather than validated as a county name.
-        if (isFocused == false && string.Equals(AppDataObject.County, "County of Residence"))
-            SearchOptions.County = string.Empty;
-
-        await ValidationRelayCommandAction(ValidationFor.County, isFocused);
-    }
-
-    [RelayCommand]
-    private async Task CountyTextChanged(string text)
-    {
-        // Don't populate right away if the user searches for a number.
-        if (SearchOptions.SearchByOption.Value == PCPSearchByOption.County && !int.TryParse(text, out _))
-        {
-            // StartsWith here is case-sensitive and culture-aware, so lower-case input does not
-            // match capitalised names.
-            var matchingCounties = ConfigApiClientHolder.Counties.Where(c => c.StartsWith(text)).ToList();
-            if (matchingCounties.Count == 1)
-                SearchOptions.County = matchingCounties[0];
-        }
-        
-        await ValidationRelayCommandAction(ValidationFor.County, false);
-    }
-
-    [RelayCommand]
-    private async Task CityFocusChanged(bool isFocused)
-    {
-        if (isFocused == false && string.Equals(AppDataObject.City, "City"))
-            SearchOptions.City = string.Empty;
-        await ValidationRelayCommandAction(ValidationFor.City, isFocused);
-    }
-
-    [RelayCommand]
-    private async Task CityTextChanged(string text)
-    {
-        // Same single-match auto-fill as for counties, applied to the city list.
-        if (SearchOptions.SearchByOption.Value == PCPSearchByOption.City && !int.TryParse(text, out _))
-        {
-            var matchingCities = ConfigApiClientHolder.Cities.Where(c => c.StartsWith(text)).ToList();
-            if (matchingCities.Count == 1)
-                SearchOptions.City = matchingCities[0];
-        }
-
-        await ValidationRelayCommandAction(ValidationFor.City, false);
-    }
-
-    [RelayCommand]
-    private async Task StateDropDownFocusChanged(bool isFocused)
-    {
-    }
-
-    [RelayCommand]
-    private async Task ZipCodeFocusChanged(bool isFocused)
-    {
-        if (isFocused == false && string.Equals(AppDataObject.ZipCode, "Zip Code"))
-            SearchOptions.ZipCode = string.Empty;
-
-        // Zip code is never re-run on completion, unlike the other fields that use the default.
-        await ValidationRelayCommandAction(ValidationFor.ZipCode, isFocused, false);
-    }
-
-    /// <summary>
-    /// Zip changes re-validate State, not ZipCode.
-    /// </summary>
-    [RelayCommand]
-    private async Task ZipCodeTextChanged()
-    {
-        // Re-validate the search since radio buttons might be disabled...
-        await ValidationRelayCommandAction(ValidationFor.State);
-    }
-
-    [RelayCommand]
-    private async Task SearchByDropDownFocusChanged(bool isFocused)
-    {
-    }
 
     #endregion command actions
 
@@ -276,19 +146,14 @@ public partial class SelectPCPViewModel : AbstractBaseViewModel
     #region validations
 
     /// <summary>
-    /// Reassigning each field through ToDirty marks it as touched so its errors are shown even if
-    /// the member never edited it.
+    /// The search fields are plain strings: a field passes when it is set and the summary helper
+    /// accepts it.
     /// </summary>
     private bool Validate()
     {
-        // set all the properties as dirty to force validation
-        SearchOptions.State = SearchOptions.State?.ToDirty()!;
-        SearchOptions.MileRadius = SearchOptions.MileRadius?.ToDirty()!;
+        bool isValid(ValidationForFind validationFor, object? value) => value is not null && ValidationSummaryHelper.Validate(validationFor, value, SearchOptions, out _);
         // Self-assignment only; SearchByOption is assumed non-null here.
         SearchOptions.SearchByOption.Value = SearchOptions.SearchByOption.Value;
-        SearchOptions.County = SearchOptions.County?.ToDirty()!;
-        SearchOptions.City = SearchOptions.City?.ToDirty()!;
-        SearchOptions.ZipCode = SearchOptions.ZipCode?.ToDirty()!;
 
         // then validate
         ValidatePropertyValue(ValidationFor.County, SearchOptions.County);
@@ -305,21 +170,21 @@ public partial class SelectPCPViewModel : AbstractBaseViewModel
             ValidatePropertyValue(ValidationFor.ZipCode, SearchOptions.ZipCode);
             // Each mode passes only when radius and its own fields exist and carry no errors;
             // fields of other modes are ignored.
-            return SearchOptions.MileRadius is not null && SearchOptions.ZipCode is not null && !SearchOptions.MileRadius.HasErrors && !SearchOptions.ZipCode.HasErrors;
+            return isValid(ValidationFor.MileRadius, SearchOptions.MileRadius?.MileRadiusOption) && isValid(ValidationFor.ZipCode, SearchOptions.ZipCode);
         }
 
         // Validate county if selected option is county
         if (SearchOptions.SearchByOption.Value == PCPSearchByOption.County)
         {
             ValidatePropertyValue(ValidationFor.County, SearchOptions.County);
-            return SearchOptions.MileRadius is not null && SearchOptions.County is not null && !SearchOptions.MileRadius.HasErrors && !SearchOptions.County.HasErrors;
+            return isValid(ValidationFor.MileRadius, SearchOptions.MileRadius?.MileRadiusOption) && isValid(ValidationFor.County, SearchOptions.County);
         }
         // Validate State and City if selected option is City
         if (SearchOptions.SearchByOption.Value == PCPSearchByOption.City)
         {
             ValidatePropertyValue(ValidationFor.State, SearchOptions.State);
             ValidatePropertyValue(ValidationFor.City, SearchOptions.City);
-            return SearchOptions.MileRadius is not null && SearchOptions.City is not null && SearchOptions.State is not null && !SearchOptions.State.HasErrors && !SearchOptions.City.HasErrors && !SearchOptions.MileRadius.HasErrors;
+            return isValid(ValidationFor.State, SearchOptions.State) && isValid(ValidationFor.City, SearchOptions.City) && isValid(ValidationFor.MileRadius, SearchOptions.MileRadius?.MileRadiusOption);
         }
 
         return false;

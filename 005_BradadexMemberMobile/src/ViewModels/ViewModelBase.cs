@@ -106,6 +106,20 @@ public abstract partial class ViewModelBase : ObservableObject, IViewModelBase, 
     {
     }
 
+    /// <summary>
+    /// Runs when the view model's data flow reaches loaded.
+    /// </summary>
+    public virtual void OnLoaded()
+    {
+    }
+
+    /// <summary>
+    /// Runs when the view model's data flow returns to idle.
+    /// </summary>
+    public virtual void OnIdle()
+    {
+    }
+
     public virtual Task GoToAsync(string route, IDictionary<string, object> routeParameters = null)
         => NavigationService.GoToAsync(route, routeParameters, CurrentShellPath);
 

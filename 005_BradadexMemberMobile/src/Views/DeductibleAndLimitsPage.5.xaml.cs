@@ -1,9 +1,8 @@
 using Microsoft.Maui.Controls.Internals;
+using CommunityToolkit.Maui.Views;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Extensions;
-using Bradadex.Member.Mobile.Extensions.AppShell;
 using Bradadex.Member.Mobile.Extensions.Localization;
-using Bradadex.Member.Mobile.Resources.Images;
 using Bradadex.Member.Mobile.Resources.Strings.Common;
 using Bradadex.Member.Mobile.Resources.Strings.DeductiblesAndLimits;
 using Bradadex.Member.Mobile.SavedState.Services;
@@ -12,7 +11,6 @@ using Bradadex.Member.Mobile.Views.DeductibleAndLimits.Subviews;
 
 namespace Bradadex.Member.Mobile.Views;
 
-[XamlFilePath("Views\\DeductibleAndLimits\\DeductibleAndLimitsPage.xaml")]
 public partial class DeductibleAndLimitsPage : FadePage
 {
     DeductibleAndLimitsViewModel _viewModel;
@@ -96,7 +94,7 @@ public partial class DeductibleAndLimitsPage : FadePage
             // This reads SelectedPerson.Result at tap time, so tapping before the data has loaded
             // dereferences whatever is present then.
             var dialog = new NoStackDialog(_viewModel.SelectedPerson.Result.StackBenefitPeriod, noncompliantHistory: _viewModel.SelectedPerson.Result.IsStackNoncompliant);
-            var popup = new Popup(Application.Current.MainPage, dialog) { Style = (Style)Application.Current.Resources["Toast"] };
+            var popup = new Popup { Content = dialog };
 
             Application.Current.MainPage.ShowPopup(popup);
         };

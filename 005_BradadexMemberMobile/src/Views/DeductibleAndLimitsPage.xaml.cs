@@ -1,3 +1,4 @@
+using Bradadex.Member.Mobile.SavedState.Services;
 using Bradadex.Member.Mobile.ViewModels;
 
 namespace Bradadex.Member.Mobile.Views;
@@ -7,10 +8,9 @@ public partial class DeductibleAndLimitsPage : FadePage
     /// <summary>
     /// View model arrives through the constructor, so the page needs DI registration.
     /// </summary>
-    public DeductibleAndLimitsPage(DeductibleAndLimitsViewModel viewModel)
+    public DeductibleAndLimitsPage(DeductibleAndLimitsViewModel viewModel) : this(viewModel, new BradadexService())
     {
-        InitializeComponent();
-        // Set after InitializeComponent so XAML bindings resolve against this view model.
-        BindingContext = viewModel;
+        // InitializeComponent and BindingContext (after it, so XAML bindings resolve against this view model)
+        // are set by the constructor in DeductibleAndLimitsPage.5.xaml.cs.
     }
 }

@@ -107,6 +107,21 @@ public class FadePage : ContentPage
         OnDisappeared();
     }
 
+    protected override void OnBindingContextChanged()
+    {
+        base.OnBindingContextChanged();
+
+        if (BindingContext is not null)
+            SubscribeBindings();
+    }
+
+    /// <summary>
+    /// Runs each time the page gets a view model, for pages that listen to it.
+    /// </summary>
+    protected virtual void SubscribeBindings()
+    {
+    }
+
     /// <summary>
     /// Runs once the page is fully shown.
     /// </summary>

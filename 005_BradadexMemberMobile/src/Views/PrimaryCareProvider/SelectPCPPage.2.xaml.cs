@@ -41,7 +41,7 @@ public partial class SelectPCPPage : FadePage, IRecipient<PCPSearchViewMessage>
     /// The popup reacts on PropertyChanging, so it reads the status still held before the new value
     /// is stored.
     /// </summary>
-    private void OnViewModelPropertyChanging(object sender, PropertyChangingEventArgs e)
+    private void OnViewModelPropertyChanging(object sender, System.ComponentModel.PropertyChangingEventArgs e)
     {
         if (e.PropertyName == nameof(ViewModel.DataFlowStatus))
         {
