@@ -1,9 +1,11 @@
 using AutoMapper;
 using Bradadex.Member.Mobile.Mappers;
 using Api = Bradadex.Member.Mobile.Abstractions.MemberPortalModels;
-using App = Bradadex.Member.Mobile.Models;
 
 namespace Bradadex.Member.Mobile.Tests;
+
+// Inside the namespace, so that it is found before the App class of Bradadex.Member.Mobile.
+using App = Bradadex.Member.Mobile.Models;
 
 public class MapperTests
 {

@@ -28,24 +28,19 @@ public sealed class SignInBackendFixture : IDisposable
 	public SignInBackendFixture()
 	{
 		Constants = MobileUtilities.GetAppConfiguration(typeof(LoggedInUser)).GetSection("AzureB2C").Get<B2CConstantsModel>()!;
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		App = BackendServer.Start(port, signInPort: new Uri($"https://{Constants.Hostname}").Port);
-		DeviceSignIn.TrustCertificate(BackendServer.SignInCertificate);
+		// The host's backend stand-in: its sign-in answers on the port of the AzureB2C settings.
+		Bradadex.Host.HostedApp.StartBackend();
 	}
 
 	public B2CConstantsModel Constants { get; }
-	public WebApplication App { get; }
-
-	public void Dispose() => App.StopAsync().GetAwaiter().GetResult();
+	public void Dispose() { }
 }
 
 /// <summary>
 /// The app's own sign-in (AuthenticationService -> B2CAuthenticationServiceWrapper -> MSAL) against the sign-in
 /// stand-in over https, MSAL opening the device's browser, which signs in the named test member.
 /// </summary>
+[Collection(HostedAppCollection.Name)]
 public class SignInFlowTests(SignInBackendFixture backend) : IClassFixture<SignInBackendFixture>
 {
 	private readonly DeviceBrowser _browser = new(TextWriter.Null);

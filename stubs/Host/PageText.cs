@@ -1,0 +1,228 @@
+// The host stand-in for the phone's platform: its screen and touch. Renders a page as text (title, then labels,
+// entries, buttons and list items in tree order, open popups after it) and finds what a tap or typing reaches.
+// Lists have no platform to realise their rows, so each row is made from the list's item template, as the
+// platform would, and kept for the next look.
+using System.Collections;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using CommunityToolkit.Maui.Views;
+using Microsoft.Maui.Controls;
+
+namespace Bradadex.Host;
+
+public static class PageText
+{
+	private static readonly ConditionalWeakTable<Element, Dictionary<object, Element>> Rows = new();
+	private static readonly ConditionalWeakTable<Element, object> ItemOfRow = new();
+	private static readonly MethodInfo SendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic);
+
+	public static string Render(Page page, IEnumerable<Popup> popups)
+	{
+		var lines = new List<string> { $"== {(string.IsNullOrWhiteSpace(page.Title) ? page.GetType().Name : page.Title)} == ({page.GetType().Name})" };
+		Render(page, lines);
+		foreach (var popup in popups)
+		{
+			lines.Add($"== popup == ({popup.GetType().Name})");
+			Render(popup, lines);
+		}
+		return string.Join(Environment.NewLine, lines);
+	}
+
+	private static void Render(Element element, List<string> lines)
+	{
+		foreach (var child in Children(element).Where(Shown))
+		{
+			if (ItemOfRow.TryGetValue(child, out _))
+			{
+				var row = new List<string>();
+				if (Line(child) is { } own)
+					row.Add(own);
+				Render(child, row);
+				if (row.Count > 0)
+					lines.Add("- " + string.Join(" | ", row));
+				continue;
+			}
+			if (Line(child) is { } line)
+				lines.Add(line);
+			Render(child, lines);
+		}
+	}
+
+	private static bool Shown(Element e) => e is not VisualElement { IsVisible: false } && e is not Popup;
+
+	/// <summary>The element and everything shown below it, in tree order (list rows included).</summary>
+	public static IEnumerable<Element> Walk(Element element) =>
+		new[] { element }.Concat(Children(element).Where(Shown).SelectMany(Walk));
+
+	private static IEnumerable<Element> Children(Element element) => element switch
+	{
+		ListView list => ListRows(list, list.ItemsSource, list.ItemTemplate, list.Header, null, list.IsGroupingEnabled, list.GroupHeaderTemplate),
+		ItemsView items => ListRows(items, items.ItemsSource, items.ItemTemplate, (items as StructuredItemsView)?.Header, items.EmptyView,
+			items is GroupableItemsView { IsGrouped: true }, (items as GroupableItemsView)?.GroupHeaderTemplate),
+		ViewCell cell => cell.View is { } view ? [view] : [],
+		Popup popup => popup.Content is { } content ? [content] : [],
+		IVisualTreeElement tree => tree.GetVisualChildren().OfType<Element>(),
+		_ => [],
+	};
+
+	private static IEnumerable<Element> ListRows(Element list, IEnumerable source, DataTemplate template, object header, object empty, bool grouped, DataTemplate groupHeader)
+	{
+		if (header != null)
+			yield return Row(list, header, null, false);
+		var items = source?.Cast<object>().Where(i => i != null).ToList() ?? [];
+		if (items.Count == 0 && empty != null)
+			yield return Row(list, empty, null, false);
+		foreach (var item in items)
+		{
+			if (!grouped)
+				yield return Row(list, item, template, true);
+			else
+			{
+				yield return Row(list, item, groupHeader, false);
+				foreach (var member in ((IEnumerable)item).Cast<object>().Where(i => i != null))
+					yield return Row(list, member, template, true);
+			}
+		}
+	}
+
+	// A row made from the template with the item as its binding context, under the list (so relative bindings find
+	// the page); without a template, the item's text.
+	private static Element Row(Element list, object item, DataTemplate template, bool isItem)
+	{
+		var made = Rows.GetOrCreateValue(list);
+		if (made.TryGetValue(item, out var row))
+			return row;
+		if (template is DataTemplateSelector selector)
+			template = selector.SelectTemplate(item, list);
+		row = item as Element ?? template?.CreateContent() as Element;
+		if (row == null)
+			row = list is ListView ? new TextCell { Text = item.ToString() } : new Label { Text = item.ToString() };
+		row.Parent ??= list;
+		if (row != item)
+			row.BindingContext = item;
+		if (isItem)
+			ItemOfRow.AddOrUpdate(row, item);
+		made[item] = row;
+		return row;
+	}
+
+	private static string Line(Element element) => Clean(element switch
+	{
+		Label label => label.FormattedText is { } formatted ? string.Concat(formatted.Spans.Select(s => s.Text)) : label.Text,
+		Button button => $"[button {Name(button.Text, button.AutomationId)}]",
+		ImageButton image => $"[button {Name(image.AutomationId, SemanticProperties.GetDescription(image))}]",
+		Entry { IsPassword: true } entry => $"[entry {Name(entry.Placeholder, entry.AutomationId)}: {new string('*', entry.Text?.Length ?? 0)}]",
+		InputView input => $"[entry {Name(input.Placeholder, input.AutomationId)}: {input.Text}]",
+		Picker picker => $"[picker {Name(picker.Title, picker.AutomationId)}: {(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "")}]",
+		CheckBox box => $"[checkbox {(box.IsChecked ? "x" : " ")} {box.AutomationId}]",
+		Switch toggle => $"[switch {(toggle.IsToggled ? "on" : "off")} {toggle.AutomationId}]",
+		RadioButton radio => $"({(radio.IsChecked ? "x" : " ")}) {radio.Content as string ?? radio.AutomationId}",
+		TextCell cell => string.IsNullOrWhiteSpace(cell.Detail) ? cell.Text : $"{cell.Text}: {cell.Detail}",
+		_ => null,
+	});
+
+	private static string Name(params string[] names) => names.FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)) ?? "";
+
+	private static string Clean(string text) => string.IsNullOrWhiteSpace(text) ? null : string.Join(" ", text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+
+	private static bool Names(Element element, string target)
+	{
+		bool Is(string s) => string.Equals(Clean(s), target, StringComparison.OrdinalIgnoreCase);
+		return Is(element.AutomationId) || element switch
+		{
+			Button b => Is(b.Text),
+			Label l => Is(Line(l)) || l.FormattedText?.Spans.Any(s => Is(s.Text)) == true,
+			InputView i => Is(i.Placeholder),
+			Picker p => Is(p.Title),
+			RadioButton r => Is(r.Content as string),
+			TextCell c => Is(c.Text),
+			_ => false,
+		};
+	}
+
+	/// <summary>Taps what the text or AutomationId names (the first in tree order that reacts); false if nothing does.</summary>
+	public static bool Tap(Element root, string target)
+	{
+		foreach (var element in Walk(root).Where(e => Names(e, target)))
+		{
+			if (element is VisualElement { IsEnabled: false })
+				continue;
+			switch (element)
+			{
+				case IButton button:
+					button.Pressed();
+					button.Released();
+					button.Clicked();
+					return true;
+				case CheckBox box:
+					box.IsChecked = !box.IsChecked;
+					return true;
+				case Switch toggle:
+					toggle.IsToggled = !toggle.IsToggled;
+					return true;
+				case RadioButton radio:
+					radio.IsChecked = true;
+					return true;
+			}
+			// A tapped span of a label, else the innermost element with a tap recognizer, else the list row it is in.
+			var span = (element as Label)?.FormattedText?.Spans.FirstOrDefault(s => string.Equals(Clean(s.Text), target, StringComparison.OrdinalIgnoreCase));
+			if (span?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is { } spanTap)
+			{
+				SendTapped.Invoke(spanTap, [element, null]);
+				return true;
+			}
+			for (var e = element; e != null && e is not Page; e = e.Parent)
+			{
+				if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(t => t.NumberOfTapsRequired <= 1) is { } tap)
+				{
+					SendTapped.Invoke(tap, [view, null]);
+					return true;
+				}
+				if (ItemOfRow.TryGetValue(e, out var item))
+				{
+					if (Select(e.Parent, item, e))
+						return true;
+					break;
+				}
+			}
+		}
+		return false;
+	}
+
+	private static bool Select(Element list, object item, Element row)
+	{
+		switch (list)
+		{
+			case SelectableItemsView { SelectionMode: SelectionMode.Single } single:
+				single.SelectedItem = item;
+				return true;
+			case SelectableItemsView { SelectionMode: SelectionMode.Multiple } multiple:
+				if (!multiple.SelectedItems.Remove(item))
+					multiple.SelectedItems.Add(item);
+				return true;
+			case ListView listView when row is Cell cell:
+				var items = listView.ItemsSource?.Cast<object>().ToList() ?? [];
+				listView.NotifyRowTapped(items.IndexOf(item), cell);
+				return true;
+		}
+		return false;
+	}
+
+	/// <summary>Types into the entry (or picks in the picker) the AutomationId, placeholder or title names.</summary>
+	public static bool Type(Element root, string target, string text)
+	{
+		switch (Walk(root).FirstOrDefault(e => e is InputView or Picker && Names(e, target)))
+		{
+			case InputView input:
+				input.Text = text;
+				return true;
+			case Picker picker:
+				var index = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase)));
+				if (index < 0)
+					throw new InvalidOperationException($"'{text}' is not among {string.Join(", ", picker.Items)}");
+				picker.SelectedIndex = index;
+				return true;
+		}
+		return false;
+	}
+}

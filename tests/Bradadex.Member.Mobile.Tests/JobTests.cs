@@ -1,0 +1,206 @@
+using Bradadex.Host;
+
+namespace Bradadex.Member.Mobile.Tests;
+
+/// <summary>
+/// The host's app, its backend stand-in (ports 5080/5081) and the sign-in are one per process: their tests run here,
+/// one at a time and alone.
+/// </summary>
+[CollectionDefinition(Name, DisableParallelization = true)]
+public class HostedAppCollection
+{
+	public const string Name = "HostedApp";
+}
+
+/// <summary>
+/// The member's jobs (shared/notes/jobs.md), each started as the host starts the app (MauiProgram.CreateMauiApp, the
+/// App, its window), signed in through the app's own sign-in against the backend stand-in, then driven through its
+/// pages as the host's commands drive them; what the page shows and what the device was asked to open are checked.
+/// </summary>
+[Collection(HostedAppCollection.Name)]
+public class JobTests
+{
+	private readonly StringWriter _device = new();
+
+	/// <summary>Starts the app as a phone does and signs the member in by tapping the login page's sign-in button.</summary>
+	private async Task<string> SignedIn(string member = "jane")
+	{
+		HostedApp.Output = _device;
+		HostedApp.Start(MauiProgram.CreateMauiApp, member);
+		await HostedApp.SignInAsync(member);
+		return HostedApp.Render();
+	}
+
+	private async Task<string> Go(string route, string member = "jane")
+	{
+		await SignedIn(member);
+		await HostedApp.GoAsync(route);
+		return HostedApp.Render();
+	}
+
+	private static async Task<string> Tap(string target)
+	{
+		await HostedApp.TapAsync(target);
+		return HostedApp.Render();
+	}
+
+	private static void Shows(string page, params string[] texts)
+	{
+		foreach (var text in texts)
+			Assert.Contains(text, page);
+	}
+
+	[Fact] // J1
+	public async Task MemberSignsIn() => Assert.Contains("Jane", await SignedIn());
+
+	[Fact] // J3
+	public async Task NewMemberStartsOnboarding()
+	{
+		Shows(await SignedIn(), "Welcome, Jane");
+		Shows(await Tap("Button get started"), "(OnboardingPageOne)", "Step 1 of 6");
+	}
+
+	[Fact] // J4
+	public async Task MemberSignsOutFromProfile()
+	{
+		await Go("ProfilePage");
+		Shows(await Tap("Sign out"), "(LoginPage)", "[button Sign in]");
+	}
+
+	[Fact] // J2
+	public async Task NewAccountIsRegisteredAndSignedIn()
+	{
+		HostedApp.Output = _device;
+		HostedApp.Start(MauiProgram.CreateMauiApp, "jane");
+		var page = await Tap("Register");
+		Assert.DoesNotContain("(LoginPage)", page);
+		Assert.Contains("Jane", page);
+	}
+
+	[Fact] // J5
+	public async Task FailedSignInShowsTheErrorOnTheLoginPage() => Shows(await SignedIn("nobody"), "(LoginPage)", "Message line 1");
+
+	[Fact] // J6
+	public async Task DashboardShowsBalanceRecentClaimAndPlans() =>
+		Shows(await Go("//LoginPage/DashboardPage"), "Hi, Jane", "$412.50", "C26110401", "Bradadex Silver PPO");
+
+	[Fact] // J7
+	public async Task NonMemberGetsTheNonMemberDashboard() => Shows(await SignedIn("sam"), "(NonMemberDashboardPage)", "Vitality");
+
+	[Fact] // J8
+	public async Task ClaimsListShowsTheMembersClaims() =>
+		Shows(await Go("ClaimsPage"), "Showing 3 claims", "Capital Family Medicine", "$500.00");
+
+	[Fact] // J10
+	public async Task BenefitsShowTheMemberAndCategories() =>
+		Shows(await Go("BenefitsAndCoveragePage"), "Jane Rivera", "B100245301", "Dental", "Vision");
+
+	[Fact] // J12
+	public async Task IdCardShowsTheMemberId() => Shows(await Go("IdCardPage"), "B100245301");
+
+	[Fact] // J17
+	public async Task FindCareOpensTheDoctorSearch()
+	{
+		await Go("FindCarePage");
+		Shows(await Tap("Search"), "(BaseWebViewPage)");
+		Assert.Contains("[webview]", _device.ToString());
+	}
+
+	[Fact] // J18
+	public async Task EstimateCostOpensTheCostEstimator()
+	{
+		await Go("EstimateCostPage");
+		Shows(await Tap("Estimate costs"), "(BaseWebViewPage)");
+		Assert.Contains("[webview]", _device.ToString());
+	}
+
+	[Fact] // J21
+	public async Task PreventiveCareRemindersShowEachMember()
+	{
+		Shows(await Go("PreventiveCareRemindersPage"), "Jane (2)", "Leo (2)");
+		Shows(await Tap("Jane (2)"), "Annual flu shot", "Cervical cancer screening");
+	}
+
+	[Fact] // J22
+	public async Task VirtualCareShowsTheCareTypes() => Shows(await Go("VirtualCarePage"), "Card urgent care", "Card behavioral");
+
+	[Fact] // J23
+	public async Task WomensHealthShowsItsVendors() => Shows(await Go("WomensHealthPage"), "Elektra Health", "Little Footprints");
+
+	[Fact] // J31
+	public async Task ReimbursementRequestStartsFromTheMailingAddress()
+	{
+		Shows(await Go("RequestReimbursementPage"), "PO Box 2214", "Albany, NY 12220");
+		Shows(await Tap("Reimbursement confirm my address"), "(AddPurchaseDetailsPage)");
+	}
+
+	[Fact] // J35
+	public async Task ContactUsCallsCustomerCare()
+	{
+		await Go("ContactUsPage");
+		await HostedApp.TapAsync("1-800-555-0142");
+		Assert.Contains("[dialer] 1-800-555-0142", _device.ToString());
+	}
+
+	[Fact] // J36
+	public async Task DocumentCenterListsTheDocuments() =>
+		Shows(await Go("DocumentCenterPage"), "Form 1095-B, last tax year", "Summary of Benefits and Coverage");
+
+	[Fact] // J37
+	public async Task ProfileShowsMembersAndVersion() => Shows(await Go("ProfilePage"), "Jane Rivera", "Leo Rivera", "Version 1.0.0");
+
+	[Fact] // J38
+	public async Task ContactInformationShowsEmailPhonesAndAddress() =>
+		Shows(await Go("UpdateContactInformationPage"), "jane.rivera@example.com", "48 Maple Ridge Rd", "PO Box 2214");
+
+	[Fact] // J39: the backend keeps the new number, as the next session shows
+	public async Task MemberChangesThePrimaryPhone()
+	{
+		await Go("UpdatePhoneNumbersPage");
+		await HostedApp.TypeAsync("entry_UpdatePhoneNumbers_PrimaryPhoneNumber", "518-555-0177");
+		await HostedApp.TapAsync("Save changes");
+		Shows(await Go("UpdateContactInformationPage"), "518-555-0177");
+	}
+
+	[Fact] // J41
+	public async Task SignInAndSecurityShowsTheSignInDetails() =>
+		Shows(await Go("SignInAndSecurityPage"), "Sign in and security password", "rivera@");
+
+	[Fact] // J42
+	public async Task CommunicationPreferencesShowTheChoices() =>
+		Shows(await Go("CommunicationPreferencesPage"), "jane.rivera@example.com", "Explanation of Benefits", "(x) Email");
+	[Fact] // J14
+	public async Task PrepaidCardFaqShowsTheQuestions() => Shows(await Go("NationsPrepaidExpenseFAQPage"), "Nations benefit card FA questions");
+
+	[Fact] // J19
+	public async Task FindDentistOpensTheBenefitsAccount()
+	{
+		await Go("FindDentistPage");
+		await HostedApp.TapAsync("Benefits online account");
+		Assert.Contains("Browser opened https://benefits-portal.example/", _device.ToString());
+	}
+
+	[Fact] // J20
+	public async Task MemberWithoutPcpGoesToChooseOne()
+	{
+		Shows(await Go("MemberAssignmentProviderPage"), "Leo Rivera", "Primary care provider empty");
+		Shows(await Tap("Select PCP"), "(SelectPCPPage)", "Dr. Sample Provider", "Accepting new patients");
+	}
+
+	[Fact] // J22
+	public async Task EverydayCareShowsSytanixAndGalileo() => Shows(await Go("EverydayVirtualCarePage"), "SYTANIX", "Galileo", "Per visit: $0");
+
+	[Fact] // J27
+	public async Task FormularyOpensTheDrugList()
+	{
+		await Go("MyFormularyPage");
+		Shows(await Tap("View My Formulary"), "(BaseWebViewPage)");
+		Assert.Contains("[webview]", _device.ToString());
+	}
+
+	[Fact] // J30
+	public async Task ReimbursementFaqListsTheQuestions() => Shows(await Go("FrequentlyAskedQuestionsPage"), "Reimbursement FAQ title 1");
+
+	[Fact] // J31
+	public async Task SubmittedReimbursementOffersTheClaims() => Shows(await Go("ThankYouPage"), "Your reimbursement request has been submitted.", "[button View claims]");
+}
