@@ -3,6 +3,7 @@
 // and page by the request; writes (messages, thread flags, contact details, preferences, reimbursement requests) change
 // the store for the run. Answers are the member portal models serialized with Newtonsoft, as the client reads them.
 using System.Globalization;
+using System.Net;
 using Bradadex.Member.Mobile.Abstractions.MemberPortalModels;
 using Bradadex.Services.MemberPortalApi;
 using Microsoft.AspNetCore.Builder;
@@ -293,6 +294,8 @@ public static class MemberPortalApi
 				_ => Results.Text(JsonConvert.SerializeObject(answer), "application/json"),
 			};
 		});
+		// The hosted payment page an InstaMed SSO address opens (payment processor stand-in: it takes no payment).
+		app.MapGet("/instamed", (string token) => Results.Content($"<html><body><h1>InstaMed payment</h1><p id=\"paymentStatus\">Session {WebUtility.HtmlEncode(token)}</p><button id=\"btnPaymentDone\">Done</button></body></html>", "text/html"));
 	}
 
 	private static bool IsActive(MemberPlan plan) =>
@@ -465,7 +468,7 @@ public static class MemberPortalApi
 	/// <summary>A payment page token for a statement of the member (?paymentIdentifier, and ?invoiceNumber when given).</summary>
 	private static string SsoToken(Call c) =>
 		c.M.Statements.Any(s => s.PaymentIdentifier == c.Q("paymentIdentifier") && (c.Q("invoiceNumber") == null || s.InvoiceNumber == c.Q("invoiceNumber")))
-			? "sso-" + Guid.NewGuid().ToString("N") : throw Fail(404, "No statement for this payment identifier and invoice.");
+			? $"{c.Http.Request.Scheme}://{c.Http.Request.Host}/instamed?token=sso-{Guid.NewGuid():N}" : throw Fail(404, "No statement for this payment identifier and invoice.");
 
 	private static string Today() => DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 

@@ -110,6 +110,9 @@ public static class DeviceEssentials
 	{
 		private readonly string _root = Directory.CreateTempSubdirectory("bradadex-device-").FullName;
 
+		// The phone's documents folder (Environment's MyDocuments), which this machine's home may lack.
+		public TempFileSystem() => Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(_root, "documents")).FullName);
+
 		public string CacheDirectory => Directory.CreateDirectory(Path.Combine(_root, "cache")).FullName;
 		public string AppDataDirectory => Directory.CreateDirectory(Path.Combine(_root, "files")).FullName;
 		public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, filename)));

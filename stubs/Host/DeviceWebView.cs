@@ -10,9 +10,14 @@ public sealed class DeviceWebView : ViewHandler<IWebView, object>, IWebViewDeleg
 {
 	private static readonly HttpClient Client = new(new HttpClientHandler { AllowAutoRedirect = false });
 
-	public DeviceWebView() : base(new PropertyMapper<IWebView, DeviceWebView>(ViewMapper) { [nameof(IWebView.Source)] = (h, v) => v.Source?.Load(h) })
+	// It runs no scripts: a script the app evaluates answers nothing.
+	public DeviceWebView() : base(new PropertyMapper<IWebView, DeviceWebView>(ViewMapper) { [nameof(IWebView.Source)] = (h, v) => v.Source?.Load(h) },
+		new CommandMapper<IWebView, DeviceWebView>(ViewCommandMapper) { [nameof(IWebView.EvaluateJavaScriptAsync)] = (h, v, request) => (request as EvaluateJavaScriptAsyncRequest)?.TrySetResult(null) })
 	{
 	}
+
+	/// <summary>The device's web view for a page's web view of any kind (a PDF view too).</summary>
+	public DeviceWebView(IMauiContext context) : this() => SetMauiContext(context);
 
 	protected override object CreatePlatformView() => new();
 

@@ -64,11 +64,11 @@ public static class HostedApp
 			var services = MauiApp.Services;
 			services.GetRequiredService<IMauiHandlersFactory>().GetCollection().AddHandler<WebView, DeviceWebView>();
 			Application = (Application)services.GetRequiredService<IApplication>();
-			IPlatformApplication.Current = new PlatformApplication(services, Application);
+			IPlatformApplication.Current = new PlatformApplication(new DeviceServices(services), Application);
 			var context = new MauiContext(services);
 			Application.Handler = new Handler(context);
 			Window = (Window)((IApplication)Application).CreateWindow(new ActivationState(context));
-			Window.Handler = new Handler(new MauiContext(services.CreateScope().ServiceProvider));
+			Window.Handler = new Handler(new MauiContext(new DeviceServices(services.CreateScope().ServiceProvider)));
 			((IWindow)Window).Created();
 			((IWindow)Window).Activated();
 			if (Window.Page is Shell shell && shell.CurrentItem?.CurrentItem?.CurrentItem is IShellContentController content)
@@ -210,6 +210,33 @@ public static class HostedApp
 	{
 		public Handler(IMauiContext context) : base(new PropertyMapper<IElement>()) => SetMauiContext(context);
 		protected override object CreatePlatformElement() => new();
+	}
+
+	// The app's services as the platform hands them on. A page Shell creates through them has its views realised
+	// before it is shown: its web views get the device's, and a view with a platform behavior gets a platform view,
+	// which the behavior attaches to once the view is loaded.
+	private sealed class DeviceServices(IServiceProvider services) : IServiceProvider
+	{
+		public object GetService(Type type)
+		{
+			var service = services.GetService(type);
+			if (service is Page page)
+				foreach (var view in new[] { page }.Concat(page.GetVisualTreeDescendants()).OfType<VisualElement>().Where(v => v.Handler == null))
+				{
+					if (view is WebView)
+						view.Handler = new DeviceWebView(new MauiContext(services));
+					else if (view.Behaviors.Any(b => b.GetType().BaseType?.Name.StartsWith("PlatformBehavior") == true))
+						view.Handler = new PlatformViewHandler(new MauiContext(services));
+				}
+			return service;
+		}
+	}
+
+	// A view's handler with a plain object for its platform view, what a platform behavior needs to attach.
+	private sealed class PlatformViewHandler : ViewHandler<IView, object>
+	{
+		public PlatformViewHandler(IMauiContext context) : base(new PropertyMapper<IView>()) => SetMauiContext(context);
+		protected override object CreatePlatformView() => new();
 	}
 
 	// Counts the HTTP requests in flight (the app's, MSAL's and the browser's), so a command's result is shown once

@@ -1,5 +1,5 @@
 // The host stand-in for the phone's platform: its screen and touch. Renders a page as text (title, then labels,
-// entries, buttons and list items in tree order, open popups after it) and finds what a tap or typing reaches.
+// entries, buttons, web views and list items in tree order, open popups after it) and finds what a tap or typing reaches.
 // Lists have no platform to realise their rows, so each row is made from the list's item template, as the
 // platform would, and kept for the next look.
 using System.Collections;
@@ -118,6 +118,7 @@ public static class PageText
 		Switch toggle => $"[switch {(toggle.IsToggled ? "on" : "off")} {toggle.AutomationId}]",
 		RadioButton radio => $"({(radio.IsChecked ? "x" : " ")}) {radio.Content as string ?? radio.AutomationId}",
 		TextCell cell => string.IsNullOrWhiteSpace(cell.Detail) ? cell.Text : $"{cell.Text}: {cell.Detail}",
+		WebView web => $"[web {(web.Source as UrlWebViewSource)?.Url}]",
 		_ => null,
 	});
 
@@ -173,6 +174,11 @@ public static class PageText
 			}
 			for (var e = element; e != null && e is not Page; e = e.Parent)
 			{
+				if (e is RadioButton templated)
+				{
+					templated.IsChecked = true;
+					return true;
+				}
 				if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(t => t.NumberOfTapsRequired <= 1) is { } tap)
 				{
 					SendTapped.Invoke(tap, [view, null]);

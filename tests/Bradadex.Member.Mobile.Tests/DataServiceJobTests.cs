@@ -35,7 +35,7 @@ public class DataServiceJobTests(DataBackendFixture backend) : IClassFixture<Dat
 
 		var statement = Assert.Single(await service.GetStatementBalances());
 
-		Assert.Equal(("PAY-100245-301", "INV-2612-0301", 412.5), (statement.PaymentIdentifier, statement.InvoiceNumber, statement.CurrentBalanceDue));
+		Assert.Equal(("PAY-100245-301", "26120301", 412.5), (statement.PaymentIdentifier, statement.InvoiceNumber, statement.CurrentBalanceDue));
 		Assert.Equal(EligibilityStatus.Active, statement.EligibilityStatus);
 	}
 

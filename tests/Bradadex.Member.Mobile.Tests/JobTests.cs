@@ -203,4 +203,40 @@ public class JobTests
 
 	[Fact] // J31
 	public async Task SubmittedReimbursementOffersTheClaims() => Shows(await Go("ThankYouPage"), "Your reimbursement request has been submitted.", "[button View claims]");
+
+	[Fact] // J9
+	public async Task ClaimDetailExplainsTheBillAndOpensTheEob()
+	{
+		await Go("ClaimsPage");
+		Shows(await Tap("Capital Family Medicine"), "(ClaimDetailPage)", "99213 Office visit, established patient");
+		Shows(await Tap("Detail EOB"), "(PdfViewerPage)");
+	}
+
+	[Fact] // J11
+	public async Task DeductiblesShowEachMembersShareAndOtherLimits()
+	{
+		Shows(await Go("DeductibleAndLimitsPage"), "In network", "In-network deductible", "$930.00", "Leo Rivera");
+		Shows(await Tap("Other limits"), "(OtherLimitsPage)", "Chiropractic visits", "3/20 visits");
+	}
+
+	[Fact] // J15
+	public async Task PaymentCenterShowsBalanceAndBillingHistory() => Shows(await Go("PaymentCenterPage"), "$412.50", "#26110301", "Auth - A77810");
+
+	[Fact] // J16
+	public async Task MakeAPaymentOpensInstaMedForTheOutstandingBalance()
+	{
+		await Go("PaymentCenterPage");
+		await Tap("Make payment");
+		await Tap("Outstanding balance RB");
+		Shows(await Tap("Payment"), "(InstaMedWebViewPage)", "[web http://127.0.0.1:5080/instamed?token=sso-");
+	}
+
+	[Fact] // J24
+	public async Task DrugSearchPricesTheChosenDrug()
+	{
+		await Go("DrugCostAndPharmacySearchPage");
+		await HostedApp.TypeAsync("Search here", "lisin");
+		Shows(await Tap("lisinopril"), "[entry Search here: lisinopril]");
+		Shows(await Tap("View Pricing"), "(DrugCostSearchPage)", "lisinopril 10 mg tablet: 9.00");
+	}
 }

@@ -74,7 +74,7 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 		var opened = _navigation.Calls.Calls.Last(c => c.Name == nameof(INavigationService.GoToAsync));
 		var url = (string)((IDictionary<string, object>)opened.Args[1])["InstamedSSOUrl"];
 		Assert.Equal("InstaMedWebViewPage", opened.Args[0]);
-		Assert.StartsWith("sso-", url);
+		Assert.Contains("/instamed?token=sso-", url);
 	}
 
 	[Theory]

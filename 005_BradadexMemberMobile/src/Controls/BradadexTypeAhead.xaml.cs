@@ -199,7 +199,7 @@ public partial class BradadexTypeAhead
             // OnTextChanged before the flag below is reset.
             entry.Text = tappedEvent.Parameter?.ToString();
             _selectedValue = entry.Text;
-            SuggestedValueSelected?.Execute(sender);
+            SuggestedValueSelected?.Execute(_selectedValue);
             // This must run after the entry text is set. It leaves the flag false so the delayed
             // stopped-typing callback for the picked text is ignored.
             IsUserTyped = false;

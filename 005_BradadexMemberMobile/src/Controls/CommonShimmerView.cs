@@ -27,6 +27,9 @@ public class CommonShimmerView : ContentView
         BindableProperty.Create(nameof(ShimmerMargin), typeof(Thickness), typeof(CommonShimmerView), default(Thickness),
             propertyChanged: (bindable, oldValue, newValue) => ((CommonShimmerView)bindable).Margin = (Thickness)newValue);
 
+    public static readonly BindableProperty ShimmerCornerRadiusProperty =
+        BindableProperty.Create(nameof(ShimmerCornerRadius), typeof(double), typeof(CommonShimmerView), 0d);
+
     public CommonShimmerView()
     {
         IsVisible = false;
@@ -54,6 +57,13 @@ public class CommonShimmerView : ContentView
     {
         get => (Thickness)GetValue(ShimmerMarginProperty);
         set => SetValue(ShimmerMarginProperty, value);
+    }
+
+    /// <summary>The corner radius the placeholder is drawn with.</summary>
+    public double ShimmerCornerRadius
+    {
+        get => (double)GetValue(ShimmerCornerRadiusProperty);
+        set => SetValue(ShimmerCornerRadiusProperty, value);
     }
 
     protected override void OnHandlerChanged()

@@ -1,13 +1,12 @@
 using System.Collections;
 using System.Windows.Input;
-using Microsoft.Maui.Controls.Shapes;
 
 namespace Bradadex.Member.Mobile.Controls;
 
 /// <summary>
-/// A row of segments, one per item of ItemsSource, each drawn from DisplayControlTemplate with the
-/// item as binding context (the item's text without one). Tapping a segment selects its item,
-/// which raises SelectedItemChanged and runs SelectedItemChangedCommand.
+/// A row of segments, one per item of ItemsSource: radio buttons of one group, each drawn from
+/// DisplayControlTemplate with the item as its content (the item's text without one). Checking a
+/// segment selects its item, which raises SelectedItemChanged and runs SelectedItemChangedCommand.
 /// </summary>
 public class SegmentedControl : ContentView
 {
@@ -30,6 +29,7 @@ public class SegmentedControl : ContentView
         BindableProperty.Create(nameof(CornerRadius), typeof(CornerRadius), typeof(SegmentedControl), new CornerRadius(8), propertyChanged: OnItemsChanged);
 
     readonly Grid _segments = new() { ColumnSpacing = 0 };
+    readonly string _group = Guid.NewGuid().ToString();
 
     public SegmentedControl()
     {
@@ -96,16 +96,10 @@ public class SegmentedControl : ContentView
         var items = ItemsSource?.Cast<object>().ToList() ?? [];
         foreach (var item in items)
         {
-            var segment = new Border
-            {
-                BindingContext = item,
-                StrokeThickness = 0,
-                StrokeShape = new RoundRectangle { CornerRadius = CornerRadius },
-                Content = DisplayControlTemplate?.CreateContent() as View ?? new Label { Text = item?.ToString(), HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center },
-            };
-            var tap = new TapGestureRecognizer();
-            tap.Tapped += (_, _) => SelectedItem = item;
-            segment.GestureRecognizers.Add(tap);
+            // A segment is a radio button holding the item as its content, drawn by DisplayControlTemplate (whose
+            // bindings read the item through the templated parent's Content and switch on its Checked state).
+            var segment = new RadioButton { Content = item, GroupName = _group, ControlTemplate = DisplayControlTemplate };
+            segment.CheckedChanged += (_, e) => { if (e.Value) SelectedItem = item; };
 
             _segments.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
             Grid.SetColumn(segment, _segments.Children.Count);
@@ -117,7 +111,10 @@ public class SegmentedControl : ContentView
 
     void UpdateSelection()
     {
-        foreach (var segment in _segments.Children.OfType<Border>())
-            segment.BackgroundColor = Equals(segment.BindingContext, SelectedItem) ? SelectedBackgroundColor : Colors.Transparent;
+        foreach (var segment in _segments.Children.OfType<RadioButton>())
+        {
+            segment.IsChecked = Equals(segment.Content, SelectedItem);
+            segment.BackgroundColor = segment.IsChecked ? SelectedBackgroundColor : Colors.Transparent;
+        }
     }
 }

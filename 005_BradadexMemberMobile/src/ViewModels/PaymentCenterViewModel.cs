@@ -198,6 +198,7 @@ public partial class PaymentCenterViewModel(INavigationService navigationService
         ShowNoPaymentText = string.IsNullOrWhiteSpace(StatementSummary?.PaymentType) && string.IsNullOrWhiteSpace(StatementSummary?.InvoiceNumber);
         OutstandingOptionEnabled = StatementSummary is not null && StatementSummary.CurrentBalanceDue > 0;
         MonthlyStatementOptionEnabled = StatementSummary is not null && StatementSummary.StatementAmount > 0;
+        ArePaymentButtonsEnabled = StatementSummary is not null && !ShowNoPaymentText;
         IsLoading = false;
     }
 

@@ -31,7 +31,7 @@ public partial class DeductibleAndLimitsPage : FadePage
             Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(grid, nameScope);
             // The grid is presented as a tab's content, so its BindingContext becomes the item
             // held in Content; the "Name" bindings below read from that item.
-            grid.SetBinding(BindingContextProperty, new Binding("Content", source: RelativeBindingSource.Self));
+            grid.SetBinding(BindingContextProperty, new Binding("Content", source: RelativeBindingSource.TemplatedParent));
 
             // These state names must match the ones the tab control switches between on selection,
             // or neither colour is ever applied.

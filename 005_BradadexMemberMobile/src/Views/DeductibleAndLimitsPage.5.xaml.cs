@@ -24,6 +24,10 @@ public partial class DeductibleAndLimitsPage : FadePage
         // exist before they are filled.
         InitializeComponent();
         SetStackNoncompliantIcon();
+        PlanTypeSegmentedControl.DisplayControlTemplate = new ControlTemplate(() => CreatePlanTypeTabTemplate().CreateContent());
+        NetworkStatusSegmentedControl.DisplayControlTemplate = CreateNetworkStatusTemplate();
+        BindableLayout.SetItemTemplate(DeductiblesAndLimitsLayout, CreateDeductiblesLimitsTemplate());
+        BindableLayout.SetItemTemplate(OutOfPocketItemsLayout, CreateDeductiblesLimitsTemplate());
 
         _service = service;
 
@@ -73,7 +77,7 @@ public partial class DeductibleAndLimitsPage : FadePage
         var info = new MaterialIcon
         {
             Icon = MaterialOutlinedRounded.Warning,
-            IconBrush = (Brush)Application.Current.Resources["White"]
+            IconBrush = (Color)Application.Current.Resources["White"]
         };
 
         var text = new Label
@@ -115,7 +119,7 @@ public partial class DeductibleAndLimitsPage : FadePage
 
         row.Add(info, 0, 0);
         row.Add(text, 1, 0);
-        row.Add(new MaterialIcon { Icon = MaterialOutlinedRounded.Chevron_right, IconBrush = (Brush)Application.Current.Resources["White"], FlipIconForRightToLeft = true, HorizontalOptions = LayoutOptions.End }, 2, 0);
+        row.Add(new MaterialIcon { Icon = MaterialOutlinedRounded.Chevron_right, IconBrush = (Color)Application.Current.Resources["White"], FlipIconForRightToLeft = true, HorizontalOptions = LayoutOptions.End }, 2, 0);
 
         cardView.Content = row;
 
