@@ -87,7 +87,8 @@ public static class HostedApp
 
 	public static Task TapAsync(string target) => Act(() =>
 	{
-		if (!PageText.Tap(Popups().LastOrDefault() ?? (Element)CurrentPage, target))
+		// The top popup first (a bar such as a snackbar leaves the page behind it usable).
+		if (!(Popups().LastOrDefault() is { } popup && PageText.Tap(popup, target)) && !PageText.Tap(CurrentPage, target))
 			throw new InvalidOperationException($"nothing to tap named '{target}'");
 		return Task.CompletedTask;
 	});
@@ -171,8 +172,7 @@ public static class HostedApp
 		for (var n = words.Length - 1; n > 1; n--)
 		{
 			var target = string.Join(' ', words[..n]);
-			if (OnUi(() => PageText.Walk(Popups().LastOrDefault() ?? (Element)CurrentPage).Any(e => e is InputView or Picker
-				&& new[] { e.AutomationId, (e as InputView)?.Placeholder, (e as Picker)?.Title }.Any(s => string.Equals(s, target, StringComparison.OrdinalIgnoreCase)))).GetAwaiter().GetResult())
+			if (OnUi(() => PageText.Walk(Popups().LastOrDefault() ?? (Element)CurrentPage).Any(e => e is InputView or Picker && PageText.Names(e, target))).GetAwaiter().GetResult())
 				return (target, string.Join(' ', words[n..]));
 		}
 		return (words[0], string.Join(' ', words.Skip(1)));

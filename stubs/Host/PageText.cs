@@ -126,14 +126,14 @@ public static class PageText
 
 	private static string Clean(string text) => string.IsNullOrWhiteSpace(text) ? null : string.Join(" ", text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
 
-	private static bool Names(Element element, string target)
+	public static bool Names(Element element, string target)
 	{
 		bool Is(string s) => string.Equals(Clean(s), target, StringComparison.OrdinalIgnoreCase);
 		return Is(element.AutomationId) || element switch
 		{
 			Button b => Is(b.Text),
 			Label l => Is(Line(l)) || l.FormattedText?.Spans.Any(s => Is(s.Text)) == true,
-			InputView i => Is(i.Placeholder),
+			InputView i => Is(i.Placeholder) || Is(FieldTitle(i)),
 			Picker p => Is(p.Title),
 			RadioButton r => Is(r.Content as string),
 			TextCell c => Is(c.Text),
@@ -146,7 +146,7 @@ public static class PageText
 	{
 		foreach (var element in Walk(root).Where(e => Names(e, target)))
 		{
-			if (element is VisualElement { IsEnabled: false })
+			if (Disabled(element))
 				continue;
 			switch (element)
 			{
@@ -172,6 +172,15 @@ public static class PageText
 				SendTapped.Invoke(spanTap, [element, null]);
 				return true;
 			}
+			// What lies on top takes the tap: the outermost view laid over the element or one of its parents.
+			View cover = null;
+			for (var e = element; e != null && e is not Page; e = e.Parent)
+				cover = Overlay(e) ?? cover;
+			if (cover != null)
+			{
+				SendTapped.Invoke(Tapper(cover), [cover, null]);
+				return true;
+			}
 			for (var e = element; e != null && e is not Page; e = e.Parent)
 			{
 				if (e is RadioButton templated)
@@ -179,7 +188,12 @@ public static class PageText
 					templated.IsChecked = true;
 					return true;
 				}
-				if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(t => t.NumberOfTapsRequired <= 1) is { } tap)
+				if (e is Microsoft.Maui.Controls.ISwipeItem swipe)
+				{
+					swipe.OnInvoked();
+					return true;
+				}
+				if (e is View view && Tapper(view) is { } tap)
 				{
 					SendTapped.Invoke(tap, [view, null]);
 					return true;
@@ -191,8 +205,44 @@ public static class PageText
 					break;
 				}
 			}
+			// Nothing above it reacts: what reacts inside it does (a composite control's own field).
+			if (Walk(element).Skip(1).OfType<View>().FirstOrDefault(v => Tapper(v) != null && !Disabled(v)) is { } inner)
+			{
+				SendTapped.Invoke(Tapper(inner), [inner, null]);
+				return true;
+			}
 		}
 		return false;
+	}
+
+	// The title a form field control shows over its entry (its Title property), which names the entry.
+	private static string FieldTitle(Element entry)
+	{
+		for (var e = entry.Parent; e != null && e is not Page; e = e.Parent)
+			if (e.GetType().GetProperty("Title")?.GetValue(e) is string title)
+				return title;
+		return null;
+	}
+
+	// A disabled view takes no touch, nor does anything inside it.
+	private static bool Disabled(Element element)
+	{
+		for (var e = element; e != null; e = e.Parent)
+			if (e is VisualElement { IsEnabled: false })
+				return true;
+		return false;
+	}
+
+	private static TapGestureRecognizer Tapper(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(t => t.NumberOfTapsRequired <= 1);
+
+	// A shown view laid over the element in its grid (a later child covering its cell) that takes the taps there.
+	private static View Overlay(Element element)
+	{
+		if (element is not View view || view.Parent is not Grid grid)
+			return null;
+		bool Covers(int start, int span, int at) => start <= at && at < start + Math.Max(span, 1);
+		return grid.Children.OfType<View>().SkipWhile(c => c != view).Skip(1).LastOrDefault(c => c.IsVisible && Tapper(c) != null
+			&& Covers(Grid.GetRow(c), Grid.GetRowSpan(c), Grid.GetRow(view)) && Covers(Grid.GetColumn(c), Grid.GetColumnSpan(c), Grid.GetColumn(view)));
 	}
 
 	private static bool Select(Element list, object item, Element row)

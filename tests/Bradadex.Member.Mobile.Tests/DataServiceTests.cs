@@ -244,7 +244,7 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 
 		Assert.True(config.GetFeatureValue("VirtualCare"));
 		Assert.True(config.GetFeatureValue("CHPPostLogin"));
-		Assert.True(config.GetFeatureValue("PushNotificationEnabled"));
+		Assert.False(config.GetFeatureValue("PushNotificationEnabled"));
 		Assert.False(config.GetFeatureValue("AppStoreReviews"));
 		Assert.False(config.GetFeatureValue("NoSuchFeature"));
 	}

@@ -54,10 +54,15 @@ public class JobTests
 	public async Task MemberSignsIn() => Assert.Contains("Jane", await SignedIn());
 
 	[Fact] // J3
-	public async Task NewMemberStartsOnboarding()
+	public async Task NewMemberWalksOnboardingToTheDashboard()
 	{
 		Shows(await SignedIn(), "Welcome, Jane");
 		Shows(await Tap("Button get started"), "(OnboardingPageOne)", "Step 1 of 6");
+		Shows(await Tap("Button continue"), "(OnboardingPageTwo)", "Step 2 of 6");
+		Shows(await Tap("Button save and continue"), "(OnboardingPageThree)", "Step 3 of 6", "well being reimbursements: 150");
+		Shows(await Tap("Continue"), "(OnboardingPageFour)", "[button Share ID Card]");
+		Shows(await Tap("Next"), "(OnboardingPageFive)", "Step 5 of 6");
+		Shows(await Tap("Button skip and continue"), "(DashboardPage)", "Hi, Jane");
 	}
 
 	[Fact] // J4
@@ -238,5 +243,61 @@ public class JobTests
 		await HostedApp.TypeAsync("Search here", "lisin");
 		Shows(await Tap("lisinopril"), "[entry Search here: lisinopril]");
 		Shows(await Tap("View Pricing"), "(DrugCostSearchPage)", "lisinopril 10 mg tablet: 9.00");
+	}
+
+	[Fact] // J32
+	public async Task MemberArchivesAThreadFromTheInbox()
+	{
+		// The first thread's swipe action archives it: it leaves the inbox for the archive.
+		var topic = (await Go("MessagesPage")).Split('\n').First(line => line.StartsWith("- ")).Split(" | ")[^2];
+		var inbox = await Tap("Archive");
+		Assert.DoesNotContain(topic, inbox);
+		Shows(inbox, "Your message has been archived.");
+		Shows(await Tap("Archived"), topic);
+	}
+
+	[Fact] // J33
+	public async Task MemberRepliesToAThread()
+	{
+		await Go("MessagesPage");
+		Shows(await Tap("Question about my claim"), "(MessageThreadPage)", "the blood draw was paid in full");
+		await Tap("Reply");
+		await HostedApp.TypeAsync("Enter your message to the Customer Care Team", "Thanks for checking");
+		Shows(await Tap("btn_MessageThreadPage_Send"), "We've received your request");
+	}
+
+	[Fact] // J34
+	public async Task MemberSendsANewMessage()
+	{
+		await Go("MessagesPage");
+		await Tap("New");
+		await HostedApp.TypeAsync("Ask a question about your benefits", "Dental cleaning");
+		await HostedApp.TypeAsync("Enter your message to the Customer Care Team", "Is a second cleaning covered this year?");
+		Shows(await Tap("btn_NewMessagePage_SendMessage"), "(MessageThreadPage)", "Dental cleaning", "Is a second cleaning covered this year?");
+	}
+
+	[Fact] // J40: the backend keeps the new mailing address, as the next session shows
+	public async Task MemberChangesTheMailingAddress()
+	{
+		await Go("UpdateContactInformationPage");
+		Shows(await Tap("btn_UpdateContactInformationPage_MailingAddress"), "(UpdateAddressPage)", "[entry : PO Box 2214]", "NY");
+		await HostedApp.TypeAsync("Update address form appointment", "Suite 5");
+		Shows(await Tap("Save"), "(UpdateContactInformationPage)");
+		await Go("UpdateContactInformationPage");
+		Shows(await Tap("btn_UpdateContactInformationPage_MailingAddress"), "[entry : Suite 5]");
+	}
+
+	[Fact] // J43: the language is saved for the member and the app switches to it (and back)
+	public async Task MemberChangesTheAppLanguage()
+	{
+		await Go("AppLanguagePage");
+		Shows(await Tap("combobox_AppLanguage_Languages"), "English", "Español");
+		await Tap("Español");
+		Shows(await Tap("App language save"), "Success snack");
+		Assert.Equal("es", Services.LocalizationManager.Current.CurrentCulture.TwoLetterISOLanguageName);
+		await Tap("combobox_AppLanguage_Languages");
+		await Tap("English");
+		await Tap("App language save");
+		Assert.Equal("en", Services.LocalizationManager.Current.CurrentCulture.TwoLetterISOLanguageName);
 	}
 }

@@ -67,7 +67,7 @@ namespace Bradadex.Member.Mobile.Controls
       LocalizedString displayString = comboBox.GetValueFromObject(comboBox.SelectedItem);
       if (displayString == null || comboBox.SimplifiedItemSource == null)
         return;
-      ComboBoxModel comboBoxModel = comboBox.SimplifiedItemSource.FirstOrDefault((Func<ComboBoxModel, bool>) (x => displayString.Equals((object) x?.Name)));
+      ComboBoxModel comboBoxModel = comboBox.SimplifiedItemSource.FirstOrDefault((Func<ComboBoxModel, bool>) (x => displayString.Equals(x?.Name)));
       if (comboBoxModel == null)
         return;
       comboBox.SelectedItemText = displayString;

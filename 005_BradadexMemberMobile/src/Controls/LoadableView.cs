@@ -27,12 +27,14 @@ public class LoadableView : ContentView
     public static readonly BindableProperty ShimmerMarginProperty =
         BindableProperty.Create(nameof(ShimmerMargin), typeof(Thickness), typeof(LoadableView), default(Thickness), propertyChanged: OnShimmerChanged);
 
-    readonly Border _shimmer = new() { StrokeThickness = 0 };
+    readonly Border _shimmer = new() { StrokeThickness = 0, IsVisible = false };
+    readonly ContentView _base = new();
 
     public LoadableView()
     {
         _shimmer.SetDynamicResource(BackgroundColorProperty, "Shimmer-Grey");
         SetBinding(IsLoadingProperty, new Binding("IsLoading"));
+        Content = new Grid { Children = { _base, _shimmer } };
         UpdateShimmer();
     }
 
@@ -74,8 +76,11 @@ public class LoadableView : ContentView
 
     static void OnStateChanged(BindableObject bindable, object oldValue, object newValue)
     {
+        // BaseControl stays in place (its bindings keep their context) and is hidden while the shimmer shows.
         var view = (LoadableView)bindable;
-        view.Content = view.IsLoading ? view._shimmer : view.BaseControl;
+        view._base.Content = view.BaseControl;
+        view._base.IsVisible = !view.IsLoading;
+        view._shimmer.IsVisible = view.IsLoading;
     }
 
     static void OnShimmerChanged(BindableObject bindable, object oldValue, object newValue) =>

@@ -154,6 +154,8 @@ public partial class LoginViewModel(
 
         if (await onboardingService.ShouldViewOnboarding(Family))
         {
+            // The steps' data (ID cards, well-being limits, profile) loads while the welcome page shows.
+            _ = onboardingService.LoadOnboardingData(Family);
             await GoToAsync("OnboardingWelcomePage");
             return;
         }

@@ -13,6 +13,7 @@ public partial class MessageThreadPage : FadePage
     public MessageThreadPage(MessageThreadViewModel viewModel, IMessengerWrapper messenger, IMainThreadService mainThreadService) 
     {
         InitializeComponent();
+        LoadDataTemplate();
         BindingContext = _viewModel = viewModel;
         _messenger = messenger;
         _mainThreadService = mainThreadService;

@@ -151,7 +151,7 @@ public partial class NewMessagePage : FadePage
 		topicEntry.SetValue(BradadexEditor.MaximumHeightProperty, 78d);
 		topicEntry.SetBinding(BradadexEditor.PlaceholderProperty, Translate("SecureMessaging_Benefits_Question_Placeholder"));
 		topicEntry.SetValue(BradadexEditor.ShowCharacterCountProperty, true);
-		topicEntry.SetBinding(BradadexEditor.TextProperty, new Binding("Topic"));
+		topicEntry.SetBinding(BradadexEditor.TextProperty, new Binding("Topic.Value"));
 		topicEntry.SetValue(BradadexEditor.TitleStyleProperty, FindResource("FormLabel"));
 		var topicFocusedBehavior = new EventToCommandBehavior();
 		topicFocusedBehavior.SetBinding(EventToCommandBehavior.CommandProperty, new Binding("FocusTopicCommand"));
@@ -179,7 +179,7 @@ public partial class NewMessagePage : FadePage
 		EditorBox.SetValue(BradadexEditor.KeyboardProperty, Keyboard.Chat);
 		EditorBox.SetValue(BradadexEditor.MaxLengthProperty, 3500d);
 		EditorBox.SetBinding(BradadexEditor.PlaceholderProperty, Translate("SecureMessaging_Message_Placeholder"));
-		EditorBox.SetBinding(BradadexEditor.TextProperty, new Binding("Message"));
+		EditorBox.SetBinding(BradadexEditor.TextProperty, new Binding("Message.Value"));
 		EditorBox.SetValue(BradadexEditor.TitleStyleProperty, FindResource("FormLabel"));
 		var messageFocusedBehavior = new EventToCommandBehavior();
 		messageFocusedBehavior.SetBinding(EventToCommandBehavior.CommandProperty, new Binding("FocusMessageCommand"));
