@@ -97,9 +97,10 @@ public static class PageText
 		row = item as Element ?? template?.CreateContent() as Element;
 		if (row == null)
 			row = list is ListView ? new TextCell { Text = item.ToString() } : new Label { Text = item.ToString() };
-		row.Parent ??= list;
+		// The item is the row's context before the row joins the list, as the platform realises it.
 		if (row != item)
 			row.BindingContext = item;
+		row.Parent ??= list;
 		if (isItem)
 			ItemOfRow.AddOrUpdate(row, item);
 		made[item] = row;

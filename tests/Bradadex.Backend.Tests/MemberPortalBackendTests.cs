@@ -42,7 +42,7 @@ public class MemberPortalBackendTests(BackendFixture backend) : IClassFixture<Ba
 	[Fact]
 	public async Task ClaimsOfTheTokensMemberComeBackFilteredByDate()
 	{
-		var claims = await Client("M100000001").MemberClaimsAllAsync(new GetClaimsRequest { StartDate = DateTimeOffset.Now.AddDays(-60), EndDate = DateTimeOffset.Now });
+		var claims = await Client("100268882").MemberClaimsAllAsync(new GetClaimsRequest { StartDate = DateTimeOffset.Now.AddDays(-60), EndDate = DateTimeOffset.Now });
 
 		// Jane's and her son's processed claims of the last 60 days, newest first; older and pending ones stay out.
 		Assert.Equal(new[] { "C26112505", "C26110401", "C26101502" }, claims.Claims.Select(c => c.ClaimId));
@@ -64,9 +64,9 @@ public class MemberPortalBackendTests(BackendFixture backend) : IClassFixture<Ba
 	[Fact]
 	public async Task NewThreadIsReadBackInTheInbox()
 	{
-		var client = Client("M100000001");
+		var client = Client("100268882");
 
-		var created = await client.CreateThreadAsync(new CreateMessageThreadBody { RegardingMpi = "M100000002", Topic = "Orthodontist referral", Body = "Does Leo need a referral?" });
+		var created = await client.CreateThreadAsync(new CreateMessageThreadBody { RegardingMpi = "100268883", Topic = "Orthodontist referral", Body = "Does Leo need a referral?" });
 		var inbox = await client.GetInboxThreadsAsync(new GetMessagesRequest { ViewableMemberIds = ["B100245301", "B100245302"] });
 
 		var thread = Assert.Single(inbox.Data.Threads.Values, t => t.Id == created.Data.CreatedThreadId);

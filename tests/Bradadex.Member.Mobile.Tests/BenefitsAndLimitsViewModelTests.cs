@@ -19,7 +19,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// </summary>
 public class BenefitsAndLimitsViewModelTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001";
+	private const string Jane = "100268882";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(FamilyProfile).Assembly)).CreateMapper();
 
 	private static T Fake<T>() where T : class => InfrastructureServiceTests.Fake<T>.Create().Item1;

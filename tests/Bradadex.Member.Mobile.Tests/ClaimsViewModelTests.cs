@@ -26,7 +26,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// </summary>
 public class ClaimsViewModelTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001", JaneId = "B100245301", LeoId = "B100245302";
+	private const string Jane = "100268882", JaneId = "B100245301", LeoId = "B100245302";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(FamilyProfile).Assembly)).CreateMapper();
 	private readonly (INavigationService Service, Fake<INavigationService> Calls) _navigation = Fake<INavigationService>.Create();
 

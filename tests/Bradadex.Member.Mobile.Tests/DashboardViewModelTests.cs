@@ -55,8 +55,8 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 	}
 
 	[Theory]
-	[InlineData("M100000001", RoleConstants.Member, true, "OnboardingWelcomePage")]
-	[InlineData("M100000001", RoleConstants.Member, false, "//LoginPage/DashboardPage")]
+	[InlineData("100268882", RoleConstants.Member, true, "OnboardingWelcomePage")]
+	[InlineData("100268882", RoleConstants.Member, false, "//LoginPage/DashboardPage")]
 	[InlineData("M200000002", RoleConstants.NonMember, true, "NonMemberDashboardPage")]
 	public async Task SignedInMemberGoesToOnboardingNonMemberDashboardOrDashboard(string mpi, string role, bool onboarding, string route)
 	{
@@ -72,7 +72,7 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 	[Fact]
 	public async Task CriticalUpdateStopsAtTheMaintenancePage()
 	{
-		var login = Login("M100000001", RoleConstants.Member, false, version: "0.9.0");
+		var login = Login("100268882", RoleConstants.Member, false, version: "0.9.0");
 
 		await login.SignInCommand.ExecuteAsync(null);
 
@@ -99,7 +99,7 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 	[InlineData(B2CAuthenticationResult.Canceled, null, false)]
 	public async Task FailedSignInShowsItsError(B2CAuthenticationResult result, string? route, bool apiError)
 	{
-		var login = Login("M100000001", RoleConstants.Member, false, result: result);
+		var login = Login("100268882", RoleConstants.Member, false, result: result);
 
 		await login.SignInCommand.ExecuteAsync(null);
 
@@ -123,7 +123,7 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 	[Fact]
 	public async Task JanesDashboardHasATabPerPlanTypeOfHerFamily()
 	{
-		var (auth, portal, config, family) = await SignedInServices("M100000001", RoleConstants.Member);
+		var (auth, portal, config, family) = await SignedInServices("100268882", RoleConstants.Member);
 		var services = new Microsoft.Extensions.DependencyInjection.ServiceCollection();
 		foreach (var lazyView in new Func<IServiceProvider, object>[] { sp => new Views.HomeLazyView(sp), sp => new Views.MedicalLazyView(sp), sp => new Views.PharmacyLazyView(sp),
 			sp => new Views.DentalLazyView(sp), sp => new Views.VisionLazyView(sp), sp => new Views.WellBeingLazyView(sp), sp => new Views.WellBeingMedicareLazyView(sp), sp => new Views.ChphohLazyView(sp) })
@@ -165,7 +165,7 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 	[Fact]
 	public async Task OnboardingStepsFollowWhatOnboardingLoadedForJane()
 	{
-		var (auth, portal, config, family) = await SignedInServices("M100000001", RoleConstants.Member);
+		var (auth, portal, config, family) = await SignedInServices("100268882", RoleConstants.Member);
 		var analytics = new DataServiceTests.NoAnalytics();
 		var onboarding = new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, portal, new Preferences(), config,
 			new WellBeingService(analytics, NullLogger<WellBeingService>.Instance, portal, Mapper), family,

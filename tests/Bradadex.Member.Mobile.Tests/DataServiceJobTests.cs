@@ -21,7 +21,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// </summary>
 public class DataServiceJobTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001";
+	private const string Jane = "100268882";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(ThreadsProfile).Assembly)).CreateMapper();
 
 	private MemberPortalClient Portal() => new(new HttpClient(new Bearer(Jane) { InnerHandler = new HttpClientHandler() })

@@ -51,7 +51,7 @@ public sealed class DataBackendFixture : IDisposable
 /// </summary>
 public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001";
+	private const string Jane = "100268882";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(FamilyProfile).Assembly)).CreateMapper();
 
 	private int _requests;
@@ -335,7 +335,7 @@ public class WellBeingClaimTests(DataBackendFixture backend) : IClassFixture<Dat
 	[Fact]
 	public async Task ACreatedReimbursementClaimGetsItsClaimId()
 	{
-		var service = new DataServiceTests(backend).WellBeing("M100000001");
+		var service = new DataServiceTests(backend).WellBeing("100268882");
 		var request = new CreateWellbeingClaimRequestModel
 		{
 			AcceptTermsAndConditions = true, Category = "Fitness", Cost = 45.5, Date = DateTime.Today.ToString("d"), Description = "Gym membership",

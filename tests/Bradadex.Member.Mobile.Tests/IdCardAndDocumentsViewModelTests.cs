@@ -22,7 +22,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// </summary>
 public class IdCardAndDocumentsViewModelTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001", JaneId = "B100245301";
+	private const string Jane = "100268882", JaneId = "B100245301";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(FamilyProfile).Assembly)).CreateMapper();
 
 	private MemberPortalClient Portal() => new(new HttpClient(new Bearer(Jane) { InnerHandler = new HttpClientHandler() })

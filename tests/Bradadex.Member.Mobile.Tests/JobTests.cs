@@ -175,7 +175,12 @@ public class JobTests
 	public async Task CommunicationPreferencesShowTheChoices() =>
 		Shows(await Go("CommunicationPreferencesPage"), "jane.rivera@example.com", "Explanation of Benefits", "(x) Email");
 	[Fact] // J14
-	public async Task PrepaidCardFaqShowsTheQuestions() => Shows(await Go("NationsPrepaidExpenseFAQPage"), "Nations benefit card FA questions");
+	public async Task PrepaidCardShowsBalanceTransactionsAndFaq()
+	{
+		Shows(await Go("NationsPrepaidExpenseCardPage"), "CVS Pharmacy", "-$24.99");
+		Shows(await Tap("Nations prepaid expense OTC"), "$125.01", "$150.00");
+		Shows(await Tap("Nations benefit card FA questions"), "(NationsPrepaidExpenseFAQPage)", "Nations benefit card FAQ title 1");
+	}
 
 	[Fact] // J19
 	public async Task FindDentistOpensTheBenefitsAccount()
@@ -299,5 +304,60 @@ public class JobTests
 		await Tap("English");
 		await Tap("App language save");
 		Assert.Equal("en", Services.LocalizationManager.Current.CurrentCulture.TwoLetterISOLanguageName);
+	}
+
+	[Fact] // J13: a member whose dental plan is Delta Dental manages it on Delta Dental's site
+	public async Task DentalTabOpensTheDentalVendor()
+	{
+		Shows(await SignedIn("max"), "(DashboardPage)", "Hi, Max");
+		await Tap("Dental");
+		Shows(await Tap("btn_DentalView_ServiceCategoryExpander_View"), "Plan year:", "[button Manage dental benefits]");
+		await Tap("Manage dental benefits");
+		Assert.Contains("[launcher] https://www.deltadental.com/", _device.ToString());
+	}
+
+	[Fact] // J25: the next look at the pharmacy page shows the chosen pharmacy
+	public async Task MemberChoosesAPrimaryPharmacyNearTheirZip()
+	{
+		await Go("PharmacySearchPage");
+		Shows(await Tap("Pharmacy results"), "(PharmacySearchResultsPage)", "We found 5 Results near 12203", "Central Avenue Drug");
+		await Tap("Central Avenue Drug");
+		await Tap("Select pharmacy");
+		await HostedApp.GoAsync("DrugCostAndPharmacySearchPage");
+		Shows(HostedApp.Render(), "Central Avenue Drug", "310 Central Ave");
+	}
+
+	[Fact] // J26
+	public async Task MedicationHistoryRefillsThroughCvs()
+	{
+		Shows(await Go("MyMedicationHistoryPage"), "Sertraline (10MG)", "Escitalopram Oxalate (10MG)");
+		Shows(await Tap("Sertraline (10MG)"), "Dr. Test", "[button My medication history refill via CVS]");
+		Shows(await Tap("My medication history refill via CVS"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/cvs/refill]");
+	}
+
+	[Fact] // J28
+	public async Task PharmacyToolsOpenOrderStatusAndTheFaq()
+	{
+		await Go("//LoginPage/DashboardPage");
+		Shows(await Tap("Pharmacy"), "Tools and services", "[button Check order status]");
+		Shows(await Tap("Check order status"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/cvs/order-status]");
+		await HostedApp.BackAsync();
+		Shows(await Tap("Other FAQ"), "(PharmacyFAQPage)", "FAQ title 1");
+		Shows(await Tap("FAQ title 2"), "FAQ description 2");
+	}
+
+	[Fact] // J29
+	public async Task WellBeingTabOpensVitality()
+	{
+		await Go("//LoginPage/DashboardPage");
+		Shows(await Tap("Well-being"), "Vitality description", "Choose healthy discounts");
+		Shows(await Tap("Vitality lets go"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/vitality]");
+	}
+
+	[Fact] // J44
+	public async Task ShowcaseShowsTheDemoDialogs()
+	{
+		Shows(await Go("ShowcasePage"), "[button Info dialog]", "[button Review app]");
+		Shows(await Tap("Info dialog"), "== popup == (Info)", "This is a test Info dialog!");
 	}
 }

@@ -27,7 +27,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// </summary>
 public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001", Leo = "M100000002";
+	private const string Jane = "100268882", Leo = "100268883";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(ThreadsProfile).Assembly)).CreateMapper();
 	private readonly (INavigationService Service, Fake<INavigationService> Calls) _navigation = Fake<INavigationService>.Create();
 

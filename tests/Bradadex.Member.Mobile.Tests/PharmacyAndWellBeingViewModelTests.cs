@@ -18,7 +18,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// </summary>
 public class PharmacyAndWellBeingViewModelTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001", Sam = "M200000002";
+	private const string Jane = "100268882", Sam = "M200000002";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(FamilyProfile).Assembly)).CreateMapper();
 
 	private MemberPortalClient Portal(string mpi)

@@ -20,7 +20,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// </summary>
 public class PharmacyViewModelTests(DataBackendFixture backend) : IClassFixture<DataBackendFixture>
 {
-	private const string Jane = "M100000001", Sam = "M200000002";
+	private const string Jane = "100268882", Sam = "M200000002";
 	private static readonly IMapper Mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(FamilyProfile).Assembly)).CreateMapper();
 
 	private readonly (INavigationService Service, InfrastructureServiceTests.Fake<INavigationService> Fake) _navigation = InfrastructureServiceTests.Fake<INavigationService>.Create();

@@ -80,13 +80,13 @@ public class SignInFlowTests(SignInBackendFixture backend) : IClassFixture<SignI
 
 		Assert.Equal(B2CAuthenticationResult.Success, await SignIn(service));
 		var user = service.CurrentlyLoggedInUser!;
-		Assert.Equal(("M100000001", "Jane", "Rivera", false), (user.Patient, user.FirstName, user.LastName, user.IsNonMember));
+		Assert.Equal(("100268882", "Jane", "Rivera", false), (user.Patient, user.FirstName, user.LastName, user.IsNonMember));
 
 		// The web views' session page answers with a new id token for the same member.
 		using var client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
 		var location = (await client.GetAsync(await service.GetReAuthenticationUrl())).Headers.Location!.ToString();
 		Assert.StartsWith("https://jwt.ms/#id_token=", location);
-		Assert.Equal("M100000001", new JwtHandler().ReadToken(location.Split("id_token=")[1])!.Claims.First(c => c.Type == "patient").Value);
+		Assert.Equal("100268882", new JwtHandler().ReadToken(location.Split("id_token=")[1])!.Claims.First(c => c.Type == "patient").Value);
 
 		Assert.True(await service.SignOutAsync());
 		Assert.Null(service.CurrentlyLoggedInUser);
@@ -108,7 +108,7 @@ public class SignInFlowTests(SignInBackendFixture backend) : IClassFixture<SignI
 
 		Assert.NotNull(renewed);
 		Assert.NotEqual(first!.RawData, renewed.RawData);
-		Assert.Equal("M100000001", service.CurrentlyLoggedInUser!.Patient);
+		Assert.Equal("100268882", service.CurrentlyLoggedInUser!.Patient);
 	}
 
 	[Fact]
