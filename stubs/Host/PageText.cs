@@ -166,7 +166,8 @@ public static class PageText
 					radio.IsChecked = true;
 					return true;
 			}
-			// A tapped span of a label, else the innermost element with a tap recognizer, else the list row it is in.
+			// A tapped span of a label, else a view laid over it, else the innermost element that reacts (a tap
+			// recognizer, a radio button's template, a swipe action), else the list row it is in.
 			var span = (element as Label)?.FormattedText?.Spans.FirstOrDefault(s => string.Equals(Clean(s.Text), target, StringComparison.OrdinalIgnoreCase));
 			if (span?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is { } spanTap)
 			{

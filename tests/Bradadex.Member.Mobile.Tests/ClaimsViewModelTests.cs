@@ -11,9 +11,11 @@ using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.Services.Files;
 using Bradadex.Member.Mobile.Services.Abstractions.ServiceModels.Authentication;
 using Bradadex.Member.Mobile.ViewModels;
+using Bradadex.Member.Mobile.Views.Claims.Templates;
 using Bradadex.Services.MemberPortalApi;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Storage;
 using static Bradadex.Member.Mobile.Tests.InfrastructureServiceTests;
@@ -233,6 +235,19 @@ public class ClaimsViewModelTests(DataBackendFixture backend) : IClassFixture<Da
 		Assert.False(vm.IsEOBLoaded);
 		Assert.Contains(nameof(IDialogService.DisplayCustomerServiceSnackBarAsync), dialogs.Names);
 		Assert.DoesNotContain(nameof(INavigationService.GoToAsync), _navigation.Calls.Names);
+	}
+
+	[Theory]
+	[InlineData("Dental", "dental")]
+	[InlineData("Pharmacy", "pharmacy")]
+	[InlineData("Facility", "facility")]
+	[InlineData("Wellbeing", "medical")]
+	public void ServiceLinesGetTheTemplateOfTheirClaimType(string claimType, string template)
+	{
+		static DataTemplate Named(string name) => new(() => new Label { Text = name });
+		var selector = new ClaimTypeTemplateSelector { MedicalTemplate = Named("medical"), DentalTemplate = Named("dental"), PharmacyTemplate = Named("pharmacy"), FacilityTemplate = Named("facility") };
+
+		Assert.Equal(template, ((Label)selector.SelectTemplate(new ClaimLineItem { ClaimType = claimType }, null).CreateContent()).Text);
 	}
 
 	private sealed class Bearer(string mpi) : DelegatingHandler
