@@ -220,14 +220,16 @@ public static class HostedApp
 		public object GetService(Type type)
 		{
 			var service = services.GetService(type);
-			if (service is Page page)
-				foreach (var view in new[] { page }.Concat(page.GetVisualTreeDescendants()).OfType<VisualElement>().Where(v => v.Handler == null))
-				{
-					if (view is WebView)
-						view.Handler = new DeviceWebView(new MauiContext(services));
-					else if (view.Behaviors.Any(b => b.GetType().BaseType?.Name.StartsWith("PlatformBehavior") == true))
-						view.Handler = new PlatformViewHandler(new MauiContext(services));
-				}
+			if (service is not Page page)
+				return service;
+			var context = new MauiContext(services);
+			foreach (var view in new[] { page }.Concat(page.GetVisualTreeDescendants()).OfType<VisualElement>().Where(v => v.Handler == null))
+			{
+				if (view is WebView)
+					view.Handler = new DeviceWebView(context);
+				else if (view.Behaviors.Any(b => b.GetType().BaseType?.Name.StartsWith("PlatformBehavior") == true))
+					view.Handler = new PlatformViewHandler(context);
+			}
 			return service;
 		}
 	}

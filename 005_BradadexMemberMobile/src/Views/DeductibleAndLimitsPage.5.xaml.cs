@@ -24,10 +24,11 @@ public partial class DeductibleAndLimitsPage : FadePage
         // exist before they are filled.
         InitializeComponent();
         SetStackNoncompliantIcon();
-        PlanTypeSegmentedControl.DisplayControlTemplate = new ControlTemplate(() => CreatePlanTypeTabTemplate().CreateContent());
+        PlanTypeSegmentedControl.DisplayControlTemplate = new ControlTemplate(CreatePlanTypeTabTemplate().CreateContent);
         NetworkStatusSegmentedControl.DisplayControlTemplate = CreateNetworkStatusTemplate();
-        BindableLayout.SetItemTemplate(DeductiblesAndLimitsLayout, CreateDeductiblesLimitsTemplate());
-        BindableLayout.SetItemTemplate(OutOfPocketItemsLayout, CreateDeductiblesLimitsTemplate());
+        var deductibleRow = CreateDeductiblesLimitsTemplate();
+        BindableLayout.SetItemTemplate(DeductiblesAndLimitsLayout, deductibleRow);
+        BindableLayout.SetItemTemplate(OutOfPocketItemsLayout, deductibleRow);
 
         _service = service;
 

@@ -129,7 +129,7 @@ public partial class SecureMessagingFooterControl : ContentView
     public SecureMessagingFooterControl()
     {
         InitializeComponent();
-        ControlTemplate = new ControlTemplate(() => new fr { root = this }.LoadDataTemplate());
+        ControlTemplate = DefaultTemplate;
         // This runs before any binding has been applied, so IsFavorite still holds its default
         // here; the colour is set now so the icon is not blank before the first change callback.
         FavoriteColor = IsFavorite ? ResourcesHelper.GetValue<Color>("Orange", Colors.White) : ResourcesHelper.GetValue<Color>("Gray-600", Colors.White);
