@@ -18,7 +18,7 @@ public class HostedAppCollection
 /// pages as the host's commands drive them; what the page shows and what the device was asked to open are checked.
 /// </summary>
 [Collection(HostedAppCollection.Name)]
-public class JobTests
+public partial class JobTests
 {
 	private readonly StringWriter _device = new();
 
