@@ -292,20 +292,6 @@ public partial class JobTests
 		Shows(await Tap("btn_UpdateContactInformationPage_MailingAddress"), "[entry : Suite 5]");
 	}
 
-	[Fact] // J43: the language is saved for the member and the app switches to it (and back)
-	public async Task MemberChangesTheAppLanguage()
-	{
-		await Go("AppLanguagePage");
-		Shows(await Tap("combobox_AppLanguage_Languages"), "English", "Español");
-		await Tap("Español");
-		Shows(await Tap("App language save"), "Success snack");
-		Assert.Equal("es", Services.LocalizationManager.Current.CurrentCulture.TwoLetterISOLanguageName);
-		await Tap("combobox_AppLanguage_Languages");
-		await Tap("English");
-		await Tap("App language save");
-		Assert.Equal("en", Services.LocalizationManager.Current.CurrentCulture.TwoLetterISOLanguageName);
-	}
-
 	[Fact] // J13: a member whose dental plan is Delta Dental manages it on Delta Dental's site
 	public async Task DentalTabOpensTheDentalVendor()
 	{

@@ -68,8 +68,8 @@ public class LocalizationTests
             Assert.Equal("Hola", greeting.Value);
             Assert.Contains(nameof(LocalizedString.Value), refreshed);
             Assert.Equal("es-US", Preferences.Get("LanguagePreference", string.Empty));
-            // No Spanish satellite ships for the app's resources: they fall back to English.
-            Assert.Equal("Yes", Manager.GetValue("Common_Yes"));
+            // The app's es-US satellite gives its resources' Spanish values.
+            Assert.Equal("Sí", Manager.GetValue("Common_Yes"));
             // Month names follow the language, capitalized; numbers keep the en-US format.
             Assert.Equal("Enero 2024", new DateTime(2024, 1, 5).ToString("MMMM yyyy", CultureInfo.CurrentCulture));
             Assert.Equal("1,234.50", 1234.5.ToString("N2", CultureInfo.CurrentCulture));
