@@ -2,8 +2,8 @@ namespace Bradadex.Member.Mobile;
 
 /// <summary>
 /// Group numbers that select a line of business or a benefit. Only the groups the app's own code
-/// names are listed (see Family.LOB and the DentaQuest list); the others are empty until the
-/// real group numbers are supplied.
+/// names are listed (see Family.LOB and the DentaQuest list); DSNP, Nations and GlobalFoundries hold
+/// stand-in numbers (the DSNP and Nations group is test member rosa's) until the real ones are supplied.
 /// </summary>
 public static class GroupConstants
 {
@@ -17,11 +17,11 @@ public static class GroupConstants
         "620009", "620010", "620011"
     ];
 
-    public static readonly IReadOnlyList<string> DSNP = [];
+    public static readonly IReadOnlyList<string> DSNP = ["700150"];
 
-    public static readonly IReadOnlyList<string> NationsDental = [];
+    public static readonly IReadOnlyList<string> NationsDental = ["700150"];
 
-    public static readonly IReadOnlyList<string> NationsBenefits = [];
+    public static readonly IReadOnlyList<string> NationsBenefits = ["700150"];
 
-    public static readonly IReadOnlyList<string> GlobalFoundries = [];
+    public static readonly IReadOnlyList<string> GlobalFoundries = ["410330"];
 }
