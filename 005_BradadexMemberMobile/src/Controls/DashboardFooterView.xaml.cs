@@ -60,6 +60,10 @@ public partial class DashboardFooterView : global::Microsoft.Maui.Controls.Borde
     public DashboardFooterView()
     {
         InitializeComponent();
+        // The primary icons and the menu rows use the tap-ready templates; each tap runs its item's command.
+        BindableLayout.SetItemTemplate(primaryMenuItemsLayout, new DataTemplate(LoadMenuItemTemplate));
+        BindableLayout.SetItemTemplate(moreMenuItemsLayout, new DataTemplate(LoadFooterItemTemplate));
+        BindableLayout.SetItemTemplate(secondaryMenuItemsLayout, new DataTemplate(LoadFooterItemTemplate));
 
         _panGesture = new();
 

@@ -1,0 +1,15 @@
+namespace Bradadex.Member.Mobile.Tests;
+
+/// <summary>The dashboard's footer, alert and the pages its plan branches lead to (issue 15).</summary>
+public partial class JobTests
+{
+	[Theory] // J6: a footer link opens its page: a primary icon, a row past the icons, an "other help" row
+	[InlineData("ID cards", "(IdCardPage)")]
+	[InlineData("Find dentist", "(FindDentistPage)")]
+	[InlineData("Other help", "(ContactUsPage)")]
+	public async Task FooterQuickLinkOpensItsPage(string link, string page)
+	{
+		await Go("//LoginPage/DashboardPage");
+		Shows(await Tap(link), page);
+	}
+}
