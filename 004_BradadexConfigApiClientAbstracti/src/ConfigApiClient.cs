@@ -19,6 +19,11 @@ namespace Bradadex.Config.Api.Client
         /// </summary>
         public const string GetMobileConfigRoute = "mobile-config";
 
+        /// <summary>
+        /// Route of <see cref="GetAlertManagementAsync"/>, relative to the base address.
+        /// </summary>
+        public const string GetAlertManagementRoute = "alert-management";
+
         private readonly HttpClient _httpClient;
 
         public ConfigApiClient(HttpClient httpClient)
@@ -26,9 +31,14 @@ namespace Bradadex.Config.Api.Client
             _httpClient = httpClient ?? throw new ArgumentNullException(nameof(httpClient));
         }
 
-        public async Task<Response_mobileConfigResponse> GetMobileConfigAsync(string configVersion, CancellationToken cancellationToken = default)
+        public Task<Response_mobileConfigResponse> GetMobileConfigAsync(string configVersion, CancellationToken cancellationToken = default)
+            => GetAsync<Response_mobileConfigResponse>(GetMobileConfigRoute + "?configVersion=" + Uri.EscapeDataString(configVersion ?? ""), cancellationToken);
+
+        public Task<Response_alertManagement> GetAlertManagementAsync(CancellationToken cancellationToken = default)
+            => GetAsync<Response_alertManagement>(GetAlertManagementRoute, cancellationToken);
+
+        private async Task<T> GetAsync<T>(string url, CancellationToken cancellationToken)
         {
-            var url = GetMobileConfigRoute + "?configVersion=" + Uri.EscapeDataString(configVersion ?? "");
             using var response = await _httpClient.GetAsync(url, cancellationToken).ConfigureAwait(false);
             var text = await response.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
 
@@ -36,7 +46,7 @@ namespace Bradadex.Config.Api.Client
             if (!response.IsSuccessStatusCode)
                 throw new HttpRequestException($"The config API answered {(int)response.StatusCode}: {text}", null, response.StatusCode);
 
-            return JsonConvert.DeserializeObject<Response_mobileConfigResponse>(text);
+            return JsonConvert.DeserializeObject<T>(text);
         }
     }
 }

@@ -10,5 +10,10 @@ namespace Bradadex.Config.Api.Client.Abstractions
         /// config version.
         /// </summary>
         System.Threading.Tasks.Task<Response_mobileConfigResponse> GetMobileConfigAsync(string configVersion, System.Threading.CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// Gets the alert switches: whether the dashboard shows its alert, and the page it shows.
+        /// </summary>
+        System.Threading.Tasks.Task<Response_alertManagement> GetAlertManagementAsync(System.Threading.CancellationToken cancellationToken = default);
     }
 }

@@ -1,7 +1,9 @@
 // Stands in for two outside services behind API Management: the config API (the app's remote
-// configuration, Bradadex.Config.Api.Client.ConfigApiClient) and the version API (app
+// configuration and alert switches, Bradadex.Config.Api.Client.ConfigApiClient) and the version API (app
 // availability and critical updates, Bradadex.Mobile.Data.VersionApiClient). Both answer from
-// config.json and require its subscription key in the Ocp-Apim-Subscription-Key header.
+// config.json and require its subscription key in the Ocp-Apim-Subscription-Key header; the
+// dashboard alert's page (the alert switches' dashboardAlertUrl) is open to the device's web view.
+using System.Net;
 using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -13,6 +15,7 @@ public static class ConfigAndVersionApi
 	// The routes of ConfigApiClient.GetMobileConfigRoute (004) and of VersionApiClient's route constants (005),
 	// copied since this project references neither; the tests call them through those clients.
 	private const string MobileConfigRoute = "mobile-config";
+	private const string AlertManagementRoute = "alert-management";
 	private const string AppAvailabilityRoute = "app-availability";
 	private const string CriticalUpdateNecessaryRoute = "critical-update-necessary";
 	private const string SubscriptionKeyHeader = "Ocp-Apim-Subscription-Key";
@@ -33,6 +36,8 @@ public static class ConfigAndVersionApi
 				? Json(StatusCodes.Status404NotFound, new JObject { ["statusCode"] = "404", ["message"] = $"No mobile config of version '{configVersion}'." })
 				: Json(StatusCodes.Status200OK, new JObject { ["statusCode"] = "200", ["message"] = "Success", ["data"] = mobileConfig });
 		});
+		config.MapGet(AlertManagementRoute, () => Json(StatusCodes.Status200OK, new JObject { ["statusCode"] = "200", ["message"] = "Success", ["data"] = data["alertManagement"] }));
+		app.MapGet("/alerts/dashboard", () => Results.Content($"<html><body><p>{WebUtility.HtmlEncode((string)data["dashboardAlert"])}</p></body></html>", "text/html"));
 
 		var version = app.MapGroup("/version").AddEndpointFilter((context, next) => RequireKey(context, next, subscriptionKey));
 		version.MapGet(AppAvailabilityRoute, () => Json(StatusCodes.Status200OK, data["appAvailability"]));

@@ -12,4 +12,8 @@ public partial class JobTests
 		await Go("//LoginPage/DashboardPage");
 		Shows(await Tap(link), page);
 	}
+
+	[Fact] // J6: the config's alert switches turn the dashboard alert on, and the page shows the alert's page
+	public async Task DashboardShowsTheGlobalAlert() =>
+		Shows(await Go("//LoginPage/DashboardPage"), "[web http://127.0.0.1:5080/alerts/dashboard]");
 }

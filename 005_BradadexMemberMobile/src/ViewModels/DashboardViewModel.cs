@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Devices;
+using Bradadex.Config.Api.Client.Abstractions;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.Dashboard;
@@ -56,14 +57,17 @@ public partial class DashboardViewModel : ViewModelBase
     [ObservableProperty]
     private string _loggedInUserFirstName;
 
+    /// <summary>
+    /// The page of the dashboard alert, while the config's alert switches turn it on.
+    /// </summary>
     [ObservableProperty]
-    private string _globalMessage;
+    private string _globalMessageUrl;
 
     public int MaximumPrimaryFooterIcons => MaximumPrimaryIcons;
 
     public bool ShowRightImageBadge => UnreadMessageCount > 0;
 
-    public bool IsGlobalMessageVisible => !string.IsNullOrWhiteSpace(GlobalMessage);
+    public bool IsGlobalMessageVisible => !string.IsNullOrWhiteSpace(GlobalMessageUrl);
 
     public DashboardViewModel(
         IServiceProvider serviceProvider,
@@ -87,7 +91,7 @@ public partial class DashboardViewModel : ViewModelBase
 
     partial void OnUnreadMessageCountChanged(int value) => OnPropertyChanged(nameof(ShowRightImageBadge));
 
-    partial void OnGlobalMessageChanged(string value) => OnPropertyChanged(nameof(IsGlobalMessageVisible));
+    partial void OnGlobalMessageUrlChanged(string value) => OnPropertyChanged(nameof(IsGlobalMessageVisible));
 
     /// <summary>
     /// Tabs and footer are built once; the inbox badge and the alert are refreshed on every call.
@@ -99,7 +103,8 @@ public partial class DashboardViewModel : ViewModelBase
             IsLoading = true;
             await FetchFamilyAsync();
             LoggedInUserFirstName = _authenticationService.CurrentlyLoggedInUser?.FirstName;
-            GlobalMessage = _configService.GetSettingValue<string>("GlobalAlertMessage");
+            var alert = _configService.GetSettingValue<AlertManagement>(nameof(AlertManagement));
+            GlobalMessageUrl = bool.TryParse(alert?.DashboardAlertEnabled, out var alertEnabled) && alertEnabled ? alert.DashboardAlertUrl : null;
 
             if (TabItems.Count == 0)
             {

@@ -3,8 +3,9 @@ using System.Windows.Input;
 namespace Bradadex.Member.Mobile.Views;
 
 /// <summary>
-/// Page chrome: a Header row above a Body row, and a PopupView shown over both on a dimmed
-/// overlay while IsPopupVisible is true. Tapping the overlay runs OverlayCommand. The view is a
+/// Page chrome: a Header row above a Body row, the global message's page above both while
+/// IsGlobalMessageVisible is true, and a PopupView shown over all on a dimmed overlay while
+/// IsPopupVisible is true. Tapping the overlay runs OverlayCommand. The view is a
 /// single cell, so views added to it later (a combo box drop-down placed by its margin) lie over
 /// the whole page.
 /// </summary>
@@ -37,7 +38,13 @@ public class BaseView : Grid
         BindableProperty.Create(nameof(IsLoading), typeof(bool), typeof(BaseView), false, propertyChanged: (b, o, n) => ((BaseView)b).ApplyParts());
 
     public static readonly BindableProperty IsGlobalMessageVisibleProperty =
-        BindableProperty.Create(nameof(IsGlobalMessageVisible), typeof(bool), typeof(BaseView), false);
+        BindableProperty.Create(nameof(IsGlobalMessageVisible), typeof(bool), typeof(BaseView), false, propertyChanged: (b, o, n) => ((BaseView)b).ApplyParts());
+
+    /// <summary>
+    /// Address of the page the global message shows.
+    /// </summary>
+    public static readonly BindableProperty GlobalMessageUrlProperty =
+        BindableProperty.Create(nameof(GlobalMessageUrl), typeof(string), typeof(BaseView), propertyChanged: (b, o, n) => ((BaseView)b).ApplyParts());
 
     public static readonly BindableProperty OverlayCommandProperty =
         BindableProperty.Create(nameof(OverlayCommand), typeof(ICommand), typeof(BaseView));
@@ -47,11 +54,15 @@ public class BaseView : Grid
 
     readonly Grid _frame;
     readonly BoxView _overlay;
+    readonly WebView _globalMessage;
 
     public BaseView()
     {
-        _frame = new Grid { RowDefinitions = [new RowDefinition(GridLength.Auto), new RowDefinition(GridLength.Star)], RowSpacing = 0 };
+        _frame = new Grid { RowDefinitions = [new RowDefinition(GridLength.Auto), new RowDefinition(GridLength.Auto), new RowDefinition(GridLength.Star)], RowSpacing = 0 };
         Children.Add(_frame);
+
+        _globalMessage = new WebView { HeightRequest = 80, IsVisible = false, AutomationId = "web_GlobalMessage" };
+        _frame.Children.Add(_globalMessage);
 
         _overlay = new BoxView { Color = Colors.Black, Opacity = 0.4, IsVisible = false, ZIndex = OverlayZIndex };
         var overlayTap = new TapGestureRecognizer();
@@ -106,6 +117,12 @@ public class BaseView : Grid
         set => SetValue(IsGlobalMessageVisibleProperty, value);
     }
 
+    public string GlobalMessageUrl
+    {
+        get => (string)GetValue(GlobalMessageUrlProperty);
+        set => SetValue(GlobalMessageUrlProperty, value);
+    }
+
     public ICommand OverlayCommand
     {
         get => (ICommand)GetValue(OverlayCommandProperty);
@@ -142,12 +159,16 @@ public class BaseView : Grid
 
     void ApplyParts()
     {
+        _globalMessage.IsVisible = IsGlobalMessageVisible;
+        if ((_globalMessage.Source as UrlWebViewSource)?.Url != GlobalMessageUrl)
+            _globalMessage.Source = GlobalMessageUrl;
+
         if (Header is not null)
-            Grid.SetRow(Header, 0);
+            Grid.SetRow(Header, 1);
 
         if (Body is not null)
         {
-            Grid.SetRow(Body, IsHeaderHidden ? 0 : 1);
+            Grid.SetRow(Body, IsHeaderHidden ? 1 : 2);
             Grid.SetRowSpan(Body, IsHeaderHidden ? 2 : 1);
             Body.InputTransparent = IsLoading;
         }

@@ -2,6 +2,7 @@ using System.Text;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Bradadex.Config.Api.Client.Abstractions;
 
 namespace Bradadex.Member.Mobile.Services.Data
@@ -10,7 +11,8 @@ namespace Bradadex.Member.Mobile.Services.Data
     /// Remote configuration from the config API (mobile config of version
     /// <see cref="AppConfigurationConstants.ConfigVersion"/>). Settings are read by name, case-insensitively,
     /// from the remote config first and then from the "Settings" section of the app configuration
-    /// (e.g. FileSizeLimit). Feature flags are read from the remote config's featureManagement.
+    /// (e.g. FileSizeLimit). Feature flags are read from the remote config's featureManagement; the
+    /// alert switches (<see cref="AlertManagement"/>) are read as the setting "AlertManagement".
     /// </summary>
     public class ConfigService : IConfigService
     {
@@ -54,7 +56,11 @@ namespace Bradadex.Member.Mobile.Services.Data
 
                 // The config is kept as configuration keys, so a setting is found by its name in any case
                 // and bound to the type the caller asks for (string, int, float, PaymentsConfig...).
-                var json = JsonConvert.SerializeObject(response.Data);
+                var config = JObject.FromObject(response.Data);
+                var alerts = await _configApiClient.GetAlertManagementAsync(cancellationToken);
+                if (alerts?.Data != null)
+                    config[nameof(AlertManagement)] = JObject.FromObject(alerts.Data);
+                var json = config.ToString();
                 _remoteConfiguration = new ConfigurationBuilder().AddJsonStream(new MemoryStream(Encoding.UTF8.GetBytes(json))).Build();
                 _version = response.Data.ConfigVersion;
                 return true;
