@@ -16,4 +16,15 @@ public partial class JobTests
 	[Fact] // J6: the config's alert switches turn the dashboard alert on, and the page shows the alert's page
 	public async Task DashboardShowsTheGlobalAlert() =>
 		Shows(await Go("//LoginPage/DashboardPage"), "[web http://127.0.0.1:5080/alerts/dashboard]");
+
+	[Fact] // J8: after the "no member" warning, switching a member back on lets the filter apply again
+	public async Task ClaimsFilterAppliesAgainOnceAMemberIsSwitchedBackOn()
+	{
+		await Go("ClaimsPage");
+		await Tap("Filter and sort (1)");
+		await Tap("btn_ClaimsFilter_MemberToggled_B100245301");
+		Shows(await Tap("Apply"), "(ClaimsFilterPage)", "Member warning message");
+		await Tap("btn_ClaimsFilter_MemberToggled_B100245302");
+		Shows(await Tap("Apply"), "(ClaimsPage)", "Showing 2 claims", "Pine Bush Pediatrics");
+	}
 }

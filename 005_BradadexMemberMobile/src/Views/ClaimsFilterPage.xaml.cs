@@ -11,6 +11,8 @@ public partial class ClaimsFilterPage : FadePage
         // InitializeComponent, so it must run before ApplyBindings.
         InitializeComponent();
         ApplyBindings();
+        // Each member row's switch runs MemberToggledCommand (ClaimsFilterPage.3).
+        BindableLayout.SetItemTemplate(MemberFilters, new DataTemplate(DynamicContentTemplate));
     }
 
     /// <summary>
