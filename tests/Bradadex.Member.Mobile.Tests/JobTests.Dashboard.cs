@@ -27,4 +27,12 @@ public partial class JobTests
 		await Tap("btn_ClaimsFilter_MemberToggled_B100245302");
 		Shows(await Tap("Apply"), "(ClaimsPage)", "Showing 2 claims", "Pine Bush Pediatrics");
 	}
+
+	[Fact] // J10: benefits opened from the Dental tab show the dental plan's rows
+	public async Task BenefitsFromTheDentalTabShowTheDentalRows()
+	{
+		await Go("//LoginPage/DashboardPage");
+		await Tap("Dental");
+		Shows(await Tap("Benefits and coverage"), "(BenefitsAndCoveragePage)", "[switch on ]", "Effective date", "Plan year");
+	}
 }
