@@ -35,4 +35,22 @@ public partial class JobTests
 		await Tap("Dental");
 		Shows(await Tap("Benefits and coverage"), "(BenefitsAndCoveragePage)", "[switch on ]", "Effective date", "Plan year");
 	}
+
+	[Theory] // J10: the Vision tab's manage button opens EyeMed's site, the Medicare one for a Medicare member
+	[InlineData("jane", "http://127.0.0.1:5080/vendors/eyemed/commercial")]
+	[InlineData("rosa", "http://127.0.0.1:5080/vendors/eyemed/medicare")]
+	public async Task VisionTabOpensTheMembersEyeMedSite(string member, string site)
+	{
+		await Go("//LoginPage/DashboardPage", member);
+		await Tap("Vision");
+		Shows(await Tap("Manage benefits: Vision"), "(BaseWebViewPage)", $"[web {site}]");
+	}
+
+	[Fact] // J30: a Medicare member's Well-being tab is the Medicare one, and customer care is the Medicare line
+	public async Task MedicareMemberGetsTheMedicareWellBeingTabAndCareLine()
+	{
+		await Go("//LoginPage/DashboardPage", "rosa");
+		Shows(await Tap("Well-being"), "Silver Sneakers");
+		Shows(await Tap("Other help"), "(ContactUsPage)", "Medicare year round");
+	}
 }

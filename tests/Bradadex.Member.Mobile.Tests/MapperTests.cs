@@ -20,6 +20,22 @@ public class MapperTests
         Configuration.AssertConfigurationIsValid();
     }
 
+    [Theory] // Medicare by the benefit category (Medicaid's MCD is not); vision management in the plan's current year
+    [InlineData("Medical", "M015", "Active", 0, true, false)]
+    [InlineData("Medical", "MCD", "Active", 0, false, false)]
+    [InlineData("Vision", "V300", "Active", 0, false, true)]
+    [InlineData("Vision", "V300", "Inactive", 0, false, false)]
+    [InlineData("Vision", "V300", "Active", -1, false, false)]
+    public void PlanFlagsComeFromThePortalsPlanData(string category, string bcat, string status, int endYears, bool medicare, bool manageable)
+    {
+        var plan = Mapper.Map<App.MemberPlan>(new Api.MemberPlan
+        {
+            ProductCatDesc = category, Bcat = bcat, EligibilityStatus = status, PlanEndDate = DateTimeOffset.Now.AddYears(endYears).AddDays(1)
+        });
+
+        Assert.Equal((medicare, manageable), (plan.IsMedicarePlan, plan.CanVisionPlanBeManaged));
+    }
+
     [Fact]
     public void InboxThreadsMapWithStatusAndThreads()
     {

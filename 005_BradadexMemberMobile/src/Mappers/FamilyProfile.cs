@@ -21,15 +21,17 @@ public class FamilyProfile : Profile
         CreateMap<FamilyMemberDto, Models.Member>();
         CreateMap<ContactInformationFull, ContactInformation>();
         CreateMap<Cob, CoordinationOfBenefits>();
-        // The portal sends no Medicare, ASO, Nations or vision-management flags with a plan: they
-        // stay false.
+        // The portal sends no Medicare, ASO, Nations or vision-management flags with a plan: a
+        // Medicare plan is told by its benefit category (M and a digit, e.g. M001), a manageable
+        // vision plan by being active in its current product year (as the portal's EyeMed
+        // product-year field); the other flags stay false.
         CreateMap<Abstractions.MemberPortalModels.MemberPlan, MemberPlan>()
-            .ForMember(x => x.IsMedicarePlan, opt => opt.Ignore())
+            .ForMember(x => x.IsMedicarePlan, opt => opt.MapFrom(p => p.Bcat != null && p.Bcat.Length > 1 && p.Bcat[0] == 'M' && char.IsDigit(p.Bcat[1])))
             .ForMember(x => x.IsMedicalMedicarePlan, opt => opt.Ignore())
             .ForMember(x => x.IsASOMedicalPlan, opt => opt.Ignore())
             .ForMember(x => x.IsNationsDental, opt => opt.Ignore())
             .ForMember(x => x.IsCommercialDental, opt => opt.Ignore())
-            .ForMember(x => x.CanVisionPlanBeManaged, opt => opt.Ignore());
+            .ForMember(x => x.CanVisionPlanBeManaged, opt => opt.MapFrom(p => p.ProductCatDesc == "Vision" && p.EligibilityStatus == "Active" && (p.PlanEndDate == null || p.PlanEndDate >= DateTimeOffset.Now.Date)));
         CreateMap<PlanBenefitsResult, PlanBenefits>();
         CreateMap<Abstractions.MemberPortalModels.PlanInfoMinified, MemberPlanInfo>();
         // The ID cards answer is a wrapper around the list of cards.

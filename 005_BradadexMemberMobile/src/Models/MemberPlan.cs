@@ -28,7 +28,10 @@ public class MemberPlan
 
     public bool IsMedicarePlan { get; set; }
 
-    public bool IsMedicalMedicarePlan { get; set; }
+    /// <summary>
+    /// A Medicare plan whose category is Medical.
+    /// </summary>
+    public bool IsMedicalMedicarePlan => IsMedicarePlan && ProductCatDesc == "Medical";
 
     public bool IsASOMedicalPlan { get; set; }
 
