@@ -53,4 +53,20 @@ public partial class JobTests
 		Shows(await Tap("Well-being"), "Silver Sneakers");
 		Shows(await Tap("Other help"), "(ContactUsPage)", "Medicare year round");
 	}
+
+	[Fact] // J6, J10: a DSNP member of the Nations groups gets the Nations card on Home and manages dental at Nations
+	public async Task NationsMemberSeesTheCardAndManagesDentalAtNations()
+	{
+		Shows(await Go("//LoginPage/DashboardPage", "rosa"), "Nations benefit card", "Nations prepaid expense OTC");
+		await Tap("Dental");
+		Shows(await Tap("Manage dental allowance"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/nations/benefits]");
+	}
+
+	[Fact] // J11: the dental deductibles are listed under the network the portal names
+	public async Task DentalDeductiblesShowTheirAccumulators()
+	{
+		await Go("//LoginPage/DashboardPage");
+		await Tap("Deductibles and limits");
+		Shows(await Tap("Dental"), "Dental annual deductible", "$100.00");
+	}
 }
