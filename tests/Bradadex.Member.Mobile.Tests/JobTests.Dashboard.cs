@@ -69,4 +69,15 @@ public partial class JobTests
 		await Tap("Deductibles and limits");
 		Shows(await Tap("Dental"), "Dental annual deductible", "$100.00");
 	}
+
+	[Fact] // J12: the ID card page switches to the dental card, shares its images and shows a side full screen
+	public async Task IdCardPageSwitchesSharesAndShowsFullScreen()
+	{
+		await Go("//LoginPage/DashboardPage");
+		Shows(await Tap("ID cards"), "[button Medical]", "[button btn_IdCard_ViewFullScreen]", "Bradadex Silver PPO");
+		Shows(await Tap("Dental"), "Bradadex Dental Plus");
+		await Tap("Share my card");
+		Assert.Contains("Dental-B100245301-front.png", _device.ToString());
+		Shows(await Tap("btn_IdCard_ViewFullScreen"), "(IdCardFullScreenPage)");
+	}
 }

@@ -3,6 +3,8 @@ using Bradadex.Member.Mobile.Models.IdCards;
 using Sentry;
 using Bradadex.Member.Mobile.Helpers;
 using Bradadex.Member.Mobile.ViewModels;
+using Bradadex.Member.Mobile.Extensions.Localization;
+using CommunityToolkit.Maui.Converters;
 namespace Bradadex.Member.Mobile.Views
 {
     public partial class IdCardPage : FadePage
@@ -26,11 +28,14 @@ namespace Bradadex.Member.Mobile.Views
             var headerLoadingIndicator = new ActivityIndicator();
             headerLoadingIndicator.SetBinding(ActivityIndicator.IsRunningProperty, static (IdCardViewModel vm) => vm.IsLoading);
 
+            // Each tab is enabled while the other card is shown, so a tap switches to its own card.
             var medicalTab = new Button();
-            medicalTab.SetBinding(IsEnabledProperty, static (IdCardViewModel vm) => vm.ShowMedicalCard);
+            medicalTab.SetBinding(Button.TextProperty, Translate("IdCard_RadioButton_Medical"));
+            medicalTab.SetBinding(IsEnabledProperty, static (IdCardViewModel vm) => vm.ShowMedicalCard, converter: new InvertedBoolConverter());
             medicalTab.SetBinding(Button.CommandProperty, static (IdCardViewModel vm) => vm.ChangeDisplayedIdCardCommand);
 
             var dentalTab = new Button();
+            dentalTab.SetBinding(Button.TextProperty, Translate("IdCard_RadioButton_Dental"));
             dentalTab.SetBinding(IsEnabledProperty, static (IdCardViewModel vm) => vm.ShowMedicalCard);
             dentalTab.SetBinding(Button.CommandProperty, static (IdCardViewModel vm) => vm.ChangeDisplayedIdCardCommand);
 
@@ -42,6 +47,16 @@ namespace Bradadex.Member.Mobile.Views
 
             var cardImages = new CarouselView();
             cardImages.SetBinding(ItemsView.ItemsSourceProperty, static (IDCardDetailModel card) => card.IdCardImageSources);
+            // Each side of the card is its image; a tap shows it full screen.
+            cardImages.ItemTemplate = new DataTemplate(() =>
+            {
+                var cardImage = new ImageButton { AutomationId = "btn_IdCard_ViewFullScreen" };
+                cardImage.SetBinding(ImageButton.SourceProperty, static (ImageSourceHolder image) => image.SourceImage);
+                cardImage.SetBinding(SemanticProperties.DescriptionProperty, Translate("IdCard_FullScreenPageTitle"));
+                cardImage.SetBinding(ImageButton.CommandProperty, new Binding("ViewFullScreenCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(IdCardViewModel))));
+                cardImage.SetBinding(ImageButton.CommandParameterProperty, new Binding(Binding.SelfPath));
+                return cardImage;
+            });
 
             var futureEffectiveView = new VerticalStackLayout();
             futureEffectiveView.SetBinding(IsVisibleProperty, static (IDCardDetailModel card) => card.ShowFutureEffectiveNoCardView);
@@ -75,13 +90,19 @@ namespace Bradadex.Member.Mobile.Views
             var thirdPartyButton = new Button();
             thirdPartyButton.SetBinding(Button.TextProperty, static (IdCardViewModel vm) => vm.ThirdPartyText);
             thirdPartyButton.SetBinding(Button.CommandProperty, static (IdCardViewModel vm) => vm.ThirdPartyCommand);
+            thirdPartyButton.SetBinding(IsVisibleProperty, static (IdCardViewModel vm) => vm.ThirdPartyText, converter: new IsStringNotNullOrEmptyConverter());
+
+            var shareButton = new Button();
+            shareButton.SetBinding(Button.TextProperty, Translate("IdCard_Template_ShareCardButton"));
+            shareButton.SetBinding(Button.CommandProperty, new Binding("ShareIdCardCommand"));
 
             var contactCustomerCareButton = new Button();
+            contactCustomerCareButton.SetBinding(Button.TextProperty, Translate("Common_ContactUs"));
             contactCustomerCareButton.SetBinding(Button.CommandProperty, static (IdCardViewModel vm) => vm.ContactCustomerCareCommand);
 
             var idCardsView = new VerticalStackLayout
             {
-                Children = { cardTypeSelector, cardDetailView, thirdPartyButton, contactCustomerCareButton }
+                Children = { cardTypeSelector, cardDetailView, shareButton, thirdPartyButton, contactCustomerCareButton }
             };
             // The ID card, terminated, no-network and loading views are separate sibling layers.
             // Which one shows depends only on these view-model flags.
@@ -110,5 +131,8 @@ namespace Bradadex.Member.Mobile.Views
                 Children = { header, headerLoadingIndicator, idCardsView, terminatedView, noNetworkView, loadingIndicator }
             };
         }
+
+        private static BindingBase Translate(string key) =>
+            ((IMarkupExtension<BindingBase>)new TranslateExtension { Source = key }).ProvideValue(null);
     }
 }
