@@ -43,6 +43,19 @@ public class InfrastructureServiceTests
 		service.StopSession();
 	}
 
+	[Theory] // an affiliate app is tried by its scheme first; the app's own entry (no scheme) goes to its store page
+	[InlineData("myhealthspend", "myhealthspend://")]
+	[InlineData(null, "https://play.google.com/store/apps/details?id=com.example.app")]
+	public async Task StoreEntryOpensTheAppOrItsStorePage(string scheme, string firstOpened)
+	{
+		var (launcher, launches) = Fake<ILauncher>.Create();
+		var service = new AppStoreServices(Fake<IDeviceInfo>.Create().Service, launcher, Fake<ITestableLogger<AppStoreServices>>.Create().Service);
+
+		await service.OpenAppAsync(new AffiliateApp { Name = "App", AppUrlScheme = scheme, GooglePlayId = "com.example.app" });
+
+		Assert.StartsWith(firstOpened, launches.Calls.First(c => c.Name == nameof(ILauncher.TryOpenAsync)).Args[0].ToString());
+	}
+
 	[Fact]
 	public async Task NavigationFromAStalePageIsDroppedAndBackTrimsThePath()
 	{

@@ -88,6 +88,12 @@ public class AppStoreServices : IAppStoreServices
 
     private async Task<bool> TryOpenApp(AffiliateApp affiliateApp)
     {
+        // An entry without a scheme (this app itself, to be updated) goes straight to the store.
+        if (string.IsNullOrEmpty(affiliateApp.AppUrlScheme))
+        {
+            return false;
+        }
+
         // The scheme is tried first; the Google Play id doubles as the Android package name for
         // the launch intent.
         if (!await _launcher.TryOpenAsync(affiliateApp.AppUrlScheme + "://"))

@@ -37,6 +37,9 @@ public partial class MaintenancePageViewModel(
             WebViewSource = Uri.TryCreate(text, UriKind.Absolute, out _) ? new UrlWebViewSource { Url = text } : new HtmlWebViewSource { Html = text };
     }
 
+    /// <summary>
+    /// The app's own store entry has no scheme, so the store opens on the app's page.
+    /// </summary>
     [RelayCommand]
     private Task UpdateNow() => appStoreServices.OpenAppAsync(new AffiliateApp { Name = appInfo.Name, GooglePlayId = appInfo.PackageName });
 }
