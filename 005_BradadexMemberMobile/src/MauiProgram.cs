@@ -246,6 +246,8 @@ public static class MauiProgram
 			MaintenancePageViewModel
 		>("MaintenancePage");
 
+		Routing.RegisterRoute(PageNameConstants.ApiErrorPage, typeof(ApiErrorPage));
+
 		#endregion
 
 		builder.Services.AddTransientWithShellRoute

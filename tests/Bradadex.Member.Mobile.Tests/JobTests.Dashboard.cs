@@ -80,4 +80,7 @@ public partial class JobTests
 		Assert.Contains("Dental-B100245301-front.png", _device.ToString());
 		Shows(await Tap("btn_IdCard_ViewFullScreen"), "(IdCardFullScreenPage)");
 	}
+
+	[Fact] // J8: the route the claims filter takes on an error shows the API error view
+	public async Task ApiErrorRouteShowsTheApiErrorView() => Shows(await Go(PageNameConstants.ApiErrorPage), "(ApiErrorPage)", "Message line 1");
 }

@@ -229,7 +229,7 @@ public partial class ClaimsFilterViewModel : ViewModelBase {
             });
         }
         catch (Exception) {
-            await GoToAsync("ApiErrorPage", new ShellNavigationQueryParameters());
+            await GoToAsync(PageNameConstants.ApiErrorPage, new ShellNavigationQueryParameters());
         }
         finally {
             IsBusy = false;
