@@ -58,8 +58,8 @@ public partial class CommunicationPreferencesV2Page : FadePage
         memberUpdatesLayout.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
 
         var memberUpdatesSwitch = new Switch();
-        // Setting IsToggled from the view model also raises Toggled, so the command can run
-        // without a user tap.
+        // Setting IsToggled from the view model also raises Toggled; the command acts only on a
+        // member's flip.
         memberUpdatesSwitch.SetBinding(Switch.IsToggledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.MemberUpdatesInsightsIsToggled);
         // No CommandParameter is set here, so the command does not get a fixed value the way the
         // radio buttons do.
@@ -79,29 +79,30 @@ public partial class CommunicationPreferencesV2Page : FadePage
         yourCareManagementCheckBox.Behaviors.Add(yourCareManagementChanged);
         yourCareManagementCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
         // The behavior is attached before IsChecked is bound, so the first value from the view
-        // model can raise CheckedChanged and run the command.
-        yourCareManagementCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.YourCareManagementIsChecked);
+        // model raises CheckedChanged too; the command ignores it until the page is initialized.
+        // One way: the command reads the box's value before the tap and flips it itself.
+        yourCareManagementCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.YourCareManagementIsChecked, BindingMode.OneWay);
 
         var educationResourcesCheckBox = new CheckBox();
         var educationResourcesChanged = new EventToCommandBehavior { EventName = nameof(CheckBox.CheckedChanged) };
         educationResourcesChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EducationResourcesOptionCheckedCommand as ICommand);
         educationResourcesCheckBox.Behaviors.Add(educationResourcesChanged);
         educationResourcesCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
-        educationResourcesCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EducationResourcesIsChecked);
+        educationResourcesCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EducationResourcesIsChecked, BindingMode.OneWay);
 
         var eventsPromotionsCheckBox = new CheckBox();
         var eventsPromotionsChanged = new EventToCommandBehavior { EventName = nameof(CheckBox.CheckedChanged) };
         eventsPromotionsChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EventsPromotionsOptionCheckedCommand as ICommand);
         eventsPromotionsCheckBox.Behaviors.Add(eventsPromotionsChanged);
         eventsPromotionsCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
-        eventsPromotionsCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EventsPromotionsIsChecked);
+        eventsPromotionsCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.EventsPromotionsIsChecked, BindingMode.OneWay);
 
         var provideFeedbackCheckBox = new CheckBox();
         var provideFeedbackChanged = new EventToCommandBehavior { EventName = nameof(CheckBox.CheckedChanged) };
         provideFeedbackChanged.SetBinding(EventToCommandBehavior.CommandProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvideFeedbackOptionCheckedCommand as ICommand);
         provideFeedbackCheckBox.Behaviors.Add(provideFeedbackChanged);
         provideFeedbackCheckBox.SetBinding(VisualElement.IsEnabledProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.AreBoxesEnabled);
-        provideFeedbackCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvideFeedbackIsChecked);
+        provideFeedbackCheckBox.SetBinding(CheckBox.IsCheckedProperty, static (CommunicationPreferencesV2ViewModel vm) => vm.ProvideFeedbackIsChecked, BindingMode.OneWay);
 
         topicsExpander.Content = new VerticalStackLayout
         {

@@ -113,6 +113,11 @@ namespace Bradadex.Member.Mobile.ViewModels.Members
         [RelayCommand]
         private async Task ToggleMemberUpdatesInsights()
         {
+            // Only a member's flip saves: the toggle the view model sets (on load, or from the
+            // boxes) already matches the boxes.
+            if (!IsInitialized || MemberUpdatesInsightsIsToggled == (YourCareManagementIsChecked || EducationResourcesIsChecked || EventsPromotionsIsChecked || ProvideFeedbackIsChecked))
+                return;
+
             LogAnalyticsEvent("Communication Preferences (Mobile) - Click - Updates and Insights Toggle",
                 "core_comm-pref_updates-and-insights-toggle",
                 new Dictionary<string, string>
@@ -136,6 +141,10 @@ namespace Bradadex.Member.Mobile.ViewModels.Members
         [RelayCommand(AllowConcurrentExecutions = false)]
         private async Task ToggleTextMessage()
         {
+            // The switch set while the page loads is not a member's choice.
+            if (!IsInitialized)
+                return;
+
             LogAnalyticsEvent("Communication Preferences (Mobile) - Click - Text Message Toggle",
                 "core_comm-pref_text-message-toggle",
                 new Dictionary<string, string>
@@ -320,6 +329,10 @@ namespace Bradadex.Member.Mobile.ViewModels.Members
         [RelayCommand]
         private async Task YourCareManagementOptionChecked()
         {
+            // Boxes set while the page loads, or by the toggle while its saves run (boxes disabled), are not a tap.
+            if (!IsInitialized || !AreBoxesEnabled)
+                return;
+
             LogAnalyticsEvent("Communication Preferences (Mobile) - Click - Your Care Management Checkbox",
                 "core_comm-pref_your-care-management-checkbox",
                 new Dictionary<string, string>
@@ -348,6 +361,10 @@ namespace Bradadex.Member.Mobile.ViewModels.Members
         [RelayCommand]
         private async Task EducationResourcesOptionChecked()
         {
+            // Boxes set while the page loads, or by the toggle while its saves run (boxes disabled), are not a tap.
+            if (!IsInitialized || !AreBoxesEnabled)
+                return;
+
             LogAnalyticsEvent("Communication Preferences (Mobile) - Click - Education & Resources Checkbox",
                 "core_comm-pref_education-and-resources-checkbox",
                 new Dictionary<string, string>
@@ -374,6 +391,10 @@ namespace Bradadex.Member.Mobile.ViewModels.Members
         [RelayCommand]
         private async Task EventsPromotionsOptionChecked()
         {
+            // Boxes set while the page loads, or by the toggle while its saves run (boxes disabled), are not a tap.
+            if (!IsInitialized || !AreBoxesEnabled)
+                return;
+
             LogAnalyticsEvent("Communication Preferences (Mobile) - Click - Events & Promotions Checkbox",
                 "core_comm-pref_events-and-promotions-checkbox",
                 new Dictionary<string, string>
@@ -400,6 +421,10 @@ namespace Bradadex.Member.Mobile.ViewModels.Members
         [RelayCommand]
         private async Task ProvideFeedbackOptionChecked()
         {
+            // Boxes set while the page loads, or by the toggle while its saves run (boxes disabled), are not a tap.
+            if (!IsInitialized || !AreBoxesEnabled)
+                return;
+
             LogAnalyticsEvent("Communication Preferences (Mobile) - Click - Provide Feedback Checkbox",
                 "core_comm-pref_provide-feedback-checkbox",
                 new Dictionary<string, string>
@@ -486,8 +511,8 @@ namespace Bradadex.Member.Mobile.ViewModels.Members
                 // SetupToggles must run after SetMarketingPreferences, because it derives the
                 // master toggle from the checkboxes that call sets.
                 SetMarketingPreferences();
-                SetupToggles();
                 SetPhoneNumber();
+                SetupToggles();
 
                 DisclaimerBodyLine2 = new LocalizedString(() => _localizationManager.GetValue("CommunicationPreferences_TextMessage_Disclaimer_Body_Line2", "START", "555000"));
             }
