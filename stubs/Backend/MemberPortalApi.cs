@@ -119,6 +119,9 @@ public static class MemberPortalApi
 		["POST " + R.DownloadDocument] = c =>
 		{
 			var id = c.Read<DownloadDocumentRequest>().DocumentId;
+			// A message attachment is a document too: its file is the answer.
+			if (c.M.Threads.Where(t => c.Person(t.RegardingMpi) != null).SelectMany(t => t.Messages).SelectMany(m => m.Attachments ?? []).FirstOrDefault(a => a.Id == id) is { } attachment)
+				return new BradadexResult_downloadDocumentResult { Data = new DownloadDocumentResult { Document = attachment.File }, IsSuccessful = true };
 			var doc = c.M.Documents.FirstOrDefault(d => d.Id == id && c.Person(d.Mpi) != null) ?? throw Fail(404, "No such document.");
 			doc.IsNew = false;
 			return new BradadexResult_downloadDocumentResult { Data = new DownloadDocumentResult { Document = BackendServer.Pdf(doc.Name, doc.DocumentCategory, $"Created {doc.CreatedDate:MM/dd/yyyy}") }, IsSuccessful = true };
@@ -399,7 +402,7 @@ public static class MemberPortalApi
 	{
 		Id = c.Store.NewId("MSG"), IsNew = false, IsFromUser = true, AuthorName = c.HolderName, Timestamp = DateTimeOffset.Now,
 		MessageBody = string.IsNullOrWhiteSpace(body) ? throw Fail(400, "A message needs a body.") : body,
-		Attachments = attachments?.Select(a => new AttachmentsDto { Id = a.Id ?? c.Store.NewId("ATT"), Name = a.Name, File = a.File, Status = "Valid" }).ToList() ?? [],
+		Attachments = attachments?.Select(a => new AttachmentsDto { Id = a.Id ?? c.Store.NewId("ATT"), Name = a.Name, File = a.File, Status = "Ok" }).ToList() ?? [],
 	};
 
 	private static string CreateThread(Call c, FamilyMemberDto regarding, string topic, string body, ICollection<AttachmentsDto> attachments)

@@ -5,9 +5,10 @@ using Bradadex.Member.Mobile.Models;
 namespace Bradadex.Member.Mobile.Views;
 
 /// <summary>
-/// Lists attached files by name; where deleting is allowed each row has a delete button whose
-/// command gets the attachment id (as text). DeleteCommand and DeleteAttachmentTappedCommand are
-/// the same command under the names its two callers use.
+/// Lists attached files, each row the attachment template its state selects; a row's delete and
+/// save taps reach this view's commands with the attachment id (as text) where CanDelete or
+/// CanSave allows them. DeleteCommand and DeleteAttachmentTappedCommand are the same command under
+/// the names its two callers use.
 /// </summary>
 public class AttachmentsView : ContentView
 {
@@ -19,9 +20,10 @@ public class AttachmentsView : ContentView
 	public static readonly BindableProperty DeleteAttachmentAutomationIdProperty = BindableProperty.Create(nameof(DeleteAttachmentAutomationId), typeof(string), typeof(AttachmentsView), null);
 	public static readonly BindableProperty DeleteAttachmentTappedCommandProperty = BindableProperty.Create(nameof(DeleteAttachmentTappedCommand), typeof(ICommand), typeof(AttachmentsView), null);
 	public static readonly BindableProperty SaveAttachmentTappedCommandProperty = BindableProperty.Create(nameof(SaveAttachmentTappedCommand), typeof(ICommand), typeof(AttachmentsView), null);
-	public static readonly BindableProperty DeleteCommandProperty = BindableProperty.Create(nameof(DeleteCommand), typeof(ICommand), typeof(AttachmentsView), null);
+	public static readonly BindableProperty DeleteCommandProperty = BindableProperty.Create(nameof(DeleteCommand), typeof(ICommand), typeof(AttachmentsView), null, propertyChanged: (b, o, n) => ((AttachmentsView)b).DeleteAttachmentTappedCommand = (ICommand)n);
 
 	private readonly VerticalStackLayout _rows = new() { Spacing = 8 };
+	private readonly SecureMessage.Template.AttachmentTemplateSelector _templates = new();
 
 	public AttachmentsView() => Content = _rows;
 
@@ -46,14 +48,8 @@ public class AttachmentsView : ContentView
 		_rows.Children.Clear();
 		foreach (var attachment in Attachments?.OfType<AttachmentModel>() ?? [])
 		{
-			var row = new Grid { ColumnDefinitions = { new ColumnDefinition(GridLength.Star), new ColumnDefinition(GridLength.Auto) } };
-			row.Add(new Label { Text = attachment.Name, TextColor = attachment.FileNameColor });
-			if (CanDelete)
-			{
-				var delete = new Button { Text = "X", AutomationId = DeleteAttachmentAutomationId, CommandParameter = attachment.Id };
-				delete.Clicked += (s, e) => (DeleteCommand ?? DeleteAttachmentTappedCommand)?.Execute(attachment.Id);
-				row.Add(delete, 1);
-			}
+			var row = (View)_templates.SelectTemplate(attachment, this).CreateContent();
+			row.BindingContext = attachment;
 			_rows.Children.Add(row);
 		}
 	}
