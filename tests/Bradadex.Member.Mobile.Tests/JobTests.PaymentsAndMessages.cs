@@ -8,9 +8,7 @@ public partial class JobTests
 	[Fact] // J16: no choice asks for one; another amount typed is paid
 	public async Task MemberPaysAnotherAmount()
 	{
-		var pg = await Go("PaymentCenterPage");
-		var info = await HostedApp.Dispatcher.RunAsync(() => Task.FromResult(string.Join("\n", HostedApp.CurrentPage.GetVisualTreeDescendants().OfType<Microsoft.Maui.Controls.Button>().Select(b => $"{b.Text} vis={b.IsVisible} parentvis={(b.Parent as Microsoft.Maui.Controls.VisualElement)?.IsVisible} {b.Parent?.GetType().Name} {b.Style?.Class}"))));
-		File.WriteAllText("/tmp/i16dbg.txt", pg + "\n" + info + "\n" + _device);
+		await Go("PaymentCenterPage");
 		await Tap("Make payment");
 		Shows(await Tap("Payment"), "Please select");
 		await Tap("Other amount RB");
