@@ -804,8 +804,6 @@ public static class MauiProgram
 		#region Message Lazy Views
 		builder.Services.AddTransient<ArchiveLazyView>();
         builder.Services.AddTransient<InboxLazyView>();
-		// The inbox and archive views each resolve a separate transient MessagesViewModel, so they
-		// do not share message state.
 		builder.Services.AddTransient<InboxView, MessagesViewModel>();
 		builder.Services.AddTransient<ArchiveView, MessagesViewModel>();
 		#endregion

@@ -1,5 +1,6 @@
 // Stand-in for the CommunityToolkit.Maui package (not served here): registration of a view with its view model
-// (both transient, the view model set as the view's BindingContext), optionally as a Shell route.
+// (both transient; as in the package, the view sets its own BindingContext), optionally as a Shell route (the
+// page gets the view model as BindingContext unless it set its own).
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -13,7 +14,7 @@ public static class ServiceCollectionExtensions
 		where TViewModel : class
 	{
 		services.AddTransient<TViewModel>();
-		services.AddTransient(CreateView<TView, TViewModel>);
+		services.AddTransient<TView>();
 		return services;
 	}
 
@@ -21,7 +22,8 @@ public static class ServiceCollectionExtensions
 		where TPage : Page
 		where TViewModel : class
 	{
-		AddTransient<TPage, TViewModel>(services);
+		services.AddTransient<TViewModel>();
+		services.AddTransient(CreateView<TPage, TViewModel>);
 		Routing.RegisterRoute(route, new ServiceRouteFactory<TPage>());
 		return services;
 	}

@@ -27,10 +27,13 @@ public abstract class BaseLazyView<TView> : LazyView<TView> where TView : View, 
 
     /// <summary>
     /// The view model is initialized on the first appearance only; every appearance is reported.
+    /// A view that shares its page's view model (inherited) leaves it to the page.
     /// </summary>
     public void OnViewAppeared()
     {
         var viewModel = Content?.BindingContext;
+        if (viewModel == BindingContext)
+            return;
         if (viewModel is IViewModelBase { IsInitialized: false } viewModelBase && viewModelBase.InitializeAsyncCommand.CanExecute(null))
             viewModelBase.InitializeAsyncCommand.Execute(null);
 
@@ -40,7 +43,7 @@ public abstract class BaseLazyView<TView> : LazyView<TView> where TView : View, 
 
     public void OnViewDisappeared()
     {
-        if (Content?.BindingContext is ILifecycleViewModel lifecycleViewModel)
+        if (Content?.BindingContext is ILifecycleViewModel lifecycleViewModel && lifecycleViewModel != BindingContext)
             lifecycleViewModel.OnViewDisappearing();
     }
 }

@@ -12,8 +12,9 @@ public partial class PharmacyView : ContentView
     /// Holds no logic; sections and their visibility are driven by PharmacyViewModel bindings in
     /// XAML.
     /// </summary>
-    public PharmacyView()
+    public PharmacyView(PharmacyViewModel viewModel)
     {
         InitializeComponent();
+        BindingContext = viewModel;
     }
 }
