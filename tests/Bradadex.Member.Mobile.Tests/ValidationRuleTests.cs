@@ -1,3 +1,4 @@
+using Bradadex.Member.Mobile.Models.Observables;
 using Bradadex.Member.Mobile.Controls;
 
 namespace Bradadex.Member.Mobile.Tests;
@@ -154,5 +155,16 @@ public class ValidationRuleTests
     public void SameValueRuleFailsWithoutAnOtherField()
     {
         Assert.False(new IsSameValueRule<string>().Check("Secret1!"));
+    }
+
+    [Theory]
+    [InlineData(new RuleType[0])]
+    [InlineData(new[] { RuleType.OnAction })]
+    public void ValidateAlwaysRunsAlwaysRules(RuleType[] ruleTypes)
+    {
+        var field = new ValidatableObject<string> { Value = "" };
+        field.Validations.Add(new IsNotNullOrEmptyRule<string> { ValidationMessage = new LocalizedString("Required") });
+
+        Assert.False(field.Validate(ruleTypes));
     }
 }

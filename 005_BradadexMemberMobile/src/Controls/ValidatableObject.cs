@@ -51,11 +51,11 @@ public class ValidatableObject<T> : ObservableObject, IValidity
         if (Value == null)
             return false;
 
-        // With no rule types given, only OnAction rules run and Always rules are skipped; with
-        // rule types given, Always is added to them.
+        // With no rule types given, Always and OnAction rules run; with rule types given, Always
+        // is added to them.
         var effectiveRuleTypes = ruleTypes is not null && ruleTypes.Any()
             ? ruleTypes.Append(RuleType.Always).Distinct().ToArray()
-            : new[] { RuleType.OnAction };
+            : new[] { RuleType.Always, RuleType.OnAction };
 
         // Failing rules with no message are ignored, so they never make the field invalid.
         var errors = Validations?

@@ -1,0 +1,15 @@
+using Bradadex.Host;
+
+namespace Bradadex.Member.Mobile.Tests;
+
+/// <summary>Jobs that several pages share: field checks, fresh data after a save, sign-out, a start without config, 401.</summary>
+public partial class JobTests
+{
+	[Fact] // J25: an empty zip is refused by the field's own check, so no results page opens
+	public async Task EmptyZipIsRefusedOnThePharmacySearch()
+	{
+		await Go("PharmacySearchPage");
+		await HostedApp.TypeAsync("Search", "");
+		Shows(await Tap("Pharmacy results"), "(PharmacySearchPage)", "Zip code error");
+	}
+}
