@@ -172,7 +172,7 @@ public static class HostedApp
 		for (var n = words.Length - 1; n > 1; n--)
 		{
 			var target = string.Join(' ', words[..n]);
-			if (OnUi(() => PageText.Walk(Popups().LastOrDefault() ?? (Element)CurrentPage).Any(e => e is InputView or Picker && PageText.Names(e, target))).GetAwaiter().GetResult())
+			if (OnUi(() => PageText.Entries(Popups().LastOrDefault() ?? (Element)CurrentPage, target).Any()).GetAwaiter().GetResult())
 				return (target, string.Join(' ', words[n..]));
 		}
 		return (words[0], string.Join(' ', words.Skip(1)));

@@ -15,6 +15,7 @@ public static class PageText
 	private static readonly ConditionalWeakTable<Element, Dictionary<object, Element>> Rows = new();
 	private static readonly ConditionalWeakTable<Element, object> ItemOfRow = new();
 	private static readonly MethodInfo SendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic);
+	private static readonly FieldInfo Properties = typeof(BindableObject).GetField("_properties", BindingFlags.Instance | BindingFlags.NonPublic);
 
 	public static string Render(Page page, IEnumerable<Popup> popups)
 	{
@@ -110,14 +111,14 @@ public static class PageText
 	private static string Line(Element element) => Clean(element switch
 	{
 		Label label => label.FormattedText is { } formatted ? string.Concat(formatted.Spans.Select(s => s.Text)) : label.Text,
-		Button button => $"[button {Name(button.Text, button.AutomationId)}]",
-		ImageButton image => $"[button {Name(image.AutomationId, SemanticProperties.GetDescription(image))}]",
+		Button button => $"[button {Name(button.Text, button.AutomationId, Paths(button, Button.CommandProperty).FirstOrDefault())}]",
+		ImageButton image => $"[button {Name(image.AutomationId, SemanticProperties.GetDescription(image), Paths(image, ImageButton.CommandProperty).FirstOrDefault())}]",
 		Entry { IsPassword: true } entry => $"[entry {Name(entry.Placeholder, entry.AutomationId)}: {new string('*', entry.Text?.Length ?? 0)}]",
 		InputView input => $"[entry {Name(input.Placeholder, input.AutomationId)}: {input.Text}]",
 		Picker picker => $"[picker {Name(picker.Title, picker.AutomationId)}: {(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "")}]",
-		CheckBox box => $"[checkbox {(box.IsChecked ? "x" : " ")} {box.AutomationId}]",
-		Switch toggle => $"[switch {(toggle.IsToggled ? "on" : "off")} {toggle.AutomationId}]",
-		RadioButton radio => $"({(radio.IsChecked ? "x" : " ")}) {radio.Content as string ?? radio.AutomationId}",
+		CheckBox box => $"[checkbox {(box.IsChecked ? "x" : " ")} {Name(box.AutomationId, Paths(box, CheckBox.IsCheckedProperty).FirstOrDefault())}]",
+		Switch toggle => $"[switch {(toggle.IsToggled ? "on" : "off")} {Name(toggle.AutomationId, Paths(toggle, Switch.IsToggledProperty).FirstOrDefault())}]",
+		RadioButton radio => $"({(radio.IsChecked ? "x" : " ")}) {Name(radio.Content as string, radio.AutomationId, Paths(radio, RadioButton.IsCheckedProperty).FirstOrDefault())}",
 		TextCell cell => string.IsNullOrWhiteSpace(cell.Detail) ? cell.Text : $"{cell.Text}: {cell.Detail}",
 		WebView web => $"[web {(web.Source as UrlWebViewSource)?.Url}]",
 		_ => null,
@@ -130,7 +131,7 @@ public static class PageText
 	public static bool Names(Element element, string target)
 	{
 		bool Is(string s) => string.Equals(Clean(s), target, StringComparison.OrdinalIgnoreCase);
-		return Is(element.AutomationId) || element switch
+		return Is(element.AutomationId) || Paths(element).Any(Is) || element switch
 		{
 			Button b => Is(b.Text),
 			Label l => Is(Line(l)) || l.FormattedText?.Spans.Any(s => Is(s.Text)) == true,
@@ -142,10 +143,34 @@ public static class PageText
 		};
 	}
 
-	/// <summary>Taps what the text or AutomationId names (the first in tree order that reacts); false if nothing does.</summary>
+	// The paths of the bindings on the view, on its tap recognizers and of its data triggers (a compiled binding's from
+	// the names of its parts): they name a view that has no text or name.
+	private static IEnumerable<string> Paths(Element element, BindableProperty property = null) =>
+		new BindableObject[] { element }.Concat((element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>() ?? [])
+			.SelectMany(o => ((IDictionary)Properties.GetValue(o))?.Values.Cast<object>() ?? [])
+			.Where(context => property == null || Field(context, "Property") == property)
+			.Select(context => Field(context, "Bindings")).Select(list => list?.GetType().GetMethod("GetValue", System.Type.EmptyTypes)!.Invoke(list, null) as BindingBase)
+			.Concat(property == null ? (element as VisualElement)?.Triggers.OfType<DataTrigger>().Select(t => t.Binding) ?? [] : [])
+			.Select(binding => binding is Binding b ? b.Path : Field(binding, "_handlers") is Array parts ? string.Join(".", parts.Cast<object>().Select(p => p.GetType().GetProperty("PropertyName")!.GetValue(p))) : null)
+			.Where(path => !string.IsNullOrEmpty(path) && path != ".");
+
+	private static object Field(object owner, string name) => owner?.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(owner);
+
+	/// <summary>The views the text, AutomationId or binding path names, in tree order; "name#n" is the n-th of them.</summary>
+	public static IEnumerable<Element> Named(Element root, string target, Func<Element, bool> kind = null)
+	{
+		var named = Walk(root).Where(e => (kind?.Invoke(e) ?? true) && Names(e, target)).ToList();
+		var at = target.LastIndexOf('#');
+		// A name with a # of its own (e.g. "Capital Pharmacy #12") is taken whole.
+		if (named.Count > 0 || at <= 0 || !int.TryParse(target[(at + 1)..], out var n) || n < 1)
+			return named;
+		return Named(root, target[..at], kind).Skip(n - 1).Take(1);
+	}
+
+	/// <summary>Taps what the text, AutomationId or binding path names (the first in tree order that reacts); false if nothing does.</summary>
 	public static bool Tap(Element root, string target)
 	{
-		foreach (var element in Walk(root).Where(e => Names(e, target)))
+		foreach (var element in Named(root, target))
 		{
 			if (Disabled(element))
 				continue;
@@ -266,10 +291,13 @@ public static class PageText
 		return false;
 	}
 
-	/// <summary>Types into the entry (or picks in the picker) the AutomationId, placeholder or title names.</summary>
+	/// <summary>The entries and pickers the target names.</summary>
+	public static IEnumerable<Element> Entries(Element root, string target) => Named(root, target, e => e is InputView or Picker);
+
+	/// <summary>Types into the entry (or picks in the picker) the AutomationId, placeholder, title or binding path names.</summary>
 	public static bool Type(Element root, string target, string text)
 	{
-		switch (Walk(root).FirstOrDefault(e => e is InputView or Picker && Names(e, target)))
+		switch (Entries(root, target).FirstOrDefault())
 		{
 			case InputView input:
 				input.Text = text;
