@@ -16,12 +16,25 @@ public partial class JobTests
 		Shows(await Tap("Payment"), "(InstaMedWebViewPage)", "[web http://127.0.0.1:5080/instamed?token=sso-");
 	}
 
-	[Fact] // J32
-	public async Task InboxSortAndFilterOpens()
+	[Fact] // J32: sort and filter opens and sorts oldest first
+	public async Task MemberSortsTheInboxOldestFirst()
 	{
-		await Go("MessagesPage");
+		var newest = Topics(await Go("MessagesPage"));
 		Shows(await Tap("Sort and filter (0)"), "(InboxSortAndFilterPage)", "[picker Sort by date: Newest]");
+		await HostedApp.TypeAsync("Sort by date", "Oldest");
+		Assert.Equal(newest.Reverse(), Topics(await Tap("Apply")));
 	}
+
+	[Fact] // J32: the inbox still lists its threads after a look at the archive
+	public async Task InboxListsItsThreadsAfterTheArchiveTab()
+	{
+		var inbox = await Go("MessagesPage");
+		var topics = Topics(inbox);
+		await Tap("Archived");
+		Assert.Equal(topics, Topics(await Tap(inbox.Split('\n').First(line => line.StartsWith("Inbox")).Trim())));
+	}
+
+	private static string[] Topics(string page) => page.Split('\n').Where(line => line.StartsWith("- ")).Select(line => line.Split(" | ")[^2]).ToArray();
 
 	[Fact] // J33: the saved file is the attachment's
 	public async Task MemberSavesAMessageAttachment()
@@ -40,5 +53,17 @@ public partial class JobTests
 		Shows(await Tap("UsePreviewApi"), "[switch on UsePreviewApi]");
 		await HostedApp.GoAsync("ProfilePage");
 		Shows(HostedApp.Render(), "(Preview)");
+	}
+
+	[Fact] // J42: opening the page saves nothing; a member's taps save, as the next session shows
+	public async Task CommunicationPreferencesSaveOnlyTheMembersTaps()
+	{
+		var page = await Go("CommunicationPreferencesV2Page");
+		Assert.DoesNotContain("(Snackbar)", page);
+		Shows(page, "[switch on TextMessageIsToggled]", "[checkbox x YourCareManagementIsChecked]", "[checkbox EventsPromotionsIsChecked]");
+		Shows(await Tap("TextMessageIsToggled"), "[switch off TextMessageIsToggled]", "Success snack");
+		await Tap("EventsPromotionsIsChecked");
+		Shows(await Go("CommunicationPreferencesV2Page"), "[switch off TextMessageIsToggled]", "[checkbox x YourCareManagementIsChecked]", "[checkbox x EventsPromotionsIsChecked]");
+		Shows(await Tap("TextMessageIsToggled"), "[switch on TextMessageIsToggled]", "Success snack");
 	}
 }
