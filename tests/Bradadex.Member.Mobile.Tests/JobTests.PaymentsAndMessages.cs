@@ -5,6 +5,14 @@ namespace Bradadex.Member.Mobile.Tests;
 
 public partial class JobTests
 {
+	[Fact] // J15: a member with two premium statements chooses the one to see
+	public async Task MemberWithTwoStatementsChoosesOne()
+	{
+		await Go("//LoginPage/DashboardPage", "rosa");
+		Shows(await Tap("View more"), "(MultiPaymentCenterPage)", "- $38.90", "- $12.40");
+		Shows(await Tap("$38.90"), "(PaymentCenterPage)", "$38.90", "#26120401");
+	}
+
 	[Fact] // J16: no choice asks for one; another amount typed is paid
 	public async Task MemberPaysAnotherAmount()
 	{
