@@ -63,7 +63,7 @@ public partial class JobTests
 		Shows(HostedApp.Render(), "(Preview)");
 	}
 
-	[Fact] // J42: opening the page saves nothing; a member's taps save, as the next session shows
+	[Fact] // J42: opening the page saves nothing; a member's taps save (as the next session shows), the topics switch all boxes
 	public async Task CommunicationPreferencesSaveOnlyTheMembersTaps()
 	{
 		var page = await Go("CommunicationPreferencesV2Page");
@@ -73,5 +73,6 @@ public partial class JobTests
 		await Tap("EventsPromotionsIsChecked");
 		Shows(await Go("CommunicationPreferencesV2Page"), "[switch off TextMessageIsToggled]", "[checkbox x YourCareManagementIsChecked]", "[checkbox x EventsPromotionsIsChecked]");
 		Shows(await Tap("TextMessageIsToggled"), "[switch on TextMessageIsToggled]", "Success snack");
+		Shows(await Tap("MemberUpdatesInsightsIsToggled"), "[switch off MemberUpdatesInsightsIsToggled]", "[checkbox YourCareManagementIsChecked]", "[checkbox EventsPromotionsIsChecked]");
 	}
 }
