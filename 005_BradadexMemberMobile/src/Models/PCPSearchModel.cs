@@ -24,4 +24,15 @@ public partial class PCPSearchModel : ObservableObject
 
     [ObservableProperty]
     private MileRadiusComboBoxModel _mileRadius;
+
+    /// <summary>
+    /// The sort and filter page's choices; empty, null or NoPreferences filter nothing.
+    /// </summary>
+    public string ProviderFirstName { get; set; }
+
+    public string ProviderLastName { get; set; }
+
+    public string Language { get; set; }
+
+    public GenderType Gender { get; set; }
 }

@@ -90,10 +90,29 @@ public partial class PCPSortAndFilterViewModel : ViewModelBase
         GenderRadioButtonChecked(GenderOptions[0]);
     }
 
+    /// <summary>
+    /// The provider list hands over the languages its providers speak.
+    /// </summary>
+    public override void ApplyQueryAttributes(IDictionary<string, object> query)
+    {
+        base.ApplyQueryAttributes(query);
+        if (query.TryGetValue(nameof(LanguageOptions), out var languages))
+            LanguageOptions = new([LanguageOptions[0], .. (IEnumerable<string>)languages]);
+    }
+
+    /// <summary>
+    /// Hands the chosen name, language and gender back to the provider list, which applies them.
+    /// </summary>
     [RelayCommand]
     private async Task Apply()
     {
         if (ProviderLastName.Validate(RuleType.OnAction))
-            await Back();
+            await GoToAsync("..", new Dictionary<string, object>
+            {
+                { nameof(PCPSearchModel.ProviderFirstName), ProviderFirstName },
+                { nameof(PCPSearchModel.ProviderLastName), ProviderLastName.Value },
+                { nameof(PCPSearchModel.Language), SelectedLanguage == LanguageOptions[0] ? null : SelectedLanguage },
+                { nameof(PCPSearchModel.Gender), SelectedGender },
+            });
     }
 }

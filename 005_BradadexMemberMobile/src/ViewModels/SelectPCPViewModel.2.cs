@@ -197,7 +197,10 @@ namespace Bradadex.Member.Mobile.ViewModels
             LogAnalyticsEvent("ChangePCP (Mobile) - Click - Select New PCP Sort and Filter Button",
                 "core_change-pcp_select-new-pcp-sort-and-filter-button");
 
-            await GoToAsync(nameof(Views.PCPSortAndFilterPage));
+            await GoToAsync(nameof(Views.PCPSortAndFilterPage), new ShellNavigationQueryParameters
+            {
+                { "LanguageOptions", _allPrimaryCareProviders.SelectMany(provider => provider.Languages ?? []).Distinct().ToList() }
+            });
         }
 
         [RelayCommand]
@@ -206,7 +209,10 @@ namespace Bradadex.Member.Mobile.ViewModels
             LogAnalyticsEvent("ChangePCP (Mobile) - Click - Select New PCP Refine Filters Button",
                 "core_change-pcp_select-new-pcp-refine-filters-button");
 
-            await GoToAsync(nameof(Views.PCPSortAndFilterPage));
+            await GoToAsync(nameof(Views.PCPSortAndFilterPage), new ShellNavigationQueryParameters
+            {
+                { "LanguageOptions", _allPrimaryCareProviders.SelectMany(provider => provider.Languages ?? []).Distinct().ToList() }
+            });
         }
 
         /// <summary>
@@ -361,6 +367,22 @@ namespace Bradadex.Member.Mobile.ViewModels
         private void OnOverlay()
         {
             HideSearch();
+        }
+
+        /// <summary>
+        /// The sort and filter page hands back the chosen name, language and gender when applied.
+        /// </summary>
+        public override void ApplyQueryAttributes(IDictionary<string, object> query)
+        {
+            base.ApplyQueryAttributes(query);
+            if (query.TryGetValue(nameof(PCPSearchModel.Gender), out var gender))
+            {
+                SearchOptions.ProviderFirstName = query[nameof(PCPSearchModel.ProviderFirstName)] as string;
+                SearchOptions.ProviderLastName = query[nameof(PCPSearchModel.ProviderLastName)] as string;
+                SearchOptions.Language = query[nameof(PCPSearchModel.Language)] as string;
+                SearchOptions.Gender = (GenderType)gender;
+                SortAndFilterPrimaryCareProviders();
+            }
         }
 
         protected override void LogPageViewAnalyticsEvent()
@@ -529,6 +551,28 @@ namespace Bradadex.Member.Mobile.ViewModels
             {
                 filteredProviders = filteredProviders.Where(provider =>
                     provider.Distance.HasValue && provider.Distance.Value <= mileRadius);
+            }
+
+            // Apply the sort and filter page's name, language and gender
+            if (!string.IsNullOrWhiteSpace(SearchOptions.ProviderFirstName))
+            {
+                filteredProviders = filteredProviders.Where(provider =>
+                    provider.Name != null && provider.Name.Contains(SearchOptions.ProviderFirstName, StringComparison.OrdinalIgnoreCase));
+            }
+            if (!string.IsNullOrWhiteSpace(SearchOptions.ProviderLastName))
+            {
+                filteredProviders = filteredProviders.Where(provider =>
+                    provider.Name != null && provider.Name.Contains(SearchOptions.ProviderLastName, StringComparison.OrdinalIgnoreCase));
+            }
+            if (!string.IsNullOrWhiteSpace(SearchOptions.Language))
+            {
+                filteredProviders = filteredProviders.Where(provider =>
+                    provider.Languages != null && provider.Languages.Contains(SearchOptions.Language));
+            }
+            if (SearchOptions.Gender != GenderType.NoPreferences)
+            {
+                filteredProviders = filteredProviders.Where(provider =>
+                    provider.Gender == SearchOptions.Gender.ToString());
             }
 
             // Assigning a new collection raises change notices for PrimaryCareProviders and,
