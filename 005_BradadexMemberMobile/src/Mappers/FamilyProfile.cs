@@ -28,7 +28,7 @@ public class FamilyProfile : Profile
             .ForMember(x => x.IsMedicalMedicarePlan, opt => opt.Ignore())
             .ForMember(x => x.IsASOMedicalPlan, opt => opt.Ignore())
             .ForMember(x => x.IsNationsDental, opt => opt.Ignore())
-            .ForMember(x => x.IsCommercialDental, opt => opt.Ignore())
+            .ForMember(x => x.IsCommercialDental, opt => { opt.SetMappingOrder(1); opt.MapFrom((src, dest) => src.ProductCatDesc == "Dental" && !dest.IsMedicarePlan); })
             .ForMember(x => x.CanVisionPlanBeManaged, opt => opt.Ignore());
         CreateMap<PlanBenefitsResult, PlanBenefits>();
         CreateMap<Abstractions.MemberPortalModels.PlanInfoMinified, MemberPlanInfo>();

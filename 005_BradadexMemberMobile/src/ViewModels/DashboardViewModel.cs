@@ -184,6 +184,10 @@ public partial class DashboardViewModel : ViewModelBase
         }
         if (Family?.PlanTypes.Any(p => p.Abbreviation == "D") == true)
             primary.Add(FooterItem("Dashboard_FindDentist", "FindDentistPage", "find_dentist", 5));
+        if (hasMedical)
+            primary.Add(FooterItem("FindCare", "FindCarePage", "find_care", 0));
+        if (hasMedical && _configService.GetFeatureValue("estimateTreatmentCosts"))
+            primary.Add(FooterItem("EstimateTreatmentCostsPage_HeaderText", "EstimateCostPage", "estimate_cost", 6));
 
         PrimaryFooterMenuItems = new ObservableCollection<DashboardFooterMenuItem>(primary.OrderBy(i => i));
         SecondaryFooterMenuItems =
@@ -224,7 +228,12 @@ public partial class DashboardViewModel : ViewModelBase
     private Task FooterItemTapped(string route)
     {
         IsFooterOpen = false;
-        return GoToAsync(route);
+        // Find dentist shows the commercial or the Medicare FAQ, and the ASO member's guide, by the member's plans.
+        return GoToAsync(route, route != "FindDentistPage" ? null : new Dictionary<string, object>
+        {
+            { NavigationParametersConstants.IsFromCommercialDental, Family?.HasCommercialDentalPlan == true },
+            { NavigationParametersConstants.IsASOMember, Family?.HasActiveASOMemberPlan == true }
+        });
     }
 
     [RelayCommand]
