@@ -430,11 +430,12 @@ namespace Bradadex.Member.Mobile.Controls
 
     /// <summary>
     /// The index refers to SimplifiedItemSource but is applied to ItemsSource directly. This relies
-    /// on SetItemSource building one model per ItemsSource entry, in the same order.
+    /// on SetItemSource building one model per ItemsSource entry, in the same order. While nothing
+    /// is selected the unset index reads 0, so a first pick of the first row selects it too.
     /// </summary>
     private void ComboBoxDropdownListItemSelected(object sender, int index)
     {
-      if (index != this.SelectedItemIndex)
+      if (index != this.SelectedItemIndex || this.SelectedItem == null)
       {
         // Setting SelectedItem runs its changed callback, which updates SelectedItemText and
         // SelectedItemIndex before the command sees the item. Picking the current index only

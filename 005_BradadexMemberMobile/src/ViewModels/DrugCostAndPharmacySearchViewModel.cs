@@ -66,7 +66,7 @@ public partial class DrugCostAndPharmacySearchViewModel : ViewModelBase
     {
         IsLoading = true;
         await FetchFamilyAsync();
-        Members = new ObservableCollection<string>(Family?.FamilyMembers?.Select(m => m.FullName) ?? []);
+        Members = new ObservableCollection<string>(Family is null ? [] : [Family.ToMember().FullName, .. Family.FilteredFamilyMembers?.Select(m => m.FullName) ?? []]);
         SelectedMember ??= Members.FirstOrDefault();
         if (_reloadPrimaryPharmacy && Family is not null)
         {

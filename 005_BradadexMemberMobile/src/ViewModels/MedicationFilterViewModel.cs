@@ -73,7 +73,7 @@ public partial class MedicationFilterViewModel : ViewModelBase
     public override async Task InitializeAsync()
     {
         await FetchFamilyAsync();
-        MemberOrDependentList = new ObservableCollection<Models.Member>(Family?.FamilyMembers ?? []);
+        MemberOrDependentList = new ObservableCollection<Models.Member>(Family is null ? [] : [Family.ToMember(), .. Family.FilteredFamilyMembers ?? []]);
         HasDependentOlderThan12 = MemberOrDependentList.Any(m => m.Age >= 12 && m.IsSubscriber != true);
         Prescribers = new ObservableCollection<EnumModel<string>>(new[] { AllPrescribers }.Concat(_options.Prescribers ?? []).Where(p => !string.IsNullOrEmpty(p)).Distinct().Select(p => new EnumModel<string>(p)));
         SortByYears = new ObservableCollection<EnumModel<int>>(Enumerable.Range(0, YearsShown).Select(i => new EnumModel<int>(DateTime.Now.Year - i)));
