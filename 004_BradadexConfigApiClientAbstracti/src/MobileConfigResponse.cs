@@ -134,6 +134,12 @@ namespace Bradadex.Config.Api.Client.Abstractions
         [Newtonsoft.Json.JsonProperty("vitalityUrl", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string? VitalityUrl { get; set; }
 
+        [Newtonsoft.Json.JsonProperty("healthyDiscountsUrl", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string? HealthyDiscountsUrl { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("silverSneakersUrl", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string? SilverSneakersUrl { get; set; }
+
     }
 
 #pragma warning restore
