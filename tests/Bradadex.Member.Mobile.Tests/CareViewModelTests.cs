@@ -168,6 +168,23 @@ public class CareViewModelTests(DataBackendFixture backend) : IClassFixture<Data
 		Assert.False(Assert.IsType<PCPSearchViewMessage>(sent.Calls.Single(c => c.Name == nameof(IMessengerWrapper.Send)).Args[0]).ShowSearchView);
 	}
 
+	[Theory] // the sort and filter page's choices handed back: name parts, a spoken language, a gender
+	[InlineData("", "Provider", null, GenderType.NoPreferences, 4)]
+	[InlineData("", "Ortiz", null, GenderType.NoPreferences, 0)]
+	[InlineData("sample", "provider", "Spanish", GenderType.NoPreferences, 1)]
+	[InlineData("", "Provider", null, GenderType.Female, 0)]
+	public void PcpListAppliesTheSortAndFilterChoices(string first, string last, string? language, GenderType gender, int expected)
+	{
+		var vm = SelectPCP(InfrastructureServiceTests.Fake<IMessengerWrapper>.Create().Service);
+
+		vm.ApplyQueryAttributes(new Dictionary<string, object>
+		{
+			{ "ProviderFirstName", first }, { "ProviderLastName", last }, { "Language", language! }, { "Gender", gender }
+		});
+
+		Assert.Equal(expected, vm.PrimaryCareProviders.Count);
+	}
+
 	[Fact]
 	public async Task PcpSortAndFilterAppliesOnlyWithALastNameAndClearAllResetsTheGender()
 	{

@@ -36,6 +36,13 @@ public class MapperTests
         Assert.Equal((medicare, manageable), (plan.IsMedicarePlan, plan.CanVisionPlanBeManaged));
     }
 
+    [Theory] // commercial dental by the dental category (D and a digit); Rosa's Nations dental (DN15) is not
+    [InlineData("Dental", "D200", true)]
+    [InlineData("Dental", "DN15", false)]
+    [InlineData("Medical", "D200", false)]
+    public void CommercialDentalComesFromTheDentalCategory(string category, string bcat, bool commercial) =>
+        Assert.Equal(commercial, Mapper.Map<App.MemberPlan>(new Api.MemberPlan { ProductCatDesc = category, Bcat = bcat }).IsCommercialDental);
+
     [Fact]
     public void InboxThreadsMapWithStatusAndThreads()
     {
