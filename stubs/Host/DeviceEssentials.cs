@@ -1,12 +1,15 @@
 // The host stand-in for the phone's platform: the Essentials implementations the app resolves. The phone's
 // platform sets them; here they go in through the Essentials classes' internal SetDefault/SetCurrent (the
 // device's business, so the reflection stays here). Preferences and secure storage are kept in memory for the
-// run, the network is online, files live in a temp folder, and what the app asks the phone to open is printed.
+// run, the network is online, files live in a temp folder, what the app asks the phone to open is printed, and the
+// file and photo pickers pick the file the person names.
 using System.Reflection;
+using System.Reflection.Emit;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Devices;
+using Microsoft.Maui.Media;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 
@@ -14,6 +17,9 @@ namespace Bradadex.Host;
 
 public static class DeviceEssentials
 {
+	/// <summary>The file the person picks in the next file or photo picker the app opens (`pick <file>`); with none, the picker is cancelled.</summary>
+	public static string PickedFile { get; set; }
+
 	/// <summary>Sets every Essentials default the app resolves; the browser is the device's own (stubs/Device).</summary>
 	public static void Install(DeviceDispatcher dispatcher, IBrowser browser, Assembly app, TextWriter output)
 	{
@@ -34,6 +40,8 @@ public static class DeviceEssentials
 		Set(typeof(Email), "SetDefault", opener);
 		Set(typeof(Sms), "SetDefault", opener);
 		Set(typeof(Share), "SetDefault", opener);
+		Set(typeof(FilePicker), "SetDefault", new Picker());
+		Set(typeof(MediaPicker), "SetDefault", new Picker());
 		typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
 			.Invoke(null, [(Func<bool>)(() => !dispatcher.IsDispatchRequired), (Action<Action>)(a => dispatcher.Dispatch(a))]);
 	}
@@ -117,6 +125,59 @@ public static class DeviceEssentials
 		public string AppDataDirectory => Directory.CreateDirectory(Path.Combine(_root, "files")).FullName;
 		public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, filename)));
 		public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+	}
+
+	/// <summary>The phone's file and photo pickers: each gives the file the person named, once. The host has no camera.</summary>
+	private sealed class Picker : IFilePicker, IMediaPicker
+	{
+		// Essentials reads a picked file through its platform's code, which this build lacks (FileBase's internal
+		// PlatformOpenReadAsync throws): a picked file is of a type made here that reads it from its path, as the
+		// platform's file does.
+		private static readonly Func<string, FileResult> PickedFileOf = MakePickedFile();
+
+		private static Task<FileResult> Pick()
+		{
+			var path = PickedFile;
+			PickedFile = null;
+			return Task.FromResult(path == null ? null : PickedFileOf(path));
+		}
+
+		private static async Task<List<FileResult>> PickMany() => await Pick() is { } file ? [file] : [];
+
+		public Task<FileResult> PickAsync(PickOptions options = null) => Pick();
+		public async Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null) => await PickMany();
+		public bool IsCaptureSupported => false;
+		public Task<FileResult> PickPhotoAsync(MediaPickerOptions options = null) => Pick();
+		public Task<List<FileResult>> PickPhotosAsync(MediaPickerOptions options = null) => PickMany();
+		public Task<FileResult> PickVideoAsync(MediaPickerOptions options = null) => Pick();
+		public Task<List<FileResult>> PickVideosAsync(MediaPickerOptions options = null) => PickMany();
+		public Task<FileResult> CapturePhotoAsync(MediaPickerOptions options = null) => throw new FeatureNotSupportedException("the host has no camera");
+		public Task<FileResult> CaptureVideoAsync(MediaPickerOptions options = null) => throw new FeatureNotSupportedException("the host has no camera");
+
+		private static Task<Stream> OpenRead(FileBase file) => Task.FromResult<Stream>(File.OpenRead(file.FullPath));
+
+		// class PickedFile(string path) : FileResult(path) { override PlatformOpenReadAsync() => OpenRead(this); }
+		private static Func<string, FileResult> MakePickedFile()
+		{
+			var assembly = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("DevicePickedFile"), AssemblyBuilderAccess.Run);
+			foreach (var reached in new[] { typeof(FileBase), typeof(Picker) })
+				assembly.SetCustomAttribute(new CustomAttributeBuilder(typeof(System.Runtime.CompilerServices.IgnoresAccessChecksToAttribute).GetConstructor([typeof(string)])!, [reached.Assembly.GetName().Name]));
+			var type = assembly.DefineDynamicModule("DevicePickedFile").DefineType("PickedFile", TypeAttributes.Public | TypeAttributes.Sealed, typeof(FileResult));
+			var il = type.DefineConstructor(MethodAttributes.Public, CallingConventions.Standard, [typeof(string)]).GetILGenerator();
+			il.Emit(OpCodes.Ldarg_0);
+			il.Emit(OpCodes.Ldarg_1);
+			il.Emit(OpCodes.Call, typeof(FileResult).GetConstructor([typeof(string)])!);
+			il.Emit(OpCodes.Ret);
+			var platform = typeof(FileBase).GetMethod("PlatformOpenReadAsync", BindingFlags.Instance | BindingFlags.NonPublic)!;
+			var open = type.DefineMethod(platform.Name, MethodAttributes.Assembly | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(Task<Stream>), System.Type.EmptyTypes);
+			il = open.GetILGenerator();
+			il.Emit(OpCodes.Ldarg_0);
+			il.Emit(OpCodes.Call, typeof(Picker).GetMethod(nameof(OpenRead), BindingFlags.Static | BindingFlags.NonPublic)!);
+			il.Emit(OpCodes.Ret);
+			type.DefineMethodOverride(open, platform);
+			var made = type.CreateType();
+			return path => (FileResult)Activator.CreateInstance(made, path);
+		}
 	}
 
 	/// <summary>The apps the phone would open (launcher, dialer, e-mail, SMS, share sheet): each prints what it was given.</summary>

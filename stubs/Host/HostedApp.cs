@@ -140,7 +140,10 @@ public static class HostedApp
 				var (target, text) = SplitTarget(rest);
 				await TypeAsync(target, text);
 				return null;
-			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, go <route>, back, quit");
+			case "pick":
+				DeviceEssentials.PickedFile = File.Exists(rest) ? Path.GetFullPath(rest) : throw new FileNotFoundException($"no file '{rest}'");
+				return null;
+			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, pick <file>, go <route>, back, quit");
 		}
 		return Render();
 	}

@@ -1,0 +1,23 @@
+using Bradadex.Host;
+
+namespace Bradadex.Member.Mobile.Tests;
+
+/// <summary>Jobs that need the phone's own parts: its file picker, its network and its push service.</summary>
+public partial class JobTests
+{
+	[Fact] // J34: the picked file goes with the message and comes back as its attachment
+	public async Task MemberAttachesAFileToANewMessage()
+	{
+		var receipt = Path.Combine(Directory.CreateTempSubdirectory().FullName, "receipt.pdf");
+		File.WriteAllText(receipt, "%PDF-1.4");
+		await Go("MessagesPage");
+		await Tap("New");
+		await HostedApp.TypeAsync("Ask a question about your benefits", "Receipt");
+		await HostedApp.TypeAsync("Enter your message to the Customer Care Team", "My receipt is attached.");
+		await Tap("Upload");
+		await HostedApp.RunAsync($"pick {receipt}");
+		Shows(await Tap("Media files"), "receipt.pdf");
+		await Tap("btn_NewMessagePage_SendMessage");
+		Shows(await Tap("View Attachments"), "(MessageThreadPage)", "receipt.pdf");
+	}
+}
