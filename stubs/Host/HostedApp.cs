@@ -140,7 +140,10 @@ public static class HostedApp
 				var (target, text) = SplitTarget(rest);
 				await TypeAsync(target, text);
 				return null;
-			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, go <route>, back, quit");
+			case "pick":
+				DeviceEssentials.PickedFile = File.Exists(rest) ? Path.GetFullPath(rest) : throw new FileNotFoundException($"no file '{rest}'");
+				return null;
+			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, pick <file>, go <route>, back, quit");
 		}
 		return Render();
 	}
@@ -172,7 +175,7 @@ public static class HostedApp
 		for (var n = words.Length - 1; n > 1; n--)
 		{
 			var target = string.Join(' ', words[..n]);
-			if (OnUi(() => PageText.Walk(Popups().LastOrDefault() ?? (Element)CurrentPage).Any(e => e is InputView or Picker && PageText.Names(e, target))).GetAwaiter().GetResult())
+			if (OnUi(() => PageText.Entries(Popups().LastOrDefault() ?? (Element)CurrentPage, target).Any()).GetAwaiter().GetResult())
 				return (target, string.Join(' ', words[n..]));
 		}
 		return (words[0], string.Join(' ', words.Skip(1)));
