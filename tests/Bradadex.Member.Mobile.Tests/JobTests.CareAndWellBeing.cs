@@ -94,4 +94,31 @@ public partial class JobTests
 		await Tap("combobox_WellBeingReimbursements_PlanYears");
 		Shows(await Tap("2025"), "2025\n$150.00\n$150.00\n$0.00");
 	}
+
+	[Fact] // J31: a reimbursement request goes from the address to the signature; the claim it files is listed
+	public async Task MemberRequestsAReimbursement()
+	{
+		var receipt = Path.Combine(Directory.CreateTempSubdirectory().FullName, "receipt.pdf");
+		File.WriteAllText(receipt, "%PDF-1.4");
+		await Go("//LoginPage/DashboardPage");
+		await Tap("Well-being");
+		await Tap("Get reimbursed");
+		await Tap("Reimbursement confirm my address");
+		await HostedApp.TypeAsync("Reimbursement add purchase details item or service placeholder", "Yoga class pass");
+		await Tap("Reimbursement continue");
+		await Tap("Physical");
+		await Tap("Reimbursement continue");
+		await HostedApp.TypeAsync("Reimbursement date cost purchase date placeholder", DateTime.Today.AddDays(-5).ToString("MM/dd/yyyy"));
+		await HostedApp.TypeAsync("Reimbursement date cost item or service cost placeholder", "45.00");
+		await Tap("Reimbursement continue");
+		await Tap("Add a receipt");
+		await HostedApp.RunAsync($"pick {receipt}");
+		await Tap("Choose a file");
+		Shows(await Tap("Reimbursement continue"), "(ReviewRequestPage)", "Yoga class pass", "Physical", "Paid $45.00", "receipt.pdf");
+		await Tap("Reimbursement continue");
+		await HostedApp.TypeAsync("Reimbursement signature first and last name", "Jane Rivera");
+		await Tap("IsCheckedTermsAndConditions");
+		Shows(await Tap("Reimbursement submit"), "(ThankYouPage)", "Your reimbursement request has been submitted.");
+		Shows(await Tap("View claims"), "(ClaimsPage)", "| Physical |");
+	}
 }
