@@ -198,7 +198,9 @@ public class CareViewModelTests(DataBackendFixture backend) : IClassFixture<Data
 		vm.ProviderLastName.Value = "Smith";
 		await vm.ApplyCommand.ExecuteAsync(null);
 		Assert.True(vm.ProviderLastName.IsValid);
-		Assert.Single(_navigation.Fake.Calls, c => c.Name == nameof(INavigationService.PopAsync));
+		var back = Assert.Single(_navigation.Fake.Calls, c => c.Name == nameof(INavigationService.GoToAsync));
+		var handed = Assert.IsAssignableFrom<IDictionary<string, object>>(back.Args[1]);
+		Assert.Equal(("..", "Smith", GenderType.Female), (back.Args[0], handed["ProviderLastName"], handed["Gender"]));
 
 		vm.ClearAllCommand.Execute(null);
 		Assert.Equal((GenderType.NoPreferences, ""), (vm.SelectedGender, vm.ProviderLastName.Value));

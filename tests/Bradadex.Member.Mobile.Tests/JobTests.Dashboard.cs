@@ -33,7 +33,7 @@ public partial class JobTests
 	{
 		await Go("//LoginPage/DashboardPage");
 		await Tap("Dental");
-		Shows(await Tap("Benefits and coverage"), "(BenefitsAndCoveragePage)", "[switch on ]", "Effective date", "Plan year");
+		Shows(await Tap("Benefits and coverage"), "(BenefitsAndCoveragePage)", "[switch on IsDentalTabExpanded]", "Effective date", "Plan year");
 	}
 
 	[Theory] // J10: the Vision tab's manage button opens EyeMed's site, the Medicare one for a Medicare member
