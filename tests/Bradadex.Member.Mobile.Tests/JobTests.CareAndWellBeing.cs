@@ -38,10 +38,14 @@ public partial class JobTests
 	[Fact] // vendor rows of behavioral health and Little Footprints open their vendor
 	public async Task VendorRowsOpenTheirVendor()
 	{
-		await Go("VirtualCarePage");
-		await Tap("Card behavioral");
+		await Go("//LoginPage/DashboardPage");
+		await Tap("Medical");
+		await Tap("All virtual care options");
+		await Tap("Behavioral health");
 		Shows(await Tap("Brave Health"), "(VirtualCareTypeDetailsV2Page)", "Brave Health");
-		await Go("WomensHealthPage");
+		await HostedApp.BackAsync();
+		await HostedApp.BackAsync();
+		await Tap("Women health");
 		await Tap("Little Footprints");
 		Shows(await Tap("Corporate Lactation Services"), "(VirtualCareTypeDetailsV2Page)", "LF CLS infant feeding support");
 	}
