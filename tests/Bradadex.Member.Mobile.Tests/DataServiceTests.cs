@@ -116,6 +116,16 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 		Assert.Equal(2, _requests);
 	}
 
+	[Fact]
+	public async Task HeartbeatIsNeverAnsweredFromTheCache()
+	{
+		var portal = Portal(Jane);
+
+		await portal.HealthCheckAuthenticatedAsync("200");
+		await portal.HealthCheckAuthenticatedAsync("200");
+		Assert.Equal(2, _requests);
+	}
+
 	[Theory]
 	[InlineData(ClaimsConstants.ClaimTypeFilter.AllTypes, false, 7)]
 	[InlineData(ClaimsConstants.ClaimTypeFilter.AllTypes, true, 8)]

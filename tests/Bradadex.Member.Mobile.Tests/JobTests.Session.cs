@@ -12,4 +12,13 @@ public partial class JobTests
 		await HostedApp.TypeAsync("Search", "");
 		Shows(await Tap("Pharmacy results"), "(PharmacySearchPage)", "Zip code error");
 	}
+
+	[Fact] // J39: the contact page shows the saved number at once
+	public async Task SavedPhoneShowsOnTheContactPage()
+	{
+		await Go("UpdateContactInformationPage");
+		await Tap("Contact phone numbers");
+		await HostedApp.TypeAsync("entry_UpdatePhoneNumbers_PrimaryPhoneNumber", "518-555-0177");
+		Shows(await Tap("Save changes"), "(UpdateContactInformationPage)", "518-555-0177");
+	}
 }

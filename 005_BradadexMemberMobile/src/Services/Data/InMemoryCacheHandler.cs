@@ -1,11 +1,13 @@
 using Bradadex.Common.Abstractions;
 using Bradadex.Member.Mobile.Services.Cache;
+using Bradadex.Services.MemberPortalApi;
 
 namespace Bradadex.Member.Mobile.Services.Data
 {
     /// <summary>
     /// Keeps successful GET answers of the member portal in memory for a few minutes and answers
-    /// repeated requests from there. A request carrying the X-Force-Refresh header (see
+    /// repeated requests from there, until a successful write drops them; health checks are never
+    /// kept. A request carrying the X-Force-Refresh header (see
     /// BaseService.ConfigRequest) skips the cache and stores the fresh answer. Answers are kept per
     /// bearer token, so one member never gets another's data.
     /// </summary>
@@ -26,6 +28,16 @@ namespace Bradadex.Member.Mobile.Services.Data
         {
             var forceRefresh = request.Headers.Remove(InternalHeader.XForceRefresh);
             if (request.Method != HttpMethod.Get)
+            {
+                // A successful write makes the kept answers stale.
+                var written = await base.SendAsync(request, cancellationToken);
+                if (written.IsSuccessStatusCode)
+                    _cacheProvider.ClearCache();
+                return written;
+            }
+
+            // Health checks (the session heartbeat) always reach the backend.
+            if (request.RequestUri?.AbsolutePath.Contains(MemberPortalRoutes.HealthCheck) == true)
                 return await base.SendAsync(request, cancellationToken);
 
             var key = _cacheKeysProvider.GetKey(request) + "AUTH_" + request.Headers.Authorization;
