@@ -825,8 +825,8 @@ public static class MauiProgram
 	{
 		builder.RegisterConfigurations();
 
-		// AutoMapper
-		builder.Services.AddAutoMapper(typeof(MauiProgram));
+		// AutoMapper; a null list stays null, so an update leaves the lists it does not send alone
+		builder.Services.AddAutoMapper(cfg => cfg.AllowNullCollections = true, typeof(MauiProgram));
 
 		// IB2C Authentication
 		builder.Services.AddSingleton<IB2CAuthenticationServiceWrapper, B2CAuthenticationServiceWrapper>();

@@ -1,4 +1,6 @@
 using Bradadex.Host;
+using Bradadex.Member.Mobile.Services.Data;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Bradadex.Member.Mobile.Tests;
 
@@ -13,12 +15,14 @@ public partial class JobTests
 		Shows(await Tap("Pharmacy results"), "(PharmacySearchPage)", "Zip code error");
 	}
 
-	[Fact] // J39: the contact page shows the saved number at once
+	[Fact] // J39: the contact page shows the saved number at once; the member's topic preferences are kept
 	public async Task SavedPhoneShowsOnTheContactPage()
 	{
 		await Go("UpdateContactInformationPage");
 		await Tap("Contact phone numbers");
 		await HostedApp.TypeAsync("entry_UpdatePhoneNumbers_PrimaryPhoneNumber", "518-555-0177");
 		Shows(await Tap("Save changes"), "(UpdateContactInformationPage)", "518-555-0177");
+		var profile = await HostedApp.MauiApp.Services.GetRequiredService<IProfileAndSettingsService>().GetProfileAndSettingsAsync();
+		Assert.Equal(["Email", "Text"], profile!.Value!.CommunicationPreferences.UpdatesAndInsights.CareManagementMoC);
 	}
 }
