@@ -25,4 +25,13 @@ public partial class JobTests
 		var profile = await HostedApp.MauiApp.Services.GetRequiredService<IProfileAndSettingsService>().GetProfileAndSettingsAsync();
 		Assert.Equal(["Email", "Text"], profile!.Value!.CommunicationPreferences.UpdatesAndInsights.CareManagementMoC);
 	}
+
+	[Fact] // J4: after signing out, another member signs in
+	public async Task AnotherMemberSignsInAfterSignOut()
+	{
+		await Go("ProfilePage");
+		await Tap("Sign out");
+		await HostedApp.SignInAsync("max");
+		Shows(HostedApp.Render(), "(DashboardPage)", "Hi, Max");
+	}
 }

@@ -64,7 +64,8 @@ public class SignInFlowTests(SignInBackendFixture backend) : IClassFixture<SignI
 		var (navigation, calls) = InfrastructureServiceTests.Fake<INavigationService>.Create();
 		var vm = new ProfileViewModel(InfrastructureServiceTests.Fake<IAnalyticsService>.Create().Service, service, InfrastructureServiceTests.Fake<ICommunicationService>.Create().Service,
 			InfrastructureServiceTests.Fake<IFamilyService>.Create().Service, navigation, InfrastructureServiceTests.Fake<ITestableLogger<ProfileViewModel>>.Create().Service,
-			InfrastructureServiceTests.Fake<IVersionTrackingService>.Create().Service, InfrastructureServiceTests.Fake<IConfigService>.Create().Service, new MemoryPreferences());
+			InfrastructureServiceTests.Fake<IVersionTrackingService>.Create().Service, InfrastructureServiceTests.Fake<IConfigService>.Create().Service, new MemoryPreferences(),
+			InfrastructureServiceTests.Fake<IBackgroundService>.Create().Service, InfrastructureServiceTests.Fake<IWebViewService>.Create().Service);
 
 		await vm.LogoutCommand.ExecuteAsync(null);
 

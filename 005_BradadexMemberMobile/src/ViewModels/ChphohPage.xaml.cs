@@ -20,7 +20,9 @@ public partial class ChphohViewModel(
     ManageMyPlanCardViewModel manageMyPlanCardViewModel,
     ITestableLogger<ChphohViewModel> logger,
     IAnalyticsService analyticsService,
-    IConfigService configService)
+    IConfigService configService,
+    IBackgroundService backgroundService,
+    IWebViewService webViewService)
     : ViewModelBase(communicationService: communicationService, logger: logger,
         navigationService: navigationService, familyService: familyService, analyticsService: analyticsService)
 {
@@ -53,6 +55,9 @@ public partial class ChphohViewModel(
         bool success = await _authenticationService.SignOutAsync(true);
         if (success)
         {
+            // Sign-out ends the session and the web views' session too.
+            backgroundService.StopSession();
+            webViewService.ResetWebSession();
             // The "///" route makes the login page the new shell root, so back navigation cannot
             // return to the dashboard.
             await GoToAsync("///LoginPage");

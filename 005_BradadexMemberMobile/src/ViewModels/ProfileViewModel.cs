@@ -22,6 +22,8 @@ public partial class ProfileViewModel : ViewModelBase
     private readonly IVersionTrackingService _versionTrackingService;
 		private readonly IConfigService _configService;
     private readonly IPreferences _preferences;
+    private readonly IBackgroundService _backgroundService;
+    private readonly IWebViewService _webViewService;
     private bool _showCommunicationLanguage;
 
     [ObservableProperty]
@@ -50,9 +52,13 @@ public partial class ProfileViewModel : ViewModelBase
         ITestableLogger<ProfileViewModel> logger,
         IVersionTrackingService versionTrackingService,
         IConfigService configService,
-        IPreferences preferences) :
+        IPreferences preferences,
+        IBackgroundService backgroundService,
+        IWebViewService webViewService) :
         base(communicationService, logger, navigationService, familyService, analyticsService)
     {
+        _backgroundService = backgroundService;
+        _webViewService = webViewService;
         _authenticationService = authenticationService;
         _versionTrackingService = versionTrackingService;
 				_configService = configService;
@@ -126,6 +132,10 @@ public partial class ProfileViewModel : ViewModelBase
         // so back navigation cannot return to the profile screen.
         if (await _authenticationService.SignOutAsync(true))
         {
+            // Sign-out ends the session and the web views' session too, so the next sign-in
+            // starts both afresh.
+            _backgroundService.StopSession();
+            _webViewService.ResetWebSession();
             await GoToAsync($"///{nameof(LoginPage)}");
             Logger.LogInformation("Log out successful");
         }
