@@ -33,7 +33,7 @@ public class BenefitsAndLimitsViewModelTests(DataBackendFixture backend) : IClas
 		return new MemberPortalClient(http, NullLogger<MemberPortalClient>.Instance);
 	}
 
-	private FamilyService Family(string mpi) => new(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, Client(mpi), Mapper);
+	private FamilyService Family(string mpi) => new(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, new(() => Client(mpi)), Mapper);
 
 	private DeductiblesAndLimitsService Deductibles(string mpi) => new(new DataServiceTests.NoAnalytics(), NullLogger<DeductiblesAndLimitsService>.Instance, Mapper, Client(mpi));
 

@@ -36,7 +36,7 @@ public class CareViewModelTests(DataBackendFixture backend) : IClassFixture<Data
 		var http = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/memberportal/") };
 		var token = new JwtSecurityTokenHandler().WriteToken(new JwtSecurityToken(claims: [new System.Security.Claims.Claim("patient", mpi)]));
 		http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
-		return new FamilyService(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, new MemberPortalClient(http, NullLogger<MemberPortalClient>.Instance), Mapper);
+		return new FamilyService(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, new(() => new MemberPortalClient(http, NullLogger<MemberPortalClient>.Instance)), Mapper);
 	}
 
 	private static TestableLogger<T> Log<T>() where T : class => new(NullLogger<T>.Instance);

@@ -47,7 +47,7 @@ public class ClaimsViewModelTests(DataBackendFixture backend) : IClassFixture<Da
 	private MemberPortalClient Portal(string mpi) => new(new HttpClient(new Bearer(mpi) { InnerHandler = new HttpClientHandler() })
 		{ BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/memberportal/") }, NullLogger<MemberPortalClient>.Instance);
 
-	private FamilyService Family(string mpi) => new(Fake<IAnalyticsService>.Create().Service, NullLogger<FamilyService>.Instance, Portal(mpi), Mapper);
+	private FamilyService Family(string mpi) => new(Fake<IAnalyticsService>.Create().Service, NullLogger<FamilyService>.Instance, new(() => Portal(mpi)), Mapper);
 
 	private ClaimService Claims(string mpi) => new(Fake<IAnalyticsService>.Create().Service, NullLogger<ClaimService>.Instance, Portal(mpi), Mapper,
 		new FileDirectoryService(new TempFileSystem(), Fake<ILauncher>.Create().Service, Fake<ITestableLogger<FileDirectoryService>>.Create().Service));

@@ -45,9 +45,9 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 		configHttp.DefaultRequestHeaders.Add("Ocp-Apim-Subscription-Key", "local-dev-key");
 		var config = new ConfigService(new ConfigApiClient(configHttp), new ConfigurationBuilder().Build(), NullLogger<ConfigService>.Instance);
 		var analytics = new DataServiceTests.NoAnalytics();
-		var family = new FamilyService(analytics, NullLogger<FamilyService>.Instance, portal, Mapper);
+		var family = new FamilyService(analytics, NullLogger<FamilyService>.Instance, new(() => portal), Mapper);
 		var preferences = new Preferences { ["DebugOnboardingEnabledPreference"] = onboarding };
-		var onboardingService = new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, portal, preferences, config, null!, family, null!);
+		var onboardingService = new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, new(() => portal), preferences, config, null!, family, null!);
 		var versioning = new AppVersioningService(analytics, new VersionApiClient($"http://127.0.0.1:{backend.Port}/version/", "local-dev-key", NullLogger<VersionApiClient>.Instance),
 			NullLogger<AppVersioningService>.Instance, new Version(version));
 		return new LoginViewModel(auth, config, versioning, onboardingService, _jobs, new Lazy<IPushNotificationService>(_jobs), _jobs, new Online(),
@@ -117,7 +117,7 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 		var configHttp = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/config/") };
 		configHttp.DefaultRequestHeaders.Add("Ocp-Apim-Subscription-Key", "local-dev-key");
 		var config = new ConfigService(new ConfigApiClient(configHttp), new ConfigurationBuilder().Build(), NullLogger<ConfigService>.Instance);
-		return (auth, portal, config, new FamilyService(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, portal, Mapper));
+		return (auth, portal, config, new FamilyService(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, new(() => portal), Mapper));
 	}
 
 	[Fact]
@@ -167,9 +167,9 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 	{
 		var (auth, portal, config, family) = await SignedInServices("100268882", RoleConstants.Member);
 		var analytics = new DataServiceTests.NoAnalytics();
-		var onboarding = new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, portal, new Preferences(), config,
-			new WellBeingService(analytics, NullLogger<WellBeingService>.Instance, portal, Mapper), family,
-			new ProfileAndSettingsService(analytics, NullLogger<ProfileAndSettingsService>.Instance, portal, Mapper));
+		var onboarding = new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, new(() => portal), new Preferences(), config,
+			new WellBeingService(analytics, NullLogger<WellBeingService>.Instance, new(() => portal), Mapper), family,
+			new ProfileAndSettingsService(analytics, NullLogger<ProfileAndSettingsService>.Instance, new(() => portal), Mapper));
 		Assert.True(await onboarding.LoadOnboardingData(await family.GetFamilyAsync()));
 		while (onboarding.IsIdCardLoading)
 			await Task.Delay(20);

@@ -43,7 +43,7 @@ public class DataServiceJobTests(DataBackendFixture backend) : IClassFixture<Dat
 	public async Task InboxListsTheFamilysThreadsAndANewThreadReadsBack()
 	{
 		var portal = Portal();
-		var family = await new FamilyService(new NoAnalytics(), NullLogger<FamilyService>.Instance, portal, Mapper).GetFamilyAsync();
+		var family = await new FamilyService(new NoAnalytics(), NullLogger<FamilyService>.Instance, new(() => portal), Mapper).GetFamilyAsync();
 		var service = new SecureMessageService(new NoAnalytics(), NullLogger<SecureMessageService>.Instance, portal, Mapper);
 
 		var inbox = await service.GetInboxThreads(family);
@@ -73,7 +73,7 @@ public class DataServiceJobTests(DataBackendFixture backend) : IClassFixture<Dat
 	public async Task EmailAndPhoneUpdatesReadBackInProfileAndPreferences()
 	{
 		var portal = Portal();
-		var profile = new ProfileAndSettingsService(new NoAnalytics(), NullLogger<ProfileAndSettingsService>.Instance, portal, Mapper);
+		var profile = new ProfileAndSettingsService(new NoAnalytics(), NullLogger<ProfileAndSettingsService>.Instance, new(() => portal), Mapper);
 		var preferences = new CommPrefsService(new NoAnalytics(), NullLogger<CommPrefsService>.Instance, portal, Mapper);
 
 		Assert.True(await profile.UpdateProfileAndSettingsAsync(new UpdateProfileAndSettings { Email = "jane.new@example.com" }));

@@ -80,10 +80,10 @@ public class DataServiceTests(DataBackendFixture backend) : IClassFixture<DataBa
 		return new MemberPortalClient(new HttpClient(chain) { BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/memberportal/") }, NullLogger<MemberPortalClient>.Instance);
 	}
 
-	private FamilyService Family(string? mpi) => new(new NoAnalytics(), NullLogger<FamilyService>.Instance, Portal(mpi), Mapper);
+	private FamilyService Family(string? mpi) => new(new NoAnalytics(), NullLogger<FamilyService>.Instance, new(() => Portal(mpi)), Mapper);
 	private ClaimService Claims(string? mpi) => new(new NoAnalytics(), NullLogger<ClaimService>.Instance, Portal(mpi), Mapper, null!);
 	private NationsService Nations(string? mpi) => new(new NoAnalytics(), NullLogger<NationsService>.Instance, Portal(mpi), Mapper);
-	internal WellBeingService WellBeing(string? mpi) => new(new NoAnalytics(), NullLogger<WellBeingService>.Instance, Portal(mpi), Mapper);
+	internal WellBeingService WellBeing(string? mpi) => new(new NoAnalytics(), NullLogger<WellBeingService>.Instance, new(() => Portal(mpi)), Mapper);
 
 	[Fact]
 	public async Task FamilyAndPlansLoadForJane()

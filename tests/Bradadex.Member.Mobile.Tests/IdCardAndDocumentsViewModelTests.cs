@@ -28,7 +28,7 @@ public class IdCardAndDocumentsViewModelTests(DataBackendFixture backend) : ICla
 	private MemberPortalClient Portal() => new(new HttpClient(new Bearer(Jane) { InnerHandler = new HttpClientHandler() })
 		{ BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/memberportal/") }, NullLogger<MemberPortalClient>.Instance);
 
-	private FamilyService Family() => new(Fake<IAnalyticsService>.Create().Service, NullLogger<FamilyService>.Instance, Portal(), Mapper);
+	private FamilyService Family() => new(Fake<IAnalyticsService>.Create().Service, NullLogger<FamilyService>.Instance, new(() => Portal()), Mapper);
 
 	private static T Stub<T>() where T : class => Fake<T>.Create().Service;
 

@@ -1,4 +1,5 @@
 using Bradadex.Host;
+using Bradadex.Member.Mobile.Models.Config;
 using Bradadex.Member.Mobile.Services.Data;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -33,5 +34,19 @@ public partial class JobTests
 		await Tap("Sign out");
 		await HostedApp.SignInAsync("max");
 		Shows(HostedApp.Render(), "(DashboardPage)", "Hi, Max");
+	}
+
+	[Fact] // J5: the config API refuses the app's key; the app starts and the login page tells of the error
+	public async Task RefusedConfigShowsTheErrorOnTheLoginPage()
+	{
+		HostedApp.Output = _device;
+		HostedApp.Start(() =>
+		{
+			var app = MauiProgram.CreateMauiApp();
+			app.Services.GetRequiredService<Settings>().ConfigApiSubscriptionKey = "wrong-key";
+			return app;
+		}, "jane");
+		await HostedApp.SignInAsync("jane");
+		Shows(HostedApp.Render(), "(LoginPage)", "Message line 1");
 	}
 }

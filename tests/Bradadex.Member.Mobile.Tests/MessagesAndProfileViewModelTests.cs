@@ -34,7 +34,7 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 	private MemberPortalClient Portal(string mpi) => new(new HttpClient(new Bearer(mpi) { InnerHandler = new HttpClientHandler() })
 		{ BaseAddress = new Uri($"http://127.0.0.1:{backend.Port}/memberportal/") }, NullLogger<MemberPortalClient>.Instance);
 
-	private FamilyService Family(string mpi) => new(Fake<IAnalyticsService>.Create().Service, NullLogger<FamilyService>.Instance, Portal(mpi), Mapper);
+	private FamilyService Family(string mpi) => new(Fake<IAnalyticsService>.Create().Service, NullLogger<FamilyService>.Instance, new(() => Portal(mpi)), Mapper);
 
 	private static ITestableLogger<T> Log<T>() where T : class => Fake<ITestableLogger<T>>.Create().Service;
 
@@ -187,7 +187,7 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 
 	private UpdateEmailViewModel UpdateEmail(string mpi, out ProfileAndSettingsService profile)
 	{
-		profile = new ProfileAndSettingsService(Fake<IAnalyticsService>.Create().Service, NullLogger<ProfileAndSettingsService>.Instance, Portal(mpi), Mapper);
+		profile = new ProfileAndSettingsService(Fake<IAnalyticsService>.Create().Service, NullLogger<ProfileAndSettingsService>.Instance, new(() => Portal(mpi)), Mapper);
 		var vm = new UpdateEmailViewModel(Fake<IAnalyticsService>.Create().Service, Fake<ICommunicationService>.Create().Service, _navigation.Service,
 			Log<UpdateEmailViewModel>(), profile, Fake<IDialogService>.Create().Service, LocalizationManager.Current);
 		vm.ApplyQueryAttributes(new Dictionary<string, object> { ["EmailAddress"] = "jane@example.com" });
@@ -324,7 +324,7 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 	private UpdatePhoneNumbersViewModel Phones(string mpi, out ProfileAndSettingsService profile) =>
 		new(Fake<IAnalyticsService>.Create().Service, Family(mpi), Log<UpdatePhoneNumbersViewModel>(), _navigation.Service, Fake<ICommunicationService>.Create().Service,
 			Fake<IDialogService>.Create().Service, LocalizationManager.Current,
-			profile = new ProfileAndSettingsService(Fake<IAnalyticsService>.Create().Service, NullLogger<ProfileAndSettingsService>.Instance, Portal(mpi), Mapper));
+			profile = new ProfileAndSettingsService(Fake<IAnalyticsService>.Create().Service, NullLogger<ProfileAndSettingsService>.Instance, new(() => Portal(mpi)), Mapper));
 
 	[Fact]
 	public async Task SavedPhoneNumbersAreKeptByTheBackendWithTheirType()

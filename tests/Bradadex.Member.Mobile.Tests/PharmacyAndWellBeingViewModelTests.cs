@@ -103,7 +103,7 @@ public class PharmacyAndWellBeingViewModelTests(DataBackendFixture backend) : IC
 	[Fact]
 	public async Task SignatureNeedsNameAndTermsThenSubmitsToThePortal()
 	{
-		var wellBeing = new WellBeingService(new DataServiceTests.NoAnalytics(), NullLogger<WellBeingService>.Instance, Portal(Jane), Mapper);
+		var wellBeing = new WellBeingService(new DataServiceTests.NoAnalytics(), NullLogger<WellBeingService>.Instance, new(() => Portal(Jane)), Mapper);
 		var vm = new SignatureViewModel(Communication, Navigation(), Log<SignatureViewModel>(), new DataServiceTests.NoAnalytics(), wellBeing, Dialogs, LocalizationManager.Current);
 		vm.ApplyQueryAttributes(new Dictionary<string, object>
 		{

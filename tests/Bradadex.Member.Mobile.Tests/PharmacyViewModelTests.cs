@@ -33,7 +33,7 @@ public class PharmacyViewModelTests(DataBackendFixture backend) : IClassFixture<
 		return new MemberPortalClient(http, NullLogger<MemberPortalClient>.Instance);
 	}
 
-	private FamilyService Family(string mpi) => new(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, Portal(mpi), Mapper);
+	private FamilyService Family(string mpi) => new(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, new(() => Portal(mpi)), Mapper);
 	private CvsService Cvs(string mpi) => new(new DataServiceTests.NoAnalytics(), new DateTimeWrapper(), NullLogger<ICvsService>.Instance, Mapper, Portal(mpi));
 	private static ICommunicationService Communication => InfrastructureServiceTests.Fake<ICommunicationService>.Create().Service;
 	private static T Fake<T>() where T : class => InfrastructureServiceTests.Fake<T>.Create().Service;

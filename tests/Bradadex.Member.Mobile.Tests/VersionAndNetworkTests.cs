@@ -28,7 +28,7 @@ public class VersionAndNetworkTests(DataBackendFixture backend) : IClassFixture<
 	{
 		var portal = new MemberPortalClient(new HttpClient { BaseAddress = new Uri("http://127.0.0.1:9/memberportal/") }, NullLogger<MemberPortalClient>.Instance);
 		var mapper = new MapperConfiguration(cfg => cfg.AddMaps(typeof(FamilyProfile).Assembly)).CreateMapper();
-		var family = new FamilyService(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, portal, mapper);
+		var family = new FamilyService(new DataServiceTests.NoAnalytics(), NullLogger<FamilyService>.Instance, new(() => portal), mapper);
 
 		Assert.Null(await family.GetFamilyAsync());
 	}

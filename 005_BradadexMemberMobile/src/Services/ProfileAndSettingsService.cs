@@ -11,10 +11,10 @@ namespace Bradadex.Member.Mobile.Services;
 /// <inheritdoc cref="IProfileAndSettingsService" />
 public class ProfileAndSettingsService : BaseService, IProfileAndSettingsService
 {
-    private readonly IMemberPortalClient _memberPortalClient;
+    private readonly Lazy<IMemberPortalClient> _memberPortalClient;
     private readonly IMapper _mapper;
 
-    public ProfileAndSettingsService(IAnalyticsService analyticsService, ILogger<ProfileAndSettingsService> logger, IMemberPortalClient memberPortalClient, IMapper mapper)
+    public ProfileAndSettingsService(IAnalyticsService analyticsService, ILogger<ProfileAndSettingsService> logger, Lazy<IMemberPortalClient> memberPortalClient, IMapper mapper)
         : base(analyticsService, logger)
     {
         _memberPortalClient = memberPortalClient;
@@ -27,7 +27,7 @@ public class ProfileAndSettingsService : BaseService, IProfileAndSettingsService
     {
         return await CallAsync<ProfileAndSettings>(async () =>
         {
-            var response = await _memberPortalClient.GetProfileAndSettingsAsync(cancellationToken);
+            var response = await _memberPortalClient.Value.GetProfileAndSettingsAsync(cancellationToken);
 
             // Only a successful answer with data is mapped; anything else is a failed result.
             if (response?.Data == null || response.IsSuccessful != true)
@@ -42,7 +42,7 @@ public class ProfileAndSettingsService : BaseService, IProfileAndSettingsService
         // The portal answers no content; the update counts as done when the call does not fail.
         var response = await CallAsync<bool>(async () =>
         {
-            await _memberPortalClient.UpdateProfileAndSettingsAsync(_mapper.Map<UpdateProfileAndSettingsRequest>(body));
+            await _memberPortalClient.Value.UpdateProfileAndSettingsAsync(_mapper.Map<UpdateProfileAndSettingsRequest>(body));
             return true;
         }, nameof(UpdateProfileAndSettingsAsync));
 

@@ -20,13 +20,15 @@ namespace Bradadex.Member.Mobile.Services.Data
         // The claim types of the claims filter, as plan categories (Medical, Dental, Pharmacy...).
         private static readonly string[] ClaimPlanCategories = Enum.GetNames(typeof(ClaimsConstants.ClaimTypeFilter));
 
-        private IMemberPortalClient PortalApiClient;
+        private readonly Lazy<IMemberPortalClient> _client;
+        private IMemberPortalClient PortalApiClient => _client.Value;
         private IMapper _mapper;
 
-        public FamilyService(IAnalyticsService analyticsService, ILogger<FamilyService> logger, IMemberPortalClient client, IMapper mapper)
+        public FamilyService(IAnalyticsService analyticsService, ILogger<FamilyService> logger, Lazy<IMemberPortalClient> client, IMapper mapper)
             : base(analyticsService, logger)
         {
-            PortalApiClient = client;
+            // The client is built on first use, so the service can be built before the config is.
+            _client = client;
             _mapper = mapper;
         }
 

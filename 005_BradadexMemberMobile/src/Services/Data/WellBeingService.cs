@@ -13,12 +13,13 @@ namespace Bradadex.Member.Mobile.Services.Data
     /// </summary>
     public class WellBeingService : BaseService, IWellBeingService
     {
-        private IMemberPortalClient PortalApiClient;
+        private readonly Lazy<IMemberPortalClient> _client;
+        private IMemberPortalClient PortalApiClient => _client.Value;
         private IMapper _mapper;
-        public WellBeingService(IAnalyticsService analyticsService, ILogger<WellBeingService> logger, IMemberPortalClient client, IMapper mapper)
+        public WellBeingService(IAnalyticsService analyticsService, ILogger<WellBeingService> logger, Lazy<IMemberPortalClient> client, IMapper mapper)
             :base(analyticsService, logger)
         {
-            PortalApiClient = client;
+            _client = client;
             _mapper = mapper;
         }
         public async Task<WellBeingLimitsResultData> GetWellBeingLimitsAsync()

@@ -11,7 +11,7 @@ namespace Bradadex.Member.Mobile.Services.Onboarding;
 
 public class OnboardingService : BaseService, IOnboardingService
 {
-    private readonly IMemberPortalClient _memberPortalClient;
+    private readonly Lazy<IMemberPortalClient> _memberPortalClient;
     private readonly IWellBeingService _wellBeingService;
     private readonly IAnalyticsService _analyticsService;
     private readonly ILogger<OnboardingService> _logger;
@@ -26,7 +26,7 @@ public class OnboardingService : BaseService, IOnboardingService
         IAnalyticsService analyticsService,
         Services.Authentication.IBradenoAuthenticationService authenticationService,
         ILogger<OnboardingService> logger,
-        IMemberPortalClient memberPortalClient,
+        Lazy<IMemberPortalClient> memberPortalClient,
         IPreferences preferences,
         IConfigService configService,
         IWellBeingService wellBeingService,
@@ -65,7 +65,7 @@ public class OnboardingService : BaseService, IOnboardingService
             if (IsOnboardingEnabled() && IsUserOnboardingEligible(family))
             {
                 BradadexResult_onboardingNavigationResponse onboardingDecision =
-                    await _memberPortalClient.GetOnboardingNavigationAsync();
+                    await _memberPortalClient.Value.GetOnboardingNavigationAsync();
                 // A null response or null Data counts as "don't show".
                 bool result = onboardingDecision?.Data?.ShouldViewOnboarding == true;
 
@@ -96,7 +96,7 @@ public class OnboardingService : BaseService, IOnboardingService
                 IsComplete = true
             };
 
-            await _memberPortalClient.UpdateOnboardingTaskAsync(onboardingTaskUpdateRequest);
+            await _memberPortalClient.Value.UpdateOnboardingTaskAsync(onboardingTaskUpdateRequest);
 
             return true;
         }, nameof(CompleteOnboardingAsync))).Value;
