@@ -273,7 +273,7 @@ public static class MemberPortalApi
 				return Results.NotFound();
 			var member = store.FindByMpi((string)BackendServer.BearerClaims(http.Request)?["patient"]);
 			if (member == null && route != R.HealthCheck)
-				return Results.Text("{\"message\":\"Unauthorized: no signed-in member\"}", "application/json", null, StatusCodes.Status401Unauthorized);
+				return Results.StatusCode(StatusCodes.Status401Unauthorized);
 			var body = await new StreamReader(http.Request.Body).ReadToEndAsync();
 			object answer;
 			try

@@ -1,5 +1,6 @@
 using Bradadex.Host;
 using Bradadex.Member.Mobile.Models.Config;
+using Bradadex.Member.Mobile.Services.Authentication;
 using Bradadex.Member.Mobile.Services.Data;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -48,5 +49,15 @@ public partial class JobTests
 		}, "jane");
 		await HostedApp.SignInAsync("jane");
 		Shows(HostedApp.Render(), "(LoginPage)", "Message line 1");
+	}
+
+	[Fact] // J4: the member's sign-in ends elsewhere, so the token can't be renewed; the API's 401 ends the session
+	public async Task RefusedTokenReturnsToSignIn()
+	{
+		await Go("//LoginPage/DashboardPage");
+		await HostedApp.MauiApp.Services.GetRequiredService<IB2CAuthenticationServiceWrapper>().SignOutAsync();
+		await HostedApp.MauiApp.Services.GetRequiredService<IBradenoAuthenticationService>().GetReAuthenticationUrl(forceRefresh: true);
+		await HostedApp.GoAsync("ClaimsPage");
+		Shows(HostedApp.Render(), "(LoginPage)", "[button Sign in]");
 	}
 }
