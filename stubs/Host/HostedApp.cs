@@ -57,6 +57,8 @@ public static class HostedApp
 	{
 		StartBackend();
 		Browser = new DeviceBrowser(Output) { Member = member };
+		// A phone runs one app: the apps started before in this process hear none of this one's messages (a 401...).
+		CommunityToolkit.Mvvm.Messaging.WeakReferenceMessenger.Default.Reset();
 		DeviceEssentials.Install(Dispatcher, Browser, create.Method.DeclaringType!.Assembly, Output);
 		Dispatcher.RunAsync(() =>
 		{
