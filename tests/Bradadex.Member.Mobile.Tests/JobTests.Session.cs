@@ -21,11 +21,13 @@ public partial class JobTests
 	public async Task SavedPhoneShowsOnTheContactPage()
 	{
 		await Go("UpdateContactInformationPage");
+		var profiles = HostedApp.MauiApp.Services.GetRequiredService<IProfileAndSettingsService>();
+		var topics = (await profiles.GetProfileAndSettingsAsync())!.Value!.CommunicationPreferences.UpdatesAndInsights.CareManagementMoC;
 		await Tap("Contact phone numbers");
 		await HostedApp.TypeAsync("entry_UpdatePhoneNumbers_PrimaryPhoneNumber", "518-555-0177");
 		Shows(await Tap("Save changes"), "(UpdateContactInformationPage)", "518-555-0177");
-		var profile = await HostedApp.MauiApp.Services.GetRequiredService<IProfileAndSettingsService>().GetProfileAndSettingsAsync();
-		Assert.Equal(["Email", "Text"], profile!.Value!.CommunicationPreferences.UpdatesAndInsights.CareManagementMoC);
+		Assert.NotEmpty(topics);
+		Assert.Equal(topics, (await profiles.GetProfileAndSettingsAsync())!.Value!.CommunicationPreferences.UpdatesAndInsights.CareManagementMoC);
 	}
 
 	[Fact] // J4: after signing out, another member signs in

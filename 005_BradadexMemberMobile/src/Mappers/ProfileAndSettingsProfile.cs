@@ -16,10 +16,7 @@ public class ProfileAndSettingsProfile : Profile
             .ForMember(dest => dest.PlanInfoAndDocs,
                 opt => opt.MapFrom(src => src.PlanInfoAndDocs))
             .ForMember(dest => dest.SmsConsentStatus,
-                opt => opt.MapFrom(src => src.SmsConsentStatus))
-            // An unset topic list stays null (left out of the request), so saving one topic
-            // leaves the others as they are.
-            .ForAllMembers(opt => opt.AllowNull());
+                opt => opt.MapFrom(src => src.SmsConsentStatus));
 
         // The app contact model maps back to the portal type of the same name; the alias at the
         // top tells the two apart.
