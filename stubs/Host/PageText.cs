@@ -159,7 +159,7 @@ public static class PageText
 	/// <summary>The views the text, AutomationId or binding path names, in tree order; "name#n" is the n-th of them.</summary>
 	public static IEnumerable<Element> Named(Element root, string target, Func<Element, bool> kind = null)
 	{
-		var named = Walk(root).Where(e => (kind?.Invoke(e) ?? true) && Names(e, target)).ToList();
+		var named = Walk(root).Where(e => Names(e, target) && (kind?.Invoke(e) ?? true)).ToList();
 		var at = target.LastIndexOf('#');
 		// A name with a # of its own (e.g. "Capital Pharmacy #12") is taken whole.
 		if (named.Count > 0 || at <= 0 || !int.TryParse(target[(at + 1)..], out var n) || n < 1)
@@ -291,24 +291,39 @@ public static class PageText
 		return false;
 	}
 
-	/// <summary>The entries and pickers the target names.</summary>
-	public static IEnumerable<Element> Entries(Element root, string target) => Named(root, target, e => e is InputView or Picker);
+	/// <summary>The entries and pickers the target names, or the first inside a control it names.</summary>
+	public static IEnumerable<Element> Entries(Element root, string target) => Named(root, target, e => Field(e) != null).Select(Field).Distinct();
 
-	/// <summary>Types into the entry (or picks in the picker) the AutomationId, placeholder, title or binding path names.</summary>
+	private static Element Field(Element element) => Walk(element).FirstOrDefault(e => e is InputView or Picker);
+
+	/// <summary>
+	/// Types into the entry (or picks in the picker) the AutomationId, placeholder, title or binding path names: the
+	/// field takes the focus, gets the text and leaves the focus again, as under a finger.
+	/// </summary>
 	public static bool Type(Element root, string target, string text)
 	{
-		switch (Entries(root, target).FirstOrDefault())
+		if (Entries(root, target).FirstOrDefault() is not VisualElement field)
+			return false;
+		((Microsoft.Maui.IView)field).IsFocused = true;
+		try
 		{
-			case InputView input:
-				input.Text = text;
-				return true;
-			case Picker picker:
-				var index = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase)));
-				if (index < 0)
-					throw new InvalidOperationException($"'{text}' is not among {string.Join(", ", picker.Items)}");
-				picker.SelectedIndex = index;
-				return true;
+			switch (field)
+			{
+				case InputView input:
+					input.Text = text;
+					break;
+				case Picker picker:
+					var index = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase)));
+					if (index < 0)
+						throw new InvalidOperationException($"'{text}' is not among {string.Join(", ", picker.Items)}");
+					picker.SelectedIndex = index;
+					break;
+			}
 		}
-		return false;
+		finally
+		{
+			((Microsoft.Maui.IView)field).IsFocused = false;
+		}
+		return true;
 	}
 }

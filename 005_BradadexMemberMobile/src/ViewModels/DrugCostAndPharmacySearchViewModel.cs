@@ -162,13 +162,11 @@ public partial class DrugCostAndPharmacySearchViewModel : ViewModelBase
     [RelayCommand]
     private Task Refresh() => TextChanged(SearchText);
 
+    // The type-ahead runs it, with no argument, when its entry takes the focus.
     [RelayCommand]
-    private void PrescriptionFocus(bool isFocused)
-    {
-        if (isFocused)
-            LogAnalyticsEvent("DrugCost/PharmacySearch (Mobile) - Click - Prescription Text Field",
-                "core_drug-cost-and-pharmacy-search_prescription-text-field");
-    }
+    private void PrescriptionFocus() =>
+        LogAnalyticsEvent("DrugCost/PharmacySearch (Mobile) - Click - Prescription Text Field",
+            "core_drug-cost-and-pharmacy-search_prescription-text-field");
 
     [RelayCommand]
     private void DropDownFocusChanged(bool isFocused)
