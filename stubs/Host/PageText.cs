@@ -174,7 +174,8 @@ public static class PageText
 		{
 			if (Disabled(element))
 				continue;
-			switch (element)
+			// An input-transparent view takes no touch: it goes on to what holds it.
+			switch (Transparent(element) ? null : element)
 			{
 				case IButton button:
 					button.Pressed();
@@ -193,7 +194,7 @@ public static class PageText
 			}
 			// A tapped span of a label, else a view laid over it, else the innermost element that reacts (a tap
 			// recognizer, a radio button's template, a swipe action), else the list row it is in.
-			var span = (element as Label)?.FormattedText?.Spans.FirstOrDefault(s => string.Equals(Clean(s.Text), target, StringComparison.OrdinalIgnoreCase));
+			var span = (Transparent(element) ? null : element as Label)?.FormattedText?.Spans.FirstOrDefault(s => string.Equals(Clean(s.Text), target, StringComparison.OrdinalIgnoreCase));
 			if (span?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is { } spanTap)
 			{
 				SendTapped.Invoke(spanTap, [element, null]);
@@ -210,6 +211,8 @@ public static class PageText
 			}
 			for (var e = element; e != null && e is not Page; e = e.Parent)
 			{
+				if (Transparent(e))
+					continue;
 				if (e is RadioButton templated)
 				{
 					templated.IsChecked = true;
@@ -233,7 +236,7 @@ public static class PageText
 				}
 			}
 			// Nothing above it reacts: what reacts inside it does (a composite control's own field).
-			if (Walk(element).Skip(1).OfType<View>().FirstOrDefault(v => Tapper(v) != null && !Disabled(v)) is { } inner)
+			if (Walk(element).Skip(1).OfType<View>().FirstOrDefault(v => Tapper(v) != null && !Disabled(v) && !Transparent(v)) is { } inner)
 			{
 				SendTapped.Invoke(Tapper(inner), [inner, null]);
 				return true;
@@ -260,6 +263,15 @@ public static class PageText
 		return false;
 	}
 
+	// An input-transparent view takes no touch, nor does anything inside a layout that is so and cascades it.
+	private static bool Transparent(Element element)
+	{
+		for (var e = element; e != null; e = e.Parent)
+			if (e is VisualElement { InputTransparent: true } view && (e == element || view is Layout { CascadeInputTransparent: true }))
+				return true;
+		return false;
+	}
+
 	private static TapGestureRecognizer Tapper(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(t => t.NumberOfTapsRequired <= 1);
 
 	// A shown view laid over the element in its grid (a later child covering its cell) that takes the taps there.
@@ -268,7 +280,7 @@ public static class PageText
 		if (element is not View view || view.Parent is not Grid grid)
 			return null;
 		bool Covers(int start, int span, int at) => start <= at && at < start + Math.Max(span, 1);
-		return grid.Children.OfType<View>().SkipWhile(c => c != view).Skip(1).LastOrDefault(c => c.IsVisible && Tapper(c) != null
+		return grid.Children.OfType<View>().SkipWhile(c => c != view).Skip(1).LastOrDefault(c => c.IsVisible && !c.InputTransparent && Tapper(c) != null
 			&& Covers(Grid.GetRow(c), Grid.GetRowSpan(c), Grid.GetRow(view)) && Covers(Grid.GetColumn(c), Grid.GetColumnSpan(c), Grid.GetColumn(view)));
 	}
 
