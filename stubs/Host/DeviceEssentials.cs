@@ -1,7 +1,7 @@
 // The host stand-in for the phone's platform: the Essentials implementations the app resolves. The phone's
 // platform sets them; here they go in through the Essentials classes' internal SetDefault/SetCurrent (the
 // device's business, so the reflection stays here). Preferences and secure storage are kept in memory for the
-// run, the network is online, files live in a temp folder, what the app asks the phone to open is printed, and the
+// run, the network is online until the person takes the phone off it, files live in a temp folder, what the app asks the phone to open is printed, and the
 // file and photo pickers pick the file the person names.
 using System.Reflection;
 using System.Reflection.Emit;
@@ -20,13 +20,18 @@ public static class DeviceEssentials
 	/// <summary>The file the person picks in the next file or photo picker the app opens (`pick <file>`); with none, the picker is cancelled.</summary>
 	public static string PickedFile { get; set; }
 
+	private static DeviceNetwork _network;
+
+	/// <summary>Takes the phone off the network or puts it back (`offline`/`online`); the app hears of it as a phone tells it.</summary>
+	public static void SetOnline(bool online) => _network.Set(online);
+
 	/// <summary>Sets every Essentials default the app resolves; the browser is the device's own (stubs/Device).</summary>
 	public static void Install(DeviceDispatcher dispatcher, IBrowser browser, Assembly app, TextWriter output)
 	{
 		var appInfo = new HostAppInfo(app, output);
 		Set(typeof(Preferences), "SetDefault", new MemoryPreferences());
 		Set(typeof(SecureStorage), "SetDefault", new MemorySecureStorage());
-		Set(typeof(Connectivity), "SetCurrent", new OnlineConnectivity());
+		Set(typeof(Connectivity), "SetCurrent", _network = new DeviceNetwork());
 		Set(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
 		Set(typeof(DeviceDisplay), "SetCurrent", new HostDeviceDisplay());
 		Set(typeof(AppInfo), "SetCurrent", appInfo);
@@ -75,11 +80,21 @@ public static class DeviceEssentials
 		public void RemoveAll() { lock (_values) _values.Clear(); }
 	}
 
-	private sealed class OnlineConnectivity : IConnectivity
+	private sealed class DeviceNetwork : IConnectivity
 	{
-		public IEnumerable<ConnectionProfile> ConnectionProfiles => [ConnectionProfile.WiFi];
-		public NetworkAccess NetworkAccess => NetworkAccess.Internet;
-		public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged { add { } remove { } }
+		private bool _online = true;
+
+		public IEnumerable<ConnectionProfile> ConnectionProfiles => _online ? [ConnectionProfile.WiFi] : [];
+		public NetworkAccess NetworkAccess => _online ? NetworkAccess.Internet : NetworkAccess.None;
+		public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
+
+		public void Set(bool online)
+		{
+			if (online == _online)
+				return;
+			_online = online;
+			ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs(NetworkAccess, ConnectionProfiles));
+		}
 	}
 
 	private sealed class HostDeviceInfo : IDeviceInfo

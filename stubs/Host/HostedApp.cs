@@ -112,6 +112,13 @@ public static class HostedApp
 		return Task.CompletedTask;
 	});
 
+	/// <summary>The phone goes off the network or back on it (the app is told on its UI thread).</summary>
+	public static Task SetOnlineAsync(bool online) => Act(() =>
+	{
+		DeviceEssentials.SetOnline(online);
+		return Task.CompletedTask;
+	});
+
 	/// <summary>The browser signs in as the member from now on; a visible sign-in button on the page is tapped.</summary>
 	public static Task SignInAsync(string member) => Act(() =>
 	{
@@ -136,6 +143,8 @@ public static class HostedApp
 			case "tap": await TapAsync(rest); break;
 			case "go": await GoAsync(rest); break;
 			case "back": await BackAsync(); break;
+			case "offline": await SetOnlineAsync(false); break;
+			case "online": await SetOnlineAsync(true); break;
 			case "type":
 				var (target, text) = SplitTarget(rest);
 				await TypeAsync(target, text);
@@ -143,7 +152,7 @@ public static class HostedApp
 			case "pick":
 				DeviceEssentials.PickedFile = File.Exists(rest) ? Path.GetFullPath(rest) : throw new FileNotFoundException($"no file '{rest}'");
 				return null;
-			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, pick <file>, go <route>, back, quit");
+			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, pick <file>, offline, online, go <route>, back, quit");
 		}
 		return Render();
 	}

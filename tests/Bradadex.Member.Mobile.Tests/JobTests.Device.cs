@@ -20,4 +20,13 @@ public partial class JobTests
 		await Tap("btn_NewMessagePage_SendMessage");
 		Shows(await Tap("View Attachments"), "(MessageThreadPage)", "receipt.pdf");
 	}
+
+	[Fact] // J1: a phone without a network stops at the no-network page instead of signing in
+	public async Task OfflineSignInShowsTheNoNetworkPage()
+	{
+		HostedApp.Output = _device;
+		HostedApp.Start(MauiProgram.CreateMauiApp, "jane");
+		await HostedApp.SetOnlineAsync(false);
+		Shows(await Tap("Sign in"), "(NoNetworkErrorPage)");
+	}
 }
