@@ -225,7 +225,7 @@ public static class HostedApp
 	}
 
 	// The app's services as the platform hands them on. A page Shell creates through them has its views realised
-	// before it is shown: its web views get the device's, and a view with a platform behavior gets a platform view,
+	// before it is shown: its web views get the device's (with the app's own handler for their kind, if any), and a view with a platform behavior gets a platform view,
 	// which the behavior attaches to once the view is loaded.
 	private sealed class DeviceServices(IServiceProvider services) : IServiceProvider
 	{
@@ -238,7 +238,8 @@ public static class HostedApp
 			foreach (var view in new[] { page }.Concat(page.GetVisualTreeDescendants()).OfType<VisualElement>().Where(v => v.Handler == null))
 			{
 				if (view is WebView)
-					view.Handler = new DeviceWebView(context);
+					view.Handler = new DeviceWebView(context, services.GetRequiredService<IMauiHandlersFactory>().GetHandlerType(view.GetType()) is { } own && own != typeof(DeviceWebView)
+						? (IElementHandler)Activator.CreateInstance(own) : null);
 				else if (view.Behaviors.Any(b => b.GetType().BaseType?.Name.StartsWith("PlatformBehavior") == true))
 					view.Handler = new PlatformViewHandler(context);
 			}

@@ -1,5 +1,6 @@
 // The host stand-in for the phone's platform: its screen and touch. Renders a page as text (title, then labels,
-// entries, buttons, web views and list items in tree order, open popups after it) and finds what a tap or typing reaches.
+// entries, buttons, web views (a PDF viewer by the file it shows) and list items in tree order, open popups after
+// it) and finds what a tap or typing reaches.
 // Lists have no platform to realise their rows, so each row is made from the list's item template, as the
 // platform would, and kept for the next look.
 using System.Collections;
@@ -120,9 +121,13 @@ public static class PageText
 		Switch toggle => $"[switch {(toggle.IsToggled ? "on" : "off")} {Name(toggle.AutomationId, Paths(toggle, Switch.IsToggledProperty).FirstOrDefault())}]",
 		RadioButton radio => $"({(radio.IsChecked ? "x" : " ")}) {Name(radio.Content as string, radio.AutomationId, Paths(radio, RadioButton.IsCheckedProperty).FirstOrDefault())}",
 		TextCell cell => string.IsNullOrWhiteSpace(cell.Detail) ? cell.Text : $"{cell.Text}: {cell.Detail}",
-		WebView web => $"[web {(web.Source as UrlWebViewSource)?.Url}]",
+		WebView web => (web.Source as UrlWebViewSource)?.Url is var url && ShownFile(url) is { } file ? $"[pdf {file}]" : $"[web {url}]",
 		_ => null,
 	});
+
+	// A viewer page given a file to show (a PDF viewer's viewer.html?file=...) shows that file.
+	private static string ShownFile(string url) =>
+		Uri.TryCreate(url, UriKind.Absolute, out var uri) && System.Web.HttpUtility.ParseQueryString(uri.Query)["file"] is { } file ? Path.GetFileName(file) : null;
 
 	private static string Name(params string[] names) => names.FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)) ?? "";
 

@@ -219,7 +219,7 @@ public partial class JobTests
 	{
 		await Go("ClaimsPage");
 		Shows(await Tap("Capital Family Medicine"), "(ClaimDetailPage)", "99213 Office visit, established patient");
-		Shows(await Tap("Detail EOB"), "(PdfViewerPage)");
+		Shows(await Tap("Detail EOB"), "(PdfViewerPage)", "[pdf EOB_EOB-C26110401.pdf]");
 	}
 
 	[Fact] // J11
