@@ -136,7 +136,7 @@ public static class PageText
 	public static bool Names(Element element, string target)
 	{
 		bool Is(string s) => string.Equals(Clean(s), target, StringComparison.OrdinalIgnoreCase);
-		return Is(element.AutomationId) || Paths(element).Any(Is) || element switch
+		return Is(element.AutomationId) || element switch
 		{
 			Button b => Is(b.Text),
 			Label l => Is(Line(l)) || l.FormattedText?.Spans.Any(s => Is(s.Text)) == true,
@@ -164,7 +164,11 @@ public static class PageText
 	/// <summary>The views the text, AutomationId or binding path names, in tree order; "name#n" is the n-th of them.</summary>
 	public static IEnumerable<Element> Named(Element root, string target, Func<Element, bool> kind = null)
 	{
-		var named = Walk(root).Where(e => Names(e, target) && (kind?.Invoke(e) ?? true)).ToList();
+		bool Fits(Element e) => kind?.Invoke(e) ?? true;
+		var named = Walk(root).Where(e => Names(e, target) && Fits(e)).ToList();
+		// A binding's path names a view when no text or name does.
+		if (named.Count == 0)
+			named = Walk(root).Where(e => Paths(e).Contains(target, StringComparer.OrdinalIgnoreCase) && Fits(e)).ToList();
 		var at = target.LastIndexOf('#');
 		// A name with a # of its own (e.g. "Capital Pharmacy #12") is taken whole.
 		if (named.Count > 0 || at <= 0 || !int.TryParse(target[(at + 1)..], out var n) || n < 1)
