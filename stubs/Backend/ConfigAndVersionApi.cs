@@ -1,7 +1,10 @@
 // Stands in for two outside services behind API Management: the config API (the app's remote
 // configuration, Bradadex.Config.Api.Client.ConfigApiClient) and the version API (app
 // availability and critical updates, Bradadex.Mobile.Data.VersionApiClient). Both answer from
-// config.json and require its subscription key in the Ocp-Apim-Subscription-Key header.
+// config.json and require its subscription key in the Ocp-Apim-Subscription-Key header. The vendor
+// sites the config's /vendors/... addresses open in a web view are outside too: each answers with a
+// plain page naming the vendor page asked for.
+using System.Net;
 using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -44,6 +47,9 @@ public static class ConfigAndVersionApi
 			TryParseVersion((string)data["minimumVersion"], out var minimum);
 			return Json(StatusCodes.Status200OK, new JObject { ["criticalUpdateNecessary"] = current < minimum });
 		});
+
+		app.MapGet("/vendors/{**page}", (string page) =>
+			Results.Content($"<html><body><h1>Vendor page</h1><p id=\"vendorPage\">{WebUtility.HtmlEncode(page)}</p></body></html>", "text/html"));
 	}
 
 	private static async ValueTask<object> RequireKey(EndpointFilterInvocationContext context, EndpointFilterDelegate next, string subscriptionKey)

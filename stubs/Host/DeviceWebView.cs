@@ -61,7 +61,11 @@ public sealed class DeviceWebView : ViewHandler<IWebView, object>, IWebViewDeleg
 				if (answer.Headers.Location is not { } next)
 				{
 					if (!answer.IsSuccessStatusCode)
+					{
+						// The error page a browser would show.
 						result = WebNavigationResult.Failure;
+						HostedApp.Output.WriteLine($"[webview] {(int)answer.StatusCode} {url}");
+					}
 					break;
 				}
 				url = new Uri(uri, next).ToString();
