@@ -1,7 +1,8 @@
 // The host stand-in for the phone's platform: the Essentials implementations the app resolves. The phone's
 // platform sets them; here they go in through the Essentials classes' internal SetDefault/SetCurrent (the
 // device's business, so the reflection stays here). Preferences and secure storage are kept in memory for the
-// run, the network is online until the person takes the phone off it, files live in a temp folder, what the app asks the phone to open is printed, and the
+// run (the push service's token written in them at the first start), the network is online until the person
+// takes the phone off it, files live in a temp folder, what the app asks the phone to open is printed, and the
 // file and photo pickers pick the file the person names.
 using System.Reflection;
 using System.Reflection.Emit;
@@ -30,7 +31,7 @@ public static class DeviceEssentials
 	{
 		var appInfo = new HostAppInfo(app, output);
 		Set(typeof(Preferences), "SetDefault", new MemoryPreferences());
-		Set(typeof(SecureStorage), "SetDefault", new MemorySecureStorage());
+		Set(typeof(SecureStorage), "SetDefault", new MemorySecureStorage(output));
 		Set(typeof(Connectivity), "SetCurrent", _network = new DeviceNetwork());
 		Set(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
 		Set(typeof(DeviceDisplay), "SetCurrent", new HostDeviceDisplay());
@@ -72,7 +73,14 @@ public static class DeviceEssentials
 
 	private sealed class MemorySecureStorage : ISecureStorage
 	{
-		private readonly Dictionary<string, string> _values = new();
+		private readonly Dictionary<string, string> _values;
+
+		// At the phone's first start its push service registers it and writes the token and installation the app reads.
+		public MemorySecureStorage(TextWriter output)
+		{
+			_values = new() { ["DeviceToken"] = $"device-token-{Guid.NewGuid():N}", ["InstallationId"] = Guid.NewGuid().ToString() };
+			output.WriteLine($"[push] device token {_values["DeviceToken"]}");
+		}
 
 		public Task<string> GetAsync(string key) { lock (_values) return Task.FromResult(_values.GetValueOrDefault(key)); }
 		public Task SetAsync(string key, string value) { lock (_values) _values[key] = value; return Task.CompletedTask; }

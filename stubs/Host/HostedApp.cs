@@ -25,6 +25,8 @@ public static class HostedApp
 	/// <summary>Where the device prints what it was asked to open (browser, launcher, dialer, e-mail, SMS, share).</summary>
 	public static TextWriter Output { get; set; } = Console.Out;
 	public static DeviceDispatcher Dispatcher { get; private set; }
+	/// <summary>The backend stand-in as started: its services hold what the app wrote.</summary>
+	public static WebApplication Backend => _backend;
 	public static DeviceBrowser Browser { get; private set; }
 	/// <summary>The app as created: its services are the app's container.</summary>
 	public static MauiApp MauiApp { get; private set; }

@@ -1,4 +1,7 @@
+using Bradadex.Backend;
 using Bradadex.Host;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Storage;
 
 namespace Bradadex.Member.Mobile.Tests;
 
@@ -28,5 +31,13 @@ public partial class JobTests
 		HostedApp.Start(MauiProgram.CreateMauiApp, "jane");
 		await HostedApp.SetOnlineAsync(false);
 		Shows(await Tap("Sign in"), "(NoNetworkErrorPage)");
+	}
+
+	[Fact] // J1: once signed in, the app registers the token the phone's push service gave it
+	public async Task SignInRegistersThePhonesPushToken()
+	{
+		await SignedIn();
+		var token = await SecureStorage.Default.GetAsync("DeviceToken");
+		Assert.Contains(HostedApp.Backend.Services.GetRequiredService<MemberStore>().Members["jane"].Devices, d => d.DeviceToken == token);
 	}
 }
