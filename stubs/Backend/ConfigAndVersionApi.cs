@@ -2,7 +2,9 @@
 // configuration and alert switches, Bradadex.Config.Api.Client.ConfigApiClient) and the version API (app
 // availability and critical updates, Bradadex.Mobile.Data.VersionApiClient). Both answer from
 // config.json and require its subscription key in the Ocp-Apim-Subscription-Key header; the
-// dashboard alert's page (the alert switches' dashboardAlertUrl) is open to the device's web view.
+// dashboard alert's page (the alert switches' dashboardAlertUrl) is open to the device's web view. The
+// vendor sites the config's /vendors/... addresses open in a web view are outside too: each answers
+// with a plain page naming the vendor page asked for.
 using System.Net;
 using System.Text;
 using Newtonsoft.Json;
@@ -49,6 +51,9 @@ public static class ConfigAndVersionApi
 			TryParseVersion((string)data["minimumVersion"], out var minimum);
 			return Json(StatusCodes.Status200OK, new JObject { ["criticalUpdateNecessary"] = current < minimum });
 		});
+
+		app.MapGet("/vendors/{**page}", (string page) =>
+			Results.Content($"<html><body><h1>Vendor page</h1><p id=\"vendorPage\">{WebUtility.HtmlEncode(page)}</p></body></html>", "text/html"));
 	}
 
 	private static async ValueTask<object> RequireKey(EndpointFilterInvocationContext context, EndpointFilterDelegate next, string subscriptionKey)

@@ -25,6 +25,8 @@ public static class HostedApp
 	/// <summary>Where the device prints what it was asked to open (browser, launcher, dialer, e-mail, SMS, share).</summary>
 	public static TextWriter Output { get; set; } = Console.Out;
 	public static DeviceDispatcher Dispatcher { get; private set; }
+	/// <summary>The backend stand-in as started: its services hold what the app wrote.</summary>
+	public static WebApplication Backend => _backend;
 	public static DeviceBrowser Browser { get; private set; }
 	/// <summary>The app as created: its services are the app's container.</summary>
 	public static MauiApp MauiApp { get; private set; }
@@ -114,6 +116,13 @@ public static class HostedApp
 		return Task.CompletedTask;
 	});
 
+	/// <summary>The phone goes off the network or back on it (the app is told on its UI thread).</summary>
+	public static Task SetOnlineAsync(bool online) => Act(() =>
+	{
+		DeviceEssentials.SetOnline(online);
+		return Task.CompletedTask;
+	});
+
 	/// <summary>The browser signs in as the member from now on; a visible sign-in button on the page is tapped.</summary>
 	public static Task SignInAsync(string member) => Act(() =>
 	{
@@ -138,6 +147,8 @@ public static class HostedApp
 			case "tap": await TapAsync(rest); break;
 			case "go": await GoAsync(rest); break;
 			case "back": await BackAsync(); break;
+			case "offline": await SetOnlineAsync(false); break;
+			case "online": await SetOnlineAsync(true); break;
 			case "type":
 				var (target, text) = SplitTarget(rest);
 				await TypeAsync(target, text);
@@ -145,7 +156,7 @@ public static class HostedApp
 			case "pick":
 				DeviceEssentials.PickedFile = File.Exists(rest) ? Path.GetFullPath(rest) : throw new FileNotFoundException($"no file '{rest}'");
 				return null;
-			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, pick <file>, go <route>, back, quit");
+			default: throw new InvalidOperationException("commands: signin <member>, show, tap <text>, type <entry> <text>, pick <file>, offline, online, go <route>, back, quit");
 		}
 		return Render();
 	}
@@ -218,7 +229,7 @@ public static class HostedApp
 	}
 
 	// The app's services as the platform hands them on. A page Shell creates through them has its views realised
-	// before it is shown: its web views get the device's, and a view with a platform behavior gets a platform view,
+	// before it is shown: its web views get the device's (with the app's own handler for their kind, if any), and a view with a platform behavior gets a platform view,
 	// which the behavior attaches to once the view is loaded.
 	private sealed class DeviceServices(IServiceProvider services) : IServiceProvider
 	{
@@ -231,7 +242,8 @@ public static class HostedApp
 			foreach (var view in new[] { page }.Concat(page.GetVisualTreeDescendants()).OfType<VisualElement>().Where(v => v.Handler == null))
 			{
 				if (view is WebView)
-					view.Handler = new DeviceWebView(context);
+					view.Handler = new DeviceWebView(context, services.GetRequiredService<IMauiHandlersFactory>().GetHandlerType(view.GetType()) is { } own && own != typeof(DeviceWebView)
+						? (IElementHandler)Activator.CreateInstance(own) : null);
 				else if (view.Behaviors.Any(b => b.GetType().BaseType?.Name.StartsWith("PlatformBehavior") == true))
 					view.Handler = new PlatformViewHandler(context);
 			}

@@ -1,5 +1,6 @@
 // The host stand-in for the phone's platform: its screen and touch. Renders a page as text (title, then labels,
-// entries, buttons, web views and list items in tree order, open popups after it) and finds what a tap or typing reaches.
+// entries, buttons, web views (a PDF viewer by the file it shows) and list items in tree order, open popups after
+// it) and finds what a tap or typing reaches.
 // Lists have no platform to realise their rows, so each row is made from the list's item template, as the
 // platform would, and kept for the next look.
 using System.Collections;
@@ -120,9 +121,13 @@ public static class PageText
 		Switch toggle => $"[switch {(toggle.IsToggled ? "on" : "off")} {Name(toggle.AutomationId, Paths(toggle, Switch.IsToggledProperty).FirstOrDefault())}]",
 		RadioButton radio => $"({(radio.IsChecked ? "x" : " ")}) {Name(radio.Content as string, radio.AutomationId, Paths(radio, RadioButton.IsCheckedProperty).FirstOrDefault())}",
 		TextCell cell => string.IsNullOrWhiteSpace(cell.Detail) ? cell.Text : $"{cell.Text}: {cell.Detail}",
-		WebView web => $"[web {(web.Source as UrlWebViewSource)?.Url}]",
+		WebView web => (web.Source as UrlWebViewSource)?.Url is var url && ShownFile(url) is { } file ? $"[pdf {file}]" : $"[web {url}]",
 		_ => null,
 	});
+
+	// A viewer page given a file to show (a PDF viewer's viewer.html?file=...) shows that file.
+	private static string ShownFile(string url) =>
+		Uri.TryCreate(url, UriKind.Absolute, out var uri) && System.Web.HttpUtility.ParseQueryString(uri.Query)["file"] is { } file ? Path.GetFileName(file) : null;
 
 	private static string Name(params string[] names) => names.FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)) ?? "";
 
@@ -131,7 +136,7 @@ public static class PageText
 	public static bool Names(Element element, string target)
 	{
 		bool Is(string s) => string.Equals(Clean(s), target, StringComparison.OrdinalIgnoreCase);
-		return Is(element.AutomationId) || Paths(element).Any(Is) || element switch
+		return Is(element.AutomationId) || element switch
 		{
 			Button b => Is(b.Text),
 			Label l => Is(Line(l)) || l.FormattedText?.Spans.Any(s => Is(s.Text)) == true,
@@ -159,7 +164,11 @@ public static class PageText
 	/// <summary>The views the text, AutomationId or binding path names, in tree order; "name#n" is the n-th of them.</summary>
 	public static IEnumerable<Element> Named(Element root, string target, Func<Element, bool> kind = null)
 	{
-		var named = Walk(root).Where(e => (kind?.Invoke(e) ?? true) && Names(e, target)).ToList();
+		bool Fits(Element e) => kind?.Invoke(e) ?? true;
+		var named = Walk(root).Where(e => Names(e, target) && Fits(e)).ToList();
+		// A binding's path names a view when no text or name does.
+		if (named.Count == 0)
+			named = Walk(root).Where(e => Paths(e).Contains(target, StringComparer.OrdinalIgnoreCase) && Fits(e)).ToList();
 		var at = target.LastIndexOf('#');
 		// A name with a # of its own (e.g. "Capital Pharmacy #12") is taken whole.
 		if (named.Count > 0 || at <= 0 || !int.TryParse(target[(at + 1)..], out var n) || n < 1)
@@ -174,7 +183,8 @@ public static class PageText
 		{
 			if (Disabled(element))
 				continue;
-			switch (element)
+			// An input-transparent view takes no touch: it goes on to what holds it.
+			switch (Transparent(element) ? null : element)
 			{
 				case IButton button:
 					button.Pressed();
@@ -193,7 +203,7 @@ public static class PageText
 			}
 			// A tapped span of a label, else a view laid over it, else the innermost element that reacts (a tap
 			// recognizer, a radio button's template, a swipe action), else the list row it is in.
-			var span = (element as Label)?.FormattedText?.Spans.FirstOrDefault(s => string.Equals(Clean(s.Text), target, StringComparison.OrdinalIgnoreCase));
+			var span = (Transparent(element) ? null : element as Label)?.FormattedText?.Spans.FirstOrDefault(s => string.Equals(Clean(s.Text), target, StringComparison.OrdinalIgnoreCase));
 			if (span?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is { } spanTap)
 			{
 				SendTapped.Invoke(spanTap, [element, null]);
@@ -210,6 +220,8 @@ public static class PageText
 			}
 			for (var e = element; e != null && e is not Page; e = e.Parent)
 			{
+				if (Transparent(e))
+					continue;
 				if (e is RadioButton templated)
 				{
 					templated.IsChecked = true;
@@ -233,7 +245,7 @@ public static class PageText
 				}
 			}
 			// Nothing above it reacts: what reacts inside it does (a composite control's own field).
-			if (Walk(element).Skip(1).OfType<View>().FirstOrDefault(v => Tapper(v) != null && !Disabled(v)) is { } inner)
+			if (Walk(element).Skip(1).OfType<View>().FirstOrDefault(v => Tapper(v) != null && !Disabled(v) && !Transparent(v)) is { } inner)
 			{
 				SendTapped.Invoke(Tapper(inner), [inner, null]);
 				return true;
@@ -260,6 +272,15 @@ public static class PageText
 		return false;
 	}
 
+	// An input-transparent view takes no touch, nor does anything inside a layout that is so and cascades it.
+	private static bool Transparent(Element element)
+	{
+		for (var e = element; e != null; e = e.Parent)
+			if (e is VisualElement { InputTransparent: true } view && (e == element || view is Layout { CascadeInputTransparent: true }))
+				return true;
+		return false;
+	}
+
 	private static TapGestureRecognizer Tapper(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault(t => t.NumberOfTapsRequired <= 1);
 
 	// A shown view laid over the element in its grid (a later child covering its cell) that takes the taps there.
@@ -268,7 +289,7 @@ public static class PageText
 		if (element is not View view || view.Parent is not Grid grid)
 			return null;
 		bool Covers(int start, int span, int at) => start <= at && at < start + Math.Max(span, 1);
-		return grid.Children.OfType<View>().SkipWhile(c => c != view).Skip(1).LastOrDefault(c => c.IsVisible && Tapper(c) != null
+		return grid.Children.OfType<View>().SkipWhile(c => c != view).Skip(1).LastOrDefault(c => c.IsVisible && !c.InputTransparent && Tapper(c) != null
 			&& Covers(Grid.GetRow(c), Grid.GetRowSpan(c), Grid.GetRow(view)) && Covers(Grid.GetColumn(c), Grid.GetColumnSpan(c), Grid.GetColumn(view)));
 	}
 
@@ -291,24 +312,39 @@ public static class PageText
 		return false;
 	}
 
-	/// <summary>The entries and pickers the target names.</summary>
-	public static IEnumerable<Element> Entries(Element root, string target) => Named(root, target, e => e is InputView or Picker);
+	/// <summary>The entries and pickers the target names, or the first inside a control it names.</summary>
+	public static IEnumerable<Element> Entries(Element root, string target) => Named(root, target, e => Field(e) != null).Select(Field).Distinct();
 
-	/// <summary>Types into the entry (or picks in the picker) the AutomationId, placeholder, title or binding path names.</summary>
+	private static Element Field(Element element) => Walk(element).FirstOrDefault(e => e is InputView or Picker);
+
+	/// <summary>
+	/// Types into the entry (or picks in the picker) the AutomationId, placeholder, title or binding path names: the
+	/// field takes the focus, gets the text and leaves the focus again, as under a finger.
+	/// </summary>
 	public static bool Type(Element root, string target, string text)
 	{
-		switch (Entries(root, target).FirstOrDefault())
+		if (Entries(root, target).FirstOrDefault() is not VisualElement field)
+			return false;
+		((Microsoft.Maui.IView)field).IsFocused = true;
+		try
 		{
-			case InputView input:
-				input.Text = text;
-				return true;
-			case Picker picker:
-				var index = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase)));
-				if (index < 0)
-					throw new InvalidOperationException($"'{text}' is not among {string.Join(", ", picker.Items)}");
-				picker.SelectedIndex = index;
-				return true;
+			switch (field)
+			{
+				case InputView input:
+					input.Text = text;
+					break;
+				case Picker picker:
+					var index = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase)));
+					if (index < 0)
+						throw new InvalidOperationException($"'{text}' is not among {string.Join(", ", picker.Items)}");
+					picker.SelectedIndex = index;
+					break;
+			}
 		}
-		return false;
+		finally
+		{
+			((Microsoft.Maui.IView)field).IsFocused = false;
+		}
+		return true;
 	}
 }
