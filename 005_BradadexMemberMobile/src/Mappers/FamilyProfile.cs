@@ -27,11 +27,11 @@ public class FamilyProfile : Profile
         // product-year field), a commercial dental plan by its dental category (D and a digit, e.g.
         // D200); the other flags stay false.
         CreateMap<Abstractions.MemberPortalModels.MemberPlan, MemberPlan>()
-            .ForMember(x => x.IsMedicarePlan, opt => opt.MapFrom(p => p.Bcat != null && p.Bcat.Length > 1 && p.Bcat[0] == 'M' && char.IsDigit(p.Bcat[1])))
+            .ForMember(x => x.IsMedicarePlan, opt => opt.MapFrom(p => IsCategory(p.Bcat, 'M')))
             .ForMember(x => x.IsMedicalMedicarePlan, opt => opt.Ignore())
             .ForMember(x => x.IsASOMedicalPlan, opt => opt.Ignore())
             .ForMember(x => x.IsNationsDental, opt => opt.Ignore())
-            .ForMember(x => x.IsCommercialDental, opt => opt.MapFrom(p => p.ProductCatDesc == "Dental" && p.Bcat != null && p.Bcat.Length > 1 && p.Bcat[0] == 'D' && char.IsDigit(p.Bcat[1])))
+            .ForMember(x => x.IsCommercialDental, opt => opt.MapFrom(p => p.ProductCatDesc == "Dental" && IsCategory(p.Bcat, 'D')))
             .ForMember(x => x.CanVisionPlanBeManaged, opt => opt.MapFrom(p => p.ProductCatDesc == "Vision" && p.EligibilityStatus == "Active" && (p.PlanEndDate == null || p.PlanEndDate >= DateTimeOffset.Now.Date)));
         CreateMap<PlanBenefitsResult, PlanBenefits>();
         CreateMap<Abstractions.MemberPortalModels.PlanInfoMinified, MemberPlanInfo>();
@@ -41,4 +41,9 @@ public class FamilyProfile : Profile
         CreateMap<IdCardDto, MediaContainer>();
         CreateMap<IdCardDocumentDto, MediaItem>();
     }
+
+    /// <summary>
+    /// A benefit category of the given kind: its letter and a digit (e.g. M001, D200).
+    /// </summary>
+    private static bool IsCategory(string bcat, char kind) => bcat != null && bcat.Length > 1 && bcat[0] == kind && char.IsDigit(bcat[1]);
 }

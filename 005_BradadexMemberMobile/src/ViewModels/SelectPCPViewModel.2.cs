@@ -197,10 +197,7 @@ namespace Bradadex.Member.Mobile.ViewModels
             LogAnalyticsEvent("ChangePCP (Mobile) - Click - Select New PCP Sort and Filter Button",
                 "core_change-pcp_select-new-pcp-sort-and-filter-button");
 
-            await GoToAsync(nameof(Views.PCPSortAndFilterPage), new ShellNavigationQueryParameters
-            {
-                { "LanguageOptions", _allPrimaryCareProviders.SelectMany(provider => provider.Languages ?? []).Distinct().ToList() }
-            });
+            await GoToSortAndFilterAsync();
         }
 
         [RelayCommand]
@@ -209,10 +206,7 @@ namespace Bradadex.Member.Mobile.ViewModels
             LogAnalyticsEvent("ChangePCP (Mobile) - Click - Select New PCP Refine Filters Button",
                 "core_change-pcp_select-new-pcp-refine-filters-button");
 
-            await GoToAsync(nameof(Views.PCPSortAndFilterPage), new ShellNavigationQueryParameters
-            {
-                { "LanguageOptions", _allPrimaryCareProviders.SelectMany(provider => provider.Languages ?? []).Distinct().ToList() }
-            });
+            await GoToSortAndFilterAsync();
         }
 
         /// <summary>
@@ -368,6 +362,15 @@ namespace Bradadex.Member.Mobile.ViewModels
         {
             HideSearch();
         }
+
+        /// <summary>
+        /// Opens the sort and filter page with the languages the providers speak.
+        /// </summary>
+        private Task GoToSortAndFilterAsync() =>
+            GoToAsync(nameof(Views.PCPSortAndFilterPage), new ShellNavigationQueryParameters
+            {
+                { nameof(PCPSortAndFilterViewModel.LanguageOptions), _allPrimaryCareProviders.SelectMany(provider => provider.Languages ?? []).Distinct().ToList() }
+            });
 
         /// <summary>
         /// The sort and filter page hands back the chosen name, language and gender when applied.
@@ -554,15 +557,10 @@ namespace Bradadex.Member.Mobile.ViewModels
             }
 
             // Apply the sort and filter page's name, language and gender
-            if (!string.IsNullOrWhiteSpace(SearchOptions.ProviderFirstName))
+            foreach (var name in new[] { SearchOptions.ProviderFirstName, SearchOptions.ProviderLastName }.Where(name => !string.IsNullOrWhiteSpace(name)))
             {
                 filteredProviders = filteredProviders.Where(provider =>
-                    provider.Name != null && provider.Name.Contains(SearchOptions.ProviderFirstName, StringComparison.OrdinalIgnoreCase));
-            }
-            if (!string.IsNullOrWhiteSpace(SearchOptions.ProviderLastName))
-            {
-                filteredProviders = filteredProviders.Where(provider =>
-                    provider.Name != null && provider.Name.Contains(SearchOptions.ProviderLastName, StringComparison.OrdinalIgnoreCase));
+                    provider.Name != null && provider.Name.Contains(name, StringComparison.OrdinalIgnoreCase));
             }
             if (!string.IsNullOrWhiteSpace(SearchOptions.Language))
             {
