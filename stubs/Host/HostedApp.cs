@@ -200,17 +200,22 @@ public static class HostedApp
 	private static async Task Act(Func<Task> action)
 	{
 		Settle();
+		var timers = System.Threading.Timer.ActiveCount;
 		await Dispatcher.RunAsync(async () => { await action(); return 0; });
-		Settle();
+		Settle(timers);
 	}
 
 	private static Task<T> OnUi<T>(Func<T> function) => Dispatcher.RunAsync(() => Task.FromResult(function()));
 
-	/// <summary>Waits (up to 15 s) until the UI thread has been idle a moment and no HTTP request is in flight.</summary>
-	public static void Settle()
+	/// <summary>
+	/// Waits (up to 15 s) until the UI thread has been idle a moment and no HTTP request is in flight; while the action
+	/// left more timers than there were before it (a short wait of the app's, e.g. before it shows a page or moves on),
+	/// the moment is long enough for that wait to run out.
+	/// </summary>
+	public static void Settle(long timersBefore = long.MaxValue)
 	{
 		var until = Environment.TickCount64 + 15000;
-		while (Environment.TickCount64 < until && !(Volatile.Read(ref _requests) <= 0 && Dispatcher.IsIdleFor(500)))
+		while (Environment.TickCount64 < until && !(Volatile.Read(ref _requests) <= 0 && Dispatcher.IsIdleFor(System.Threading.Timer.ActiveCount > timersBefore ? 1500 : 500)))
 			Thread.Sleep(25);
 	}
 
