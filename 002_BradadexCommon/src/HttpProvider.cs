@@ -38,11 +38,11 @@ namespace Bradadex.Common
             ParamRequireNotNull(httpRequestMessage, nameof(httpRequestMessage));
             try
             {
-                // The same HttpRequestMessage is sent again on each retry.
+                // A copy of the HttpRequestMessage is sent on each attempt.
                 var result = await retryPolicy.ExecuteAsync(async () =>
                 {
                     using var httpClient = CreateClient(defaultClientName);
-                    var response = await httpClient.SendAsync(httpRequestMessage);
+                    var response = await httpClient.SendAsync(CloneRequest(httpRequestMessage));
                     return await GetReturnObjectFromResponse<T>(response);
                 });
 
@@ -178,6 +178,18 @@ namespace Bradadex.Common
             }
 
             return returnObj;
+        }
+
+        private static HttpRequestMessage CloneRequest(HttpRequestMessage request)
+        {
+            var clone = new HttpRequestMessage(request.Method, request.RequestUri)
+            {
+                Content = request.Content,
+                Version = request.Version
+            };
+            foreach (var header in request.Headers)
+                clone.Headers.TryAddWithoutValidation(header.Key, header.Value);
+            return clone;
         }
 
         public HttpClient CreateClient(string name = defaultClientName)

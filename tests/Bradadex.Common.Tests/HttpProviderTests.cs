@@ -65,6 +65,7 @@ namespace Bradadex.Common.Tests
         [Theory]
         [InlineData("get")]
         [InlineData("post")]
+        [InlineData("send")]
         public async Task A_retry_policy_repeats_a_failed_attempt_until_the_200_answer(string how)
         {
             using var server = new LoopbackServer((500, "Internal Server Error"), (200, ItemJson));
@@ -73,7 +74,8 @@ namespace Bradadex.Common.Tests
             var item = how switch
             {
                 "get" => await provider.GetAsync<Item>(server.BaseUri),
-                _ => await provider.PostAsync<Item>(server.BaseUri, new StringContent("payload")),
+                "post" => await provider.PostAsync<Item>(server.BaseUri, new StringContent("payload")),
+                _ => await provider.SendAsync<Item>(new HttpRequestMessage(HttpMethod.Post, server.BaseUri) { Content = new StringContent("payload") }),
             };
 
             Assert.Equal(7, item.Id);
