@@ -13,7 +13,7 @@ public static class BackgroundServiceConstants
     public const string MostRecentTick = nameof(MostRecentTick);
     public const string StoredTargetTick = nameof(StoredTargetTick);
     public const string CheckBackOldTime = nameof(CheckBackOldTime);
-    public const string CheckBackReKickTime = nameof(CheckBackOldTime);
+    public const string CheckBackReKickTime = nameof(CheckBackReKickTime);
 
     public const string ShowDownloadFileSnackbar = nameof(ShowDownloadFileSnackbar);
     public const string DownloadStartedFrom = nameof(DownloadStartedFrom);
