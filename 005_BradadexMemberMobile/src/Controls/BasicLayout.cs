@@ -17,14 +17,14 @@ public abstract class BasicLayout : Layout, IBasicLayout
 
     public virtual Size MeasureChildren(double widthConstraint, double heightConstraint)
     {
-        // Margin and padding are added on top of the child's size, so the child is offered the
+        // Padding is added on top of the child's size, so the child is offered the
         // full constraints and the result can exceed them. With no child this returns just the
-        // margin plus padding thickness.
+        // padding thickness.
         var size = Children.FirstOrDefault()?.Measure(widthConstraint, heightConstraint) ?? Size.Zero;
 
         return new Size(
-            size.Width + Margin.HorizontalThickness + Padding.HorizontalThickness,
-            size.Height + Margin.VerticalThickness + Padding.VerticalThickness);
+            size.Width + Padding.HorizontalThickness,
+            size.Height + Padding.VerticalThickness);
     }
 
     public virtual void LayoutChildren(double x, double y, double width, double height)
