@@ -197,6 +197,7 @@ public partial class BradadexTypeAhead
         {
             // Setting the entry pushes the value into Text through its binding, which raises
             // OnTextChanged before the flag below is reset.
+            IsUserTyped = false;
             entry.Text = tappedEvent.Parameter?.ToString();
             _selectedValue = entry.Text;
             SuggestedValueSelected?.Execute(_selectedValue);
@@ -232,6 +233,7 @@ public partial class BradadexTypeAhead
         if (!ShowResults)
         {
             SuggestionHeight = 0;
+            return;
         }
 
         // Heights are about 40 per row. Zero items still get 40 so the "no results" label fits,
