@@ -328,6 +328,8 @@ namespace Bradadex.Member.Mobile.Controls
           comboBoxModelList.Add(comboBoxModel);
         }
       }
+      if (this.SelectedItemIndex >= comboBoxModelList.Count)
+        this.SelectedItemIndex = 0;
       this.SimplifiedItemSource = (IList<ComboBoxModel>) comboBoxModelList;
     }
 
@@ -460,13 +462,13 @@ namespace Bradadex.Member.Mobile.Controls
     /// <summary>
     /// Places the list 5 below the field, or above it when its bottom would pass the base view's
     /// height. With no base view height it stays below. Example: y = 300, Height = 70, list 200:
-    /// below spans 375 to 575, so with a base height of 500 it moves to 300 - 70 - 200 - 5 = 25.
+    /// below spans 375 to 575, so with a base height of 500 it moves to 300 - 200 - 5 = 95.
     /// </summary>
     private (double x, double y) GetDropDownPosition((double x, double y) comboBoxPosition)
     {
       double dropDownHeight = this.GetDropDownHeight();
       double num1 = comboBoxPosition.y + this.Height + 5.0;
-      double num2 = comboBoxPosition.y - this.Height - dropDownHeight - 5.0;
+      double num2 = comboBoxPosition.y - dropDownHeight - 5.0;
       double num3 = num1 + dropDownHeight;
       double? height = ((VisualElement) this._baseView)?.Height;
       double y = num3 > height.GetValueOrDefault() & height.HasValue ? num2 : num1;
