@@ -35,10 +35,11 @@ public class DashedUnderlineTextView : MauiTextView, IPlatformDashUnderlineLabel
 			if (label is null)
 				return 0;
 
-			// Extra height reserved below the text, in the label's units, rounded up; e.g.
-			// thickness 1.0 and offset 1.5 give 3. Absolute values keep negative settings from
-			// shrinking the view.
-			return (int)Math.Ceiling(Math.Abs(label.UnderlineThickness) + Math.Abs(label.UnderlineOffset));
+			// Extra height reserved below the text, scaled to pixels by screen density, rounded up;
+			// e.g. at density 1, thickness 1.0 and offset 1.5 give 3. Absolute values keep negative
+			// settings from shrinking the view.
+			var density = Context?.Resources?.DisplayMetrics?.Density ?? 1f;
+			return (int)Math.Ceiling((Math.Abs(label.UnderlineThickness) + Math.Abs(label.UnderlineOffset)) * density);
 		}
 	}
 
