@@ -50,7 +50,7 @@ namespace Bradadex.Member.Mobile.Controls
                         // Only a successful, non-null dialog result replaces Date; cancelling or a
                         // faulted task leaves it unchanged.
                         if (datePickerTask is { IsCompletedSuccessfully: true, Result: { } time })
-                            Date = time;
+                            MainThread.BeginInvokeOnMainThread(() => Date = time);
                     }))
             }
             .Bind(HorizontalOptionsProperty, new Binding(nameof(HorizontalOptions), source: this))
