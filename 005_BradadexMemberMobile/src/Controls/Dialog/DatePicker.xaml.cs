@@ -83,6 +83,9 @@ namespace Bradadex.Member.Mobile.Controls.Dialog
 				
 				_minDate = now;
 				SetYears(_minDate);
+				SetYear(_date.Year);
+				SetMonth(_date.Month);
+				SetDay(_date.Day);
 			}
 		}
 
@@ -221,7 +224,7 @@ namespace Bradadex.Member.Mobile.Controls.Dialog
 			// Handle bound minDate
 			else if(_year == _years[0])
 			{
-				months = months.Skip(Today.Month - 1).ToList();
+				months = months.Skip(_minDate.Month - 1).ToList();
 				if (!months.Contains(_month))
 				{
 					month = months[0];
@@ -239,9 +242,9 @@ namespace Bradadex.Member.Mobile.Controls.Dialog
 			var day = _day;
 
 			// Handle bound month and bound year
-			if (_month == Today.Month)
+			if (_month == Today.Month || (_year == _years[0] && _month == _minDate.Month))
 			{
-				if (_year == Today.Year)
+				if (_year == Today.Year && _month == Today.Month)
 				{
 					// Keeps day 1 up to today, so the 15th gives 1 to 15; a later selection drops
 					// to the last allowed day.
@@ -252,9 +255,9 @@ namespace Bradadex.Member.Mobile.Controls.Dialog
 					}
 				}
 				// Handle bound minDate
-				else if(_year == _years[0])
+				else if(_year == _years[0] && _month == _minDate.Month)
 				{
-					days = days.Skip(Today.Day - 1).ToList();
+					days = days.Skip(_minDate.Day - 1).ToList();
 					if (!days.Contains(_day))
 					{
 						day = days[0];
