@@ -96,13 +96,13 @@ namespace Bradadex.Member.Mobile.Controls
                 // Displayed values are cleared before changing the range, then reapplied last, so
                 // the array never mismatches the min/max range during the update.
                 numberPicker.SetDisplayedValues(null);
-                numberPicker.SetMaxValue(itemsSource.Length - 1);
+                numberPicker.SetMaxValue(Math.Max(0, itemsSource.Length - 1));
                 numberPicker.SetMinValue(0);
                 // An empty selection shows the first item; a value not in the list gives IndexOf
                 // -1.
                 var value = !string.IsNullOrEmpty(VirtualView.SelectedValue) ? VirtualView.ItemSource.IndexOf(VirtualView.SelectedValue) : 0;
                 numberPicker.SetValue(value);
-                numberPicker.SetDisplayedValues(itemsSource);
+                numberPicker.SetDisplayedValues(itemsSource.Length > 0 ? itemsSource : new[] { string.Empty });
             }
         }
 #else
@@ -136,12 +136,12 @@ namespace Bradadex.Member.Mobile.Controls
             {
                 numberPicker.SetDisplayedValues(null);
                 numberPicker.GetValue();
-                // An empty item list gives a max value of -1.
-                numberPicker.SetMaxValue(itemsSource.Length - 1);
+                // An empty item list gives a max value of 0.
+                numberPicker.SetMaxValue(Math.Max(0, itemsSource.Length - 1));
                 numberPicker.SetMinValue(0);
                 var value = !string.IsNullOrEmpty(picker.SelectedValue) ? picker.ItemSource.IndexOf(picker.SelectedValue) : 0;
                 numberPicker.SetValue(value);
-                numberPicker.SetDisplayedValues(itemsSource);
+                numberPicker.SetDisplayedValues(itemsSource.Length > 0 ? itemsSource : new[] { string.Empty });
             }
         }
 #endif
