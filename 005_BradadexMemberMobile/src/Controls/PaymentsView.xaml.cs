@@ -91,9 +91,13 @@ public partial class PaymentsView : Border
         {
             if (bindable is PaymentsView paymentsView)
             {
-                if (newStatementSummary.CurrentBalanceDue <= 0)
+                if (newStatementSummary.CurrentBalanceDue > 0)
                 {
                     paymentsView.CurrentBalanceNonZeroNonNegative = true;
+                }
+                else
+                {
+                    paymentsView.CurrentBalanceNonZeroNonNegative = false;
                 }
             }
         }
