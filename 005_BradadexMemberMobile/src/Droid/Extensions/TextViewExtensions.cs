@@ -89,6 +89,11 @@ public static class TextViewExtensions
             var nextPosition = text.NextSpanTransition(textPosition, text.Length(), nativeSpanClass);
             var spans = text.GetSpans(textPosition, nextPosition, nativeSpanClass)
                         ?? System.Array.Empty<Object>();
+            if (spans.Length == 0)
+            {
+                textPosition = nextPosition;
+                continue;
+            }
             var firstSpan = spans[0];
             var lastSpan = spans[spans.Length - 1];
 
