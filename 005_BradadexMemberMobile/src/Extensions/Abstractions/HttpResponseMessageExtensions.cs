@@ -64,17 +64,8 @@ namespace Bradadex.Member.Mobile.Extensions.Abstractions
 
         public static HttpResponseMessage PrepareCachedEntry(this HttpRequestMessage request, CacheData cachedData)
         {
-            // Headers are added onto the stored shell object itself, so repeated use of the same
-            // entry adds them again.
+            // The stored shell object is only read here; headers are added to the returned response.
             var cacheableResponse = cachedData.CacheableResponse;
-
-            if (cachedData.Headers != null)
-            {
-                foreach (var header in cachedData.Headers)
-                {
-                    cacheableResponse.Headers.TryAddWithoutValidation(header.Key, header.Value);
-                }
-            }
 
             // A fresh response is built on every call, so each caller gets its own content stream
             // over the cached bytes.
@@ -85,6 +76,14 @@ namespace Bradadex.Member.Mobile.Extensions.Abstractions
                 Version = cacheableResponse.Version,
                 Content = new ByteArrayContent(cachedData.Data)
             };
+
+            if (cachedData.Headers != null)
+            {
+                foreach (var header in cachedData.Headers)
+                {
+                    response.Headers.TryAddWithoutValidation(header.Key, header.Value);
+                }
+            }
 
             if (cachedData.ContentHeaders != null)
             {
