@@ -97,7 +97,7 @@ public static class ApplicationExtensions
             {
                 resumedWindow.Resumed += eventHandler;
 
-                await resumeTask.Task;
+                await resumeTask.Task.WaitAsync(cancellationToken);
             }
             catch (Exception e)
             {
