@@ -89,6 +89,11 @@ public static class ImageSourceExtensions
 
             // Images will be newly created any time during extension flow.
             // We can't use reference equality for caching-completed images.
+            if (imageSource is StreamImageSource)
+            {
+                return await LoadImageFromPlatformAsync(imageSource, mauiContext);
+            }
+
             var imageSourceString = imageSource.ToString() ?? string.Empty;
 
             if (ImageCache.TryGetValue(imageSourceString, out var cacheValue))
