@@ -17,8 +17,9 @@ namespace Bradadex.Member.Mobile.Extensions
         /// <returns></returns>
         public static async Task WhenAllWithThrow(this IEnumerable<Task> tasks)
         {
-            // The sequence is enumerated twice, once here and once in ThrowOnException, so a
-            // lazily built sequence produces its tasks twice.
+            // The sequence is copied once, so the same task instances are both awaited and
+            // checked in ThrowOnException.
+            tasks = new List<Task>(tasks);
             await Task.WhenAll(tasks);
 
             // This runs only after WhenAll has completed, and it rethrows the aggregate of the
@@ -50,6 +51,7 @@ namespace Bradadex.Member.Mobile.Extensions
         /// <returns></returns>
         public static async Task<TResult[]> WhenAllWithThrow<TResult>(IEnumerable<Task<TResult>> tasks)
         {
+            tasks = new List<Task<TResult>>(tasks);
             // Results come back in the same order as the input tasks.
             var results = await Task.WhenAll(tasks);
 
