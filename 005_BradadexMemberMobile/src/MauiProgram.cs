@@ -1026,7 +1026,7 @@ public static class MauiProgram
 			ArgumentNullException.ThrowIfNull(factory, nameof(factory));
 			var httpClient = factory.CreateClient("ConfigApiClient");
 			// Set on the instance just created; other clients from the factory are not affected.
-			httpClient.Timeout = HttpClientConstants.DefaultTimeout;
+			httpClient.Timeout = System.Threading.Timeout.InfiniteTimeSpan;
 
 			return new Bradadex.Config.Api.Client.ConfigApiClient(httpClient);
 		});
@@ -1062,7 +1062,7 @@ public static class MauiProgram
 					// Unlike the config client, no slash is appended here, so the stored endpoint
 					// value decides how relative paths combine.
 					httpClient.BaseAddress = new Uri(memberPortalApiEndpoint);
-					httpClient.Timeout = HttpClientConstants.DefaultTimeout;
+					httpClient.Timeout = System.Threading.Timeout.InfiniteTimeSpan;
 					httpClient.DefaultRequestHeaders.Add("Ocp-Apim-Subscription-Key", memberPortalApiSubscriptionKey);
 				})
 			.AddHttpMessageHandler<AuthenticationHandler>()
