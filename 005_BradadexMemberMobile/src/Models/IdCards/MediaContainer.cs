@@ -16,14 +16,14 @@ namespace Bradadex.Member.Mobile.Models.IdCards
         public override bool Equals(object obj) => Equals(obj as MediaContainer);
 
         /// <summary>
-        /// Equal only when other is active (this instance's IsActive is not compared), all four
+        /// Equal only when both have the same IsActive value, all four
         /// strings match ordinally, and both Documents lists are non-null and hold equal items in
         /// the same order.
         /// </summary>
         public bool Equals(MediaContainer other)
         {
             return other != null
-                && other.IsActive
+                && IsActive == other.IsActive
                 && string.Equals(CardType, other.CardType, StringComparison.Ordinal)
                 && string.Equals(PlanType, other.PlanType, StringComparison.Ordinal)
                 && string.Equals(MemberId, other.MemberId, StringComparison.Ordinal)
@@ -31,7 +31,7 @@ namespace Bradadex.Member.Mobile.Models.IdCards
                 && Documents != null && other?.Documents != null && Documents.SequenceEqual(other.Documents);
         }
 
-        public override int GetHashCode() => HashCode.Combine(IsActive, CardType, PlanType, MemberId, GroupNumber, Documents);
+        public override int GetHashCode() => HashCode.Combine(IsActive, CardType, PlanType, MemberId, GroupNumber);
 
         public static bool operator ==(MediaContainer left, MediaContainer right)
         {
