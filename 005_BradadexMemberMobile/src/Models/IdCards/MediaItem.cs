@@ -35,7 +35,7 @@ namespace Bradadex.Member.Mobile.Models.IdCards
 
             return Payload.SequenceEqual(other.Payload);
         }
-        public override int GetHashCode() => HashCode.Combine(MediaType, Payload, Name);
+        public override int GetHashCode() => HashCode.Combine(MediaType, Payload?.Length, Name);
 
         public static bool operator ==(MediaItem left, MediaItem right)
         {
