@@ -41,6 +41,7 @@ public class SignInTests
 
     [Theory]
     [InlineData(HttpStatusCode.Unauthorized, "{\"statusCode\":401}", typeof(UnauthorizedApiResponseMessage))]
+    [InlineData(HttpStatusCode.Unauthorized, "<html>401 Unauthorized</html>", typeof(UnauthorizedApiResponseMessage))]
     [InlineData(HttpStatusCode.Unauthorized, "{\"message\":\"Access denied due to invalid subscription key. Make sure to provide a valid key for an active subscription.\"}", typeof(InvalidSubscriptionKeyUsedMessage))]
     [InlineData(HttpStatusCode.Unauthorized, "{\"message\":\"Token expired\"}", null)]
     [InlineData(HttpStatusCode.OK, "{}", null)]

@@ -29,8 +29,16 @@ namespace Bradadex.Member.Mobile.Services.Authorization
             if (response.StatusCode == HttpStatusCode.Unauthorized)
             {
                 // Reading the body here consumes it for logging purposes only. Unauthorized bodies
-                // that are not JSON make DeserializeObject throw.
-                dynamic responseContent = JsonConvert.DeserializeObject(await response.Content.ReadAsStringAsync());
+                // that are not JSON are treated as having no message.
+                dynamic responseContent;
+                try
+                {
+                    responseContent = JsonConvert.DeserializeObject(await response.Content.ReadAsStringAsync());
+                }
+                catch (JsonException)
+                {
+                    responseContent = null;
+                }
 
                 // A 401 with a message other than the subscription-key text sends nothing and
                 // falls through to the log. A 401 without a message is reported as unauthorized.
