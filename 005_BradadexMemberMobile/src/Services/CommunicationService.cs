@@ -136,9 +136,9 @@ public class CommunicationService : ICommunicationService
     {
         try
         {
-            // Spaces become "+", e.g. "1 Main St" gives "1+Main+St"; other characters are not
-            // escaped.
-            address = address.Replace(" ", "+", StringComparison.Ordinal);
+            // Spaces become "+", e.g. "1 Main St" gives "1+Main+St"; other reserved characters are
+            // percent-escaped.
+            address = Uri.EscapeDataString(address).Replace("%20", "+", StringComparison.Ordinal);
             var url = _deviceInfo.Platform == DevicePlatform.iOS ? $"http://maps.apple.com/?daddr={address}" : $"http://maps.google.com/?daddr={address}";
             await OpenAsync(url);
         }
