@@ -358,6 +358,8 @@ public class WellBeingClaimTests(DataBackendFixture backend) : IClassFixture<Dat
 		Assert.True(status.IsSuccessful);
 		Assert.StartsWith("WB", status.Data.CurrentYearClaimId);
 		Assert.Null(status.Data.PreviousYearClaimId);
-		Assert.Null((await service.CreateWellbeingClaimAsync(new CreateWellbeingClaimRequestModel { Category = "Fitness", Cost = 10, Date = DateTime.Today.ToString("d") })).Value);
+		var refused = await service.CreateWellbeingClaimAsync(new CreateWellbeingClaimRequestModel { Category = "Fitness", Cost = 10, Date = DateTime.Today.ToString("d") });
+		Assert.Null(refused.Value);
+		Assert.NotEqual(Bradadex.Member.Mobile.Services.Data.Abstractions.Result.Success, refused.Result);
 	}
 }

@@ -66,7 +66,7 @@ namespace Bradadex.Member.Mobile.Services.Data
                 return ret == null ? Response<CreateWellbeingClaimRequestResultData>.Error(Result.Failed) : _mapper.Map<CreateWellbeingClaimRequestResultData>(ret.Data);
             });
 
-            return response.Value!;
+            return response;
         }
 
         public async Task<Response<ClaimStatusIdResult>> GetClaimIdAsync(string statusUrl)
