@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Bradadex.Member.Mobile.Services
 {
@@ -54,13 +55,13 @@ namespace Bradadex.Member.Mobile.Services
         /// Gets the version of the app that was first installed.
         /// When <see cref="IsFirstLaunchEver" /> is true this value will be the same as <see cref="CurrentVersion" />.
         /// </summary>
-        public string FirstInstalledVersion => PreviousVersion;
+        public string FirstInstalledVersion => VersionHistory?.FirstOrDefault() ?? CurrentVersion;
 
         /// <summary>
         /// Gets the build of the app that was first installed.
         /// When <see cref="IsFirstLaunchEver" /> is true this value will be the same as <see cref="CurrentBuild" />.
         /// </summary>
-        public string FirstInstalledBuild => PreviousBuild;
+        public string FirstInstalledBuild => BuildHistory?.FirstOrDefault() ?? CurrentBuild;
 
         /// <summary>
         /// Gets the platform (iOS or Android).
