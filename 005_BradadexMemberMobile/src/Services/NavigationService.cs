@@ -40,6 +40,11 @@ public class NavigationService : INavigationService
 					this.CurrentPath = this.CurrentPath[..index];
 				}
 			}
+
+			foreach (var segment in route.Split('/').Where(x => x != ".." && x.Length > 0))
+			{
+				this.CurrentPath = $"{this.CurrentPath}/{segment}";
+			}
 		}
 		else if (route.StartsWith("//", StringComparison.Ordinal))
 		{		
