@@ -165,13 +165,13 @@ Convert.ToDecimal(x.Balance),
 
                 // Entries are grouped by the year and month of Date, and the groups are ordered
                 // newest first. Entries with a null Date land in one group whose key is null. That
-                // group sorts after every dated month, and GetMonthName is called with 0 for it.
+                // group sorts after every dated month, and it gets an empty month name.
                 return new Response<IEnumerable<PaymentMonth>>(
                     payments
                         .GroupBy(x => new { Year = x.Date?.Year, Month = x.Date?.Month }).OrderByDescending(x => x.Key.Year)
                         .ThenByDescending(x => x.Key.Month).Select(y => new PaymentMonth()
                         {
-                            MonthName = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(y.Key.Month ?? 0),
+                            MonthName = y.Key.Month.HasValue ? CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(y.Key.Month.Value) : "",
                             Payments = y.OrderByDescending(x => x.Date).ThenBy(x => x.BillingHistoryInvoiceRebillStatus)
             .ThenByDescending(x => x.InvoiceNumber).Select(p =>
                             {
