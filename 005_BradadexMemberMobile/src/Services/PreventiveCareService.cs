@@ -118,11 +118,11 @@ namespace Bradadex.Member.Mobile.Services
                             // cut at its last "<br>".
                             if (reminder.Description.Contains("<br>", StringComparison.OrdinalIgnoreCase))
                             {
-                                reminder.Description = reminder.Description.Substring(0, reminder.Description.LastIndexOf("<br>") - 5);
+                                reminder.Description = reminder.Description.Substring(0, Math.Max(0, reminder.Description.LastIndexOf("<br>", StringComparison.OrdinalIgnoreCase) - 5));
                             }
                             else if (reminder.Description.Contains("<br/>", StringComparison.OrdinalIgnoreCase))
                             {
-                                reminder.Description = reminder.Description.Substring(0, reminder.Description.LastIndexOf("<br/>") - 6);
+                                reminder.Description = reminder.Description.Substring(0, Math.Max(0, reminder.Description.LastIndexOf("<br/>", StringComparison.OrdinalIgnoreCase) - 6));
                             }
                         }
                     }
