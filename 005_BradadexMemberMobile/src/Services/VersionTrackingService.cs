@@ -61,12 +61,11 @@ namespace Bradadex.Member.Mobile.Services
             _versionTracking.BuildHistory;
 
         /// <summary>
-        /// This returns the previous version, so after several updates it is not the
-        /// first-installed version.
+        /// This returns the first-installed version.
         /// </summary>
-        public string FirstInstalledVersion => PreviousVersion;
+        public string FirstInstalledVersion => _versionTracking.FirstInstalledVersion;
 
-        public string FirstInstalledBuild => PreviousBuild;
+        public string FirstInstalledBuild => _versionTracking.FirstInstalledBuild;
 
         public bool IsFirstLaunchForBuild(string build) =>
             _versionTracking.IsFirstLaunchForBuild(build);
