@@ -48,7 +48,7 @@ namespace Bradadex.Member.Mobile.Services
             }
 
             // When a navigation is started, this awaits the first Navigated event; if the URL is
-            // null or empty nothing navigates, so this await does not complete by itself.
+            // null or empty nothing navigates, so the result is set to false at once.
             return await _taskCompletion.Task;
         }
 
@@ -154,7 +154,14 @@ namespace Bradadex.Member.Mobile.Services
         /// </summary>
         private async void RefreshTimer_Tick(object? sender, EventArgs e)
         {
-            await StartWebViewSession();
+            try
+            {
+                await StartWebViewSession();
+            }
+            catch (Exception)
+            {
+                SetTaskResult(false);
+            }
         }
 
         /// <summary>
@@ -173,6 +180,8 @@ namespace Bradadex.Member.Mobile.Services
         {
             if (!string.IsNullOrEmpty(url))
                 _mainThreadService.BeginInvokeOnMainThread(() => { _sessionWebView.Source = new UrlWebViewSource() { Url = url }; });
+            else
+                SetTaskResult(false);
         }
     }
 }
