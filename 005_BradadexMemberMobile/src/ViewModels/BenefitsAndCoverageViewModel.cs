@@ -198,6 +198,10 @@ namespace Bradadex.Member.Mobile.ViewModels
 
         private void LoadServiceCategories()
         {
+            IsMedicalTabVisible = false;
+            IsPharmacyTabVisible = false;
+            IsDentalTabVisible = false;
+            IsVisionTabVisible = false;
             ServiceCategoryMedicalModel = GetMedicalServiceCategory();
             ServiceCategoryPharmacyModel = GetPharmacyServiceCategory();
             ServiceCategoryDentalModel = GetDentalServiceCategory();
