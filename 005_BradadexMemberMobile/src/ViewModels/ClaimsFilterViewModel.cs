@@ -359,8 +359,8 @@ public partial class ClaimsFilterViewModel : ViewModelBase {
 
     public override async Task Back() {
         try {
-            if (FilterOptions?.MemberFilters != null && _originalToggleStates != null) {
-                foreach (var filter in FilterOptions.MemberFilters)
+            if (MemberFilterItems != null && _originalToggleStates != null) {
+                foreach (var filter in MemberFilterItems)
                     filter.EnableFilter = _originalToggleStates[filter.MemberID ?? string.Empty];
             }
         }
