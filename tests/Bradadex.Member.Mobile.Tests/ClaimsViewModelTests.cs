@@ -74,20 +74,20 @@ public class ClaimsViewModelTests(DataBackendFixture backend) : IClassFixture<Da
 	}
 
 	[Theory]
-	[InlineData(ClaimsConstants.ClaimTypeFilter.AllTypes, null, 365, 5)]
+	[InlineData(ClaimsConstants.ClaimTypeFilter.AllTypes, null, 365, 7)]
 	[InlineData(ClaimsConstants.ClaimTypeFilter.Dental, null, 365, 1)]
 	[InlineData(ClaimsConstants.ClaimTypeFilter.Medical, LeoId, 365, 2)]
 	[InlineData(ClaimsConstants.ClaimTypeFilter.AllTypes, null, 1, 0)]
 	public async Task ClaimsAreFilteredByTypeDateAndMember(ClaimsConstants.ClaimTypeFilter type, string? member, int days, int count)
 	{
-		// Without member filters, only the signed-in member's claims are shown.
+		// Without member filters, every family member with claims is shown.
 		var members = member is null ? null : new[] { new MemberFilterItem { MemberID = member, EnableFilter = true } };
 
 		var vm = await Loaded(List(), Options(type, days: days, members: members));
 
 		Assert.Equal(count, vm.Claims.Count);
 		Assert.All(vm.Claims, c => Assert.True(type == ClaimsConstants.ClaimTypeFilter.AllTypes || c.ClaimType == type.ToString()));
-		Assert.All(vm.Claims, c => Assert.Equal(member ?? JaneId, c.MemberId));
+		Assert.All(vm.Claims, c => Assert.True(member is null || c.MemberId == member));
 	}
 
 	[Theory]
@@ -120,7 +120,8 @@ public class ClaimsViewModelTests(DataBackendFixture backend) : IClassFixture<Da
 		Assert.Equal(ClaimsConstants.DateOfServiceFilter.Past90Days, vm.FilterOptions!.DateOfServiceFilter);
 		Assert.All(vm.Claims, c => Assert.True(c.DateOfClaim >= DateTime.Today.AddDays(-90)));
 		Assert.Contains(vm.FilterOptions.MemberFilters, m => m.MemberID == JaneId && m.IsLoggedInUser && m.EnableFilter);
-		Assert.Equal(1, vm.FilterCount);
+		Assert.Contains(vm.FilterOptions.MemberFilters, m => m.MemberID == LeoId && m.EnableFilter);
+		Assert.Equal(2, vm.FilterCount);
 	}
 
 	[Fact]

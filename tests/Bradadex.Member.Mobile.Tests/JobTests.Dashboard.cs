@@ -21,8 +21,9 @@ public partial class JobTests
 	public async Task ClaimsFilterAppliesAgainOnceAMemberIsSwitchedBackOn()
 	{
 		await Go("ClaimsPage");
-		await Tap("Filter and sort (1)");
+		await Tap("Filter and sort (2)");
 		await Tap("btn_ClaimsFilter_MemberToggled_B100245301");
+		await Tap("btn_ClaimsFilter_MemberToggled_B100245302");
 		Shows(await Tap("Apply"), "(ClaimsFilterPage)", "Member warning message");
 		await Tap("btn_ClaimsFilter_MemberToggled_B100245302");
 		Shows(await Tap("Apply"), "(ClaimsPage)", "Showing 2 claims", "Pine Bush Pediatrics");

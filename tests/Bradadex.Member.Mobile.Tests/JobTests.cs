@@ -94,7 +94,7 @@ public partial class JobTests
 
 	[Fact] // J8
 	public async Task ClaimsListShowsTheMembersClaims() =>
-		Shows(await Go("ClaimsPage"), "Showing 3 claims", "Capital Family Medicine", "$500.00");
+		Shows(await Go("ClaimsPage"), "Showing 5 claims", "Capital Family Medicine", "$500.00");
 
 	[Fact] // J10
 	public async Task BenefitsShowTheMemberAndCategories() =>

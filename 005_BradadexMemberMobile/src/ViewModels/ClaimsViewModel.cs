@@ -569,7 +569,7 @@ public partial class ClaimsViewModel : ViewModelBase
 
             ILookup<string?, string>? filteredFamilyMembersGroupedByMemberId = filteredFamilyMembers?.ToLookup(c => c.MemberId, c => c.FirstName + " " + c.LastName);
 
-            var memberIdsOnClaims = this.Claims?.Select(c => c.MemberId).Distinct();
+            var memberIdsOnClaims = this.UnfilteredClaims?.Select(c => c.MemberId).Distinct();
 
             List<MemberFilterItem> memberFilters = new();
 
