@@ -36,6 +36,11 @@ namespace Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels
         private int totalReminders;
 
         /// <summary>
+        /// Whether the last reminder fetch, with CHPPostLogin on, found any age restricted member.
+        /// </summary>
+        private bool hasAgeRestrictedMember;
+
+        /// <summary>
         /// Constant that defines the maximum number of reminders to display on the Dashboard.
         /// </summary>
         public const int MAX_DISPLAYED_REMINDERS = 3;
@@ -79,6 +84,12 @@ namespace Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels
 
                 // Dependent preventive care is shown only when there are reminders and the subscriber has dependents
                 ShowDependentPreventiveCare = ShowViewAllPreventiveCare && Family?.MemberType == MemberType.SubscriberWithDependents;
+
+                // Family and reminders have both loaded now, so the disclaimer can be decided.
+                if (hasAgeRestrictedMember && Family?.IsCHPHOH == true)
+                {
+                    IsDisclaimerVisible = true;
+                }
             }
             catch (Exception ex)
             {
@@ -222,14 +233,16 @@ namespace Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels
                 // Map all preventive care reminders under the Preventive Care card
                 this.PreventiveCareReminders = new ObservableCollection<PreventiveCareReminder>(topDashboardPreventiveCareReminders);
 
+                hasAgeRestrictedMember = CHPPostLoginEnabled && reminders.Any(x => x.AgeRestricted == true);
+
                 // Family is filled by FetchFamilyAsync running alongside this method, so it may
-                // still be null here; the disclaimer is then left hidden.
+                // still be null here; the disclaimer is then decided in InitializeAsync.
                 if (CHPPostLoginEnabled && Family?.IsCHPHOH == true && reminders is not null)
                 {
                     // Display disclaimer if any of the members is age restricted.
                     if (reminders.Any(x => x.AgeRestricted == true))
                     {
-                        // This flag is only ever set to true here; nothing in this class sets it
+                        // This flag is only ever set to true; nothing in this class sets it
                         // back to false.
                         IsDisclaimerVisible = true;
                     }
