@@ -73,13 +73,14 @@ namespace Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels
             IsLoading = true;
             try
             {
-                // The base, family and claims loads run concurrently. If any one throws, the await
-                // rethrows the first exception and the catch below returns false.
+                // The base and family loads run concurrently, then claims load once Family is set.
+                // If any one throws, the await rethrows the first exception and the catch below
+                // returns false.
                 await Task.WhenAll(
                         base.InitializeAsync(),
-                        FetchFamilyAsync(),
-                        FetchClaimsAsync()
+                        FetchFamilyAsync()
                 );
+                await FetchClaimsAsync();
                 return true;
             }
             catch (Exception e)
