@@ -287,7 +287,10 @@ public partial class HomeViewModel : ViewModelBase
 			_cardViewModels.Add(DeductibleAndLimitsViewModel);
 		}
 
-		_cardViewModels.Add(MyNationsBenefitsCardViewModel);
+		if (CanSeeMyNationsBenefits)
+		{
+			_cardViewModels.Add(MyNationsBenefitsCardViewModel);
+		}
 
 		if (CanSeePrimaryCareProvider)
 		{
