@@ -533,10 +533,10 @@ public partial class MessageThreadViewModel : ViewModelBase
     {
         try
         {
-            // The field is reused when still set and is disposed and nulled only after the
-            // attachment is added. If any step below throws, the stream stays open in the field,
-            // and the next pick reads from it instead of the newly chosen file.
-            stream ??= await attachment.OpenReadAsync();
+            // The field is disposed and nulled after the attachment is added. If any step below
+            // throws, the stream stays open in the field until the next pick releases it.
+            stream?.Dispose();
+            stream = await attachment.OpenReadAsync();
             if (stream != null)
             {
                 // The whole file is read into memory before the size check, so an oversized file
@@ -551,7 +551,7 @@ public partial class MessageThreadViewModel : ViewModelBase
 
                 NewAttachments.Add(new AttachmentModel
                 {
-                    Id = (NewAttachments.Count + 1).ToString(),
+                    Id = Guid.NewGuid().ToString(),
                     Name = attachment.FileName,
                     File = fileData,
                     IsInvalidType = !FileValidationHelper.IsAcceptableFileType(attachment),
