@@ -269,9 +269,9 @@ public partial class MessagesViewModel : ViewModelBase
             return;
         }
 
-        // Flips the star state, but a null IsFavorite yields false, so an unstarred thread with no
-        // value sends an unstar request.
-        var isFavorite = Thread.IsFavorite.HasValue ? !Thread.IsFavorite.Value : false;
+        // Flips the star state, and a thread with no favorite value is treated as unstarred, so it
+        // sends a star request.
+        var isFavorite = Thread.IsFavorite.HasValue ? !Thread.IsFavorite.Value : true;
 
         var snackbarFavoriteSuccessMessage = isFavorite ?
             _localizationManager.GetValue("SecureMessaging_InboxPage_StarMessage") :
