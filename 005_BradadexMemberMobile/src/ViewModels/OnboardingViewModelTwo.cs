@@ -416,7 +416,7 @@ public partial class OnboardingViewModelTwo : OnboardingViewModelBase
         }
         // Writes the number only into a phone entry already in the cache; a missing entry is not
         // created.
-        if (ProfileSettings?.ContactInformation != null)
+        if (body.PortalContactInformation != null && ProfileSettings?.ContactInformation != null)
         {
             if (_onboardingService.ProfileSettings?.ContactInformation != null)
             {
