@@ -328,7 +328,7 @@ public partial class UpdateAddressPageViewModel : ViewModelBase
 
         FormAddress.Line1 = Street.Value;
         FormAddress.Line2 = Line2.Value;
-        FormAddress.Line3 = Line2.Value;
+        FormAddress.Line3 = IsMailingAddress && !IsFormEnabled ? Addresses.HomeAddress?.Line3 : FormAddress.Line3;
         FormAddress.City = City.Value;
         // A null selection is sent as the default state.
         FormAddress.State = State.Value?.Abbreviation ?? DefaultSelectedState;
