@@ -360,6 +360,7 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 	{
 		var (vm, prefs) = await HomeAddress(Jane);
 		vm.Street.Value = "12 Birch Lane";
+		vm.Line2.Value = "Apt 2";
 		vm.ZipCode.Value = "12";
 
 		await vm.SubmitCommand.ExecuteAsync(null);
@@ -369,7 +370,8 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 		vm.ZipCode.Value = "12208";
 		await vm.SubmitCommand.ExecuteAsync(null);
 		Assert.Contains(nameof(INavigationService.PopAsync), _navigation.Calls.Names);
-		Assert.Equal(("12 Birch Lane", "12208"), ((await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress.Line1, (await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress.ZipCode));
+		var home = (await prefs.GetMemberCommunicationPreferencesAsync()).Value.HomeAddress;
+		Assert.Equal(("12 Birch Lane", "Apt 2", null, "12208"), (home.Line1, home.Line2, home.Line3, home.ZipCode));
 	}
 
 	[Fact]

@@ -209,7 +209,7 @@ public partial class UpdateAddressV2PageViewModel : ViewModelBase
         // in one tap. Reaching this line means all four passed.
         FormAddress.Line1 = Street.Value;
         FormAddress.Line2 = Line2.Value;
-        FormAddress.Line3 = Line2.Value;
+        FormAddress.Line3 = IsFormEnabled ? FormAddress.Line3 : Addresses.HomeAddress?.Line3;
         FormAddress.City = City.Value;
         // Covers a null selected state so the saved address always carries an abbreviation.
         FormAddress.State = State.Value?.Abbreviation ?? DefaultSelectedState;
