@@ -149,6 +149,7 @@ public class CareViewModelTests(DataBackendFixture backend) : IClassFixture<Data
 	[InlineData(PCPSearchByOption.City, "", "ca", "hollywood", "50", 4)]
 	[InlineData(PCPSearchByOption.City, "", "NY", "Hollywood", "50", 0)]
 	[InlineData(PCPSearchByOption.City, "", "CA", "Burbank", "50", 0)]
+	[InlineData(PCPSearchByOption.County, "", "CA", "Burbank", "50", 4)]
 	public void PcpSearchFiltersByZipOrStateAndCityWithinTheRadius(PCPSearchByOption by, string zip, string? state, string? city, string radius, int expected)
 	{
 		var (messenger, sent) = InfrastructureServiceTests.Fake<IMessengerWrapper>.Create();

@@ -530,9 +530,8 @@ namespace Bradadex.Member.Mobile.ViewModels
                             provider.ZipCode != null && provider.ZipCode.Equals(SearchOptions.ZipCode, StringComparison.OrdinalIgnoreCase));
                     }
                     break;
-                // County search also applies the state and city filters, so a city typed earlier
-                // under City search still narrows a County search. Its only guard is a blank City
-                // field.
+                // County search also applies the state filter; a city typed earlier under City
+                // search does not narrow a County search.
                 case PCPSearchByOption.County:
                     if (!string.IsNullOrWhiteSpace(SearchOptions.County))
                     {
@@ -540,7 +539,11 @@ namespace Bradadex.Member.Mobile.ViewModels
                             provider.County != null && provider.County.Equals(SearchOptions.County, StringComparison.OrdinalIgnoreCase));
                     }
 
-                    filteredProviders = ApplyStateCityFilter(filteredProviders);
+                    if (!string.IsNullOrWhiteSpace(SearchOptions.State))
+                    {
+                        filteredProviders = filteredProviders.Where(provider =>
+                            provider.State != null && provider.State.Equals(SearchOptions.State, StringComparison.OrdinalIgnoreCase));
+                    }
                     break;
                 // City search checks the state too. States only ever holds "CA", so a provider
                 // with a null or other State is always dropped here.
