@@ -395,8 +395,17 @@ namespace Bradadex.Member.Mobile.ViewModels
         {
             HttpClient client = new HttpClient();
             // GetByteArrayAsync throws on a network error or a non-success status. That exception
-            // leaves the command, and the snackbar below covers only a failed save.
-            byte[] dataArray = await client.GetByteArrayAsync("https://www.adobe.com/support/products/enterprise/knowledgecenter/media/c4611_sample_explain.pdf");
+            // is caught here and reported with the same snackbar as a failed save.
+            byte[] dataArray;
+            try
+            {
+                dataArray = await client.GetByteArrayAsync("https://www.adobe.com/support/products/enterprise/knowledgecenter/media/c4611_sample_explain.pdf");
+            }
+            catch (HttpRequestException)
+            {
+                await _dialogService.DisplaySnackbarAsync("Failed to download sample pdf file. Please retry.", SnackbarType.Alert);
+                return;
+            }
             FileResult result = await _fileDirectoryService.SaveFileAsync("sample.pdf", dataArray, FileDirectory.DocumentsDirectory);
 
             if (result.IsSuccessful)
