@@ -228,13 +228,10 @@ namespace Bradadex.Member.Mobile.ViewModels
                     return;
                 }
 
-                // The stream is kept in a field and only opened when it is null. A stream left
-                // over from an earlier call that threw before disposal is read here instead of
-                // opening the new file.
-                if (stream == null)
-                {
-                    stream = await attachment.OpenReadAsync();
-                }
+                // The stream is kept in a field. A stream left over from an earlier call that
+                // threw before disposal is released here before the new file is opened.
+                stream?.Dispose();
+                stream = await attachment.OpenReadAsync();
 
                 if (stream == null)
                 {
@@ -249,12 +246,17 @@ namespace Bradadex.Member.Mobile.ViewModels
 
                 var hasExceededLimit = FileValidationHelper.HasExceededLimit(fileByteArray, fileLimitBytes);
 
-                // Ids are Count + 1 at the moment of adding, so after a delete they can repeat.
-                // With three items, deleting "2" and adding gives a second "3", and
-                // DeleteAttachment then removes whichever "3" comes first.
+                // Ids start from Count + 1 at the moment of adding and step past any id already
+                // in use, so they stay unique after a delete.
+                var nextId = Attachments.Count + 1;
+                while (Attachments.Any(x => x.Id?.ToString() == nextId.ToString()))
+                {
+                    nextId++;
+                }
+
                 Attachments.Add(new AttachmentModel()
                 {
-                    Id = (Attachments.Count + 1).ToString(),
+                    Id = nextId.ToString(),
                     Name = attachment.FileName,
                     File = fileByteArray,
                     IsInvalidType = !FileValidationHelper.IsAcceptableFileType(attachment),
@@ -266,7 +268,7 @@ namespace Bradadex.Member.Mobile.ViewModels
 
                 await UpdateAttachmentStatus();
                 // The stream is only disposed and cleared after a successful add. If anything
-                // above throws, the field keeps the old stream for the next attempt.
+                // above throws, the field keeps the old stream until the next attempt releases it.
                 stream.Dispose();
                 stream = null;
             }
