@@ -368,7 +368,7 @@ public partial class MyPurseBalanceCard : ContentView
         linkSpan.SetValue(Span.TextColorProperty, FromResources("Primary"));
 
         var linkTapGestureRecognizer = new TapGestureRecognizer();
-        linkTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, nameof(OpenNationsBenefitsCommand));
+        linkTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(OpenNationsBenefitsCommand), source: this));
         linkSpan.GestureRecognizers.Add(linkTapGestureRecognizer);
 
         var linkOutroSpan = new Span();
