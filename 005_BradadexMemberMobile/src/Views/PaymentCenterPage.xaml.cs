@@ -145,7 +145,7 @@ public partial class PaymentCenterPage : FadePage
 
                 PaymentAndBillingListView.Dispatcher.Dispatch(() =>
                 {
-                    ScrollCollectionViewToPosition(0, ClampScrollTarget(scrollTo), false);
+                    ScrollCollectionViewToPosition(0, scrollTo - ScrollY(), false);
                 });
 
                 _snapFallbackCts = new CancellationTokenSource();
@@ -190,7 +190,7 @@ public partial class PaymentCenterPage : FadePage
             }
 
             // Animation didn't take effect — retry to nudge the scroll
-            AnimateScroll(expectedY);
+            AnimateScroll(expectedY + headerTranslation);
 
             if (ViewModel.ShowPaymentOptions)
             {
@@ -206,7 +206,7 @@ public partial class PaymentCenterPage : FadePage
             {
                 PaymentAndBillingListView.Dispatcher.Dispatch(() =>
                 {
-                    ScrollCollectionViewToPosition(0, ClampScrollTarget(expectedY), false);
+                    ScrollCollectionViewToPosition(0, expectedY - ScrollY(), false);
                 });
             }
         }
@@ -359,9 +359,9 @@ public partial class PaymentCenterPage : FadePage
         // Directly scroll the underlying Android RecyclerView by X and Y offset.
         if (PaymentAndBillingListView.Handler?.PlatformView is AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
         {
-            // ScrollBy moves relative to the current position, and offsets are truncated to whole
-            // pixels.
-            recyclerView.ScrollBy((int)x, (int)y);
+            // ScrollBy moves relative to the current position, in whole pixels.
+            var density = recyclerView.Resources!.DisplayMetrics!.Density;
+            recyclerView.ScrollBy((int)(x * density), (int)(y * density));
         }
 #endif
     }
@@ -371,7 +371,7 @@ public partial class PaymentCenterPage : FadePage
 #if ANDROID
         if (PaymentAndBillingListView.Handler?.PlatformView is AndroidX.RecyclerView.Widget.RecyclerView recyclerView)
         {
-            return recyclerView.ScrollY;
+            return recyclerView.ComputeVerticalScrollOffset() / recyclerView.Resources!.DisplayMetrics!.Density;
         }
 #endif
         return 0;
