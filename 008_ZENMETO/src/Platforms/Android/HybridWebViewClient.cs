@@ -59,7 +59,19 @@ namespace ZENMETO.Platforms.Android
         {
             if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
-                request?.Grant(request.GetResources());
+                var originHost = request?.Origin?.Host;
+                var sourceHost = global::Android.Net.Uri.Parse(WebViewSource ?? "")?.Host;
+                var redirectHost = global::Android.Net.Uri.Parse(RedirectUrl ?? "")?.Host;
+                if (!string.IsNullOrEmpty(originHost) &&
+                    (string.Equals(originHost, sourceHost, StringComparison.OrdinalIgnoreCase) ||
+                     string.Equals(originHost, redirectHost, StringComparison.OrdinalIgnoreCase)))
+                {
+                    request?.Grant(request.GetResources());
+                }
+                else
+                {
+                    request?.Deny();
+                }
             }
         }
 
