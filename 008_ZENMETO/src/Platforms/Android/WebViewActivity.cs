@@ -123,6 +123,8 @@ namespace ZENMETO.Platforms.Android
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent intent)
         {
+            _resultCallbackValue?.Invoke(requestCode, resultCode, intent);
+
             if (requestCode == FILE_CHOOSER_RESULT_CODE)
             {
                 if (null == _mUploadMessage)
@@ -222,11 +224,8 @@ namespace ZENMETO.Platforms.Android
 
                 if (checkPermissionResult == Permission.Denied || checkPermissionAudio == Permission.Denied)
                 {
-                    //check permission camera
-                    ActivityCompat.RequestPermissions(this, new string[] { Manifest.Permission.Camera }, 1);
-
-                    //check permission audio
-                    ActivityCompat.RequestPermissions(this, new string[] { Manifest.Permission.RecordAudio }, 1);
+                    //check permission camera and audio
+                    ActivityCompat.RequestPermissions(this, new string[] { Manifest.Permission.Camera, Manifest.Permission.RecordAudio }, 1);
                 }
             }
         }
