@@ -259,7 +259,7 @@ public partial class NewMessageViewModel : ViewModelBase
             var isInvalidType = !FileValidationHelper.IsAcceptableFileType(file);
             Attachments.Add(new AttachmentModel
             {
-                Id = (Attachments.Count + 1).ToString(),
+                Id = Guid.NewGuid().ToString(),
                 Name = file.FileName,
                 File = fileData,
                 IsInvalidType = isInvalidType,
