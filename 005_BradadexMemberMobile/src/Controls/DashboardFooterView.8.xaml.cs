@@ -1,5 +1,0 @@
-namespace Bradadex.Member.Mobile.Controls;
-
-public partial class DashboardFooterView : Border
-{
-}
