@@ -1,8 +1,0 @@
-using Microsoft.Maui.Controls;
-using Bradadex.Member.Mobile.Models;
-
-namespace Bradadex.Member.Mobile.Controls;
-
-public partial class DrugSearchControl : Grid
-{
-}
