@@ -1,7 +1,0 @@
-using Bradadex.Member.Mobile.ViewModels;
-
-namespace Bradadex.Member.Mobile.Views;
-
-public partial class ClaimDetailPage : FadePage
-{
-}
