@@ -1,6 +1,0 @@
-using Bradadex.Member.Mobile.ViewModels;
-
-namespace Bradadex.Member.Mobile.Views;
-public partial class UpdateContactInformationPage : FadePage
-{
-}
