@@ -321,9 +321,9 @@ namespace Bradadex.Member.Mobile.Controls
           };
           if (this.Converter != null)
           {
-            object obj = this.Converter.Convert(data, typeof (bool), (object) null, (System.Globalization.CultureInfo) System.Globalization.CultureInfo.InvariantCulture);
-            if (obj != null)
-              comboBoxModel.IsDisabled = (bool) obj;
+            object isDisabled = this.Converter.Convert(data, typeof (bool), (object) null, (System.Globalization.CultureInfo) System.Globalization.CultureInfo.InvariantCulture);
+            if (isDisabled != null)
+              comboBoxModel.IsDisabled = (bool) isDisabled;
           }
           comboBoxModelList.Add(comboBoxModel);
         }
@@ -467,11 +467,11 @@ namespace Bradadex.Member.Mobile.Controls
     private (double x, double y) GetDropDownPosition((double x, double y) comboBoxPosition)
     {
       double dropDownHeight = this.GetDropDownHeight();
-      double num1 = comboBoxPosition.y + this.Height + 5.0;
-      double num2 = comboBoxPosition.y - dropDownHeight - 5.0;
-      double num3 = num1 + dropDownHeight;
+      double belowY = comboBoxPosition.y + this.Height + 5.0;
+      double aboveY = comboBoxPosition.y - dropDownHeight - 5.0;
+      double belowBottom = belowY + dropDownHeight;
       double? height = ((VisualElement) this._baseView)?.Height;
-      double y = num3 > height.GetValueOrDefault() & height.HasValue ? num2 : num1;
+      double y = belowBottom > height.GetValueOrDefault() & height.HasValue ? aboveY : belowY;
       return (comboBoxPosition.x, y);
     }
 
@@ -508,12 +508,12 @@ namespace Bradadex.Member.Mobile.Controls
     {
       if (data is string stringData)
         return new LocalizedString((Func<string>) (() => stringData));
-      if (data is LocalizedString localizedString1)
-        return localizedString1;
+      if (data is LocalizedString localizedData)
+        return localizedData;
       PropertyInfo property = data?.GetType().GetProperty(this.DisplayMemberPath);
       object sourceValue = property?.GetValue(data);
-      if (sourceValue is LocalizedString localizedString2)
-        return localizedString2;
+      if (sourceValue is LocalizedString localizedValue)
+        return localizedValue;
       return new LocalizedString((Func<string>) (() => sourceValue?.ToString() ?? string.Empty));
     }
   }
