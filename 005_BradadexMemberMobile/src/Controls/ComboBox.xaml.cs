@@ -53,7 +53,7 @@ namespace Bradadex.Member.Mobile.Controls
     /// This default is read once, when the type is initialized, so later changes to the resource do
     /// not reach it.
     /// </summary>
-    public static readonly BindableProperty SelectedItemColorProperty = BindableProperty.Create(nameof (SelectedItemColor), typeof (Color), typeof (ComboBox), (object) ResourcesHelper.GetValue<Color>("Gray-900", (Color) Microsoft.Maui.Graphics.Colors.Transparent), defaultBindingMode: BindingMode.TwoWay);
+    public static readonly BindableProperty SelectedItemColorProperty = BindableProperty.Create(nameof (SelectedItemColor), typeof (Color), typeof (ComboBox), (object) ResourcesHelper.GetValue<Color>("Gray-900", Microsoft.Maui.Graphics.Colors.Transparent), defaultBindingMode: BindingMode.TwoWay);
 
     /// <summary>
     /// A null value is ignored and keeps the previous text and index. The item is matched to a
@@ -67,7 +67,7 @@ namespace Bradadex.Member.Mobile.Controls
       LocalizedString displayString = comboBox.GetValueFromObject(comboBox.SelectedItem);
       if (displayString == null || comboBox.SimplifiedItemSource == null)
         return;
-      ComboBoxModel comboBoxModel = comboBox.SimplifiedItemSource.FirstOrDefault((Func<ComboBoxModel, bool>) (x => displayString.Equals(x?.Name)));
+      ComboBoxModel comboBoxModel = comboBox.SimplifiedItemSource.FirstOrDefault(x => displayString.Equals(x?.Name));
       if (comboBoxModel == null)
         return;
       comboBox.SelectedItemText = displayString;
@@ -321,7 +321,7 @@ namespace Bradadex.Member.Mobile.Controls
           };
           if (this.Converter != null)
           {
-            object isDisabled = this.Converter.Convert(data, typeof (bool), (object) null, (System.Globalization.CultureInfo) System.Globalization.CultureInfo.InvariantCulture);
+            object isDisabled = this.Converter.Convert(data, typeof (bool), null, System.Globalization.CultureInfo.InvariantCulture);
             if (isDisabled != null)
               comboBoxModel.IsDisabled = (bool) isDisabled;
           }
@@ -330,7 +330,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       if (this.SelectedItemIndex >= comboBoxModelList.Count)
         this.SelectedItemIndex = 0;
-      this.SimplifiedItemSource = (IList<ComboBoxModel>) comboBoxModelList;
+      this.SimplifiedItemSource = comboBoxModelList;
     }
 
     /// <summary>
@@ -363,14 +363,14 @@ namespace Bradadex.Member.Mobile.Controls
       {
         if (this._comboBoxDropdownList != null)
         {
-          ((Microsoft.Maui.Controls.Layout) this._baseView).Remove((IView) this._comboBoxDropdownList);
+          this._baseView.Remove(this._comboBoxDropdownList);
           this._comboBoxDropdownList.ItemSelected -= new EventHandler<int>(this.ComboBoxDropdownListItemSelected);
-          this._comboBoxDropdownList = (ComboBoxDropdownList) null;
+          this._comboBoxDropdownList = null;
         }
         if (this.contentView != null)
         {
-          ((Microsoft.Maui.Controls.Layout) this._baseView).Remove((IView) this.contentView);
-          this.contentView = (ComboBoxBackgroundView) null;
+          this._baseView.Remove(this.contentView);
+          this.contentView = null;
         }
       }
       this.ShowDropdownResult = false;
@@ -378,7 +378,7 @@ namespace Bradadex.Member.Mobile.Controls
       EventHandler<FocusEventArgs> focused = this.Focused;
       if (focused == null)
         return;
-      focused((object) this, new FocusEventArgs((VisualElement) this, false));
+      focused(this, new FocusEventArgs(this, false));
     }
 
     private void DisplayResultList()
@@ -395,7 +395,7 @@ namespace Bradadex.Member.Mobile.Controls
         this._comboBoxDropdownList.ItemSelected += new EventHandler<int>(this.ComboBoxDropdownListItemSelected);
       }
       if (this.HighlightedColor == null)
-        this.HighlightedColor = ResourcesHelper.GetValue<Color>("Gray-900", (Color) Colors.Gray);
+        this.HighlightedColor = ResourcesHelper.GetValue<Color>("Gray-900", Colors.Gray);
       if (this.SimplifiedItemSource == null || this.SimplifiedItemSource.Count == 0)
         return;
       this._comboBoxDropdownList.HighlightedColor = this.HighlightedColor;
@@ -410,18 +410,18 @@ namespace Bradadex.Member.Mobile.Controls
       // It gets the field's bounds, with Y shifted down by the title height, and closes the list
       // through CloseDropDown.
       this.contentView = new ComboBoxBackgroundView();
-      this.contentView.BackgroundColor = (Color) Microsoft.Maui.Graphics.Colors.Transparent;
+      this.contentView.BackgroundColor = Microsoft.Maui.Graphics.Colors.Transparent;
       this.contentView.CloseDropDown = new Action(this.CloseDropDown);
       this.contentView.XPosition = position.x;
       this.contentView.YPosition = position.y + (this.titleLabel?.Height ?? 0.0);
       this.contentView.ComboBoxWidth = this.Width;
       this.contentView.ComboBoxHeight = 48.0;
-      ((Microsoft.Maui.Controls.Layout) this._baseView).Add((IView) this.contentView);
-      ((Microsoft.Maui.Controls.Layout) this._baseView).Add((IView) this._comboBoxDropdownList);
+      this._baseView.Add(this.contentView);
+      this._baseView.Add(this._comboBoxDropdownList);
       EventHandler<FocusEventArgs> focused = this.Focused;
       if (focused == null)
         return;
-      focused((object) this, new FocusEventArgs((VisualElement) this, true));
+      focused(this, new FocusEventArgs(this, true));
     }
 
     private void CloseDropDown()
@@ -456,7 +456,7 @@ namespace Bradadex.Member.Mobile.Controls
     /// </summary>
     private double GetDropDownHeight()
     {
-      return this.SimplifiedItemSource.Count * 48 > 200 ? 200.0 : (double) (this.SimplifiedItemSource.Count * 48);
+      return this.SimplifiedItemSource.Count * 48 > 200 ? 200.0 : this.SimplifiedItemSource.Count * 48;
     }
 
     /// <summary>
@@ -470,7 +470,7 @@ namespace Bradadex.Member.Mobile.Controls
       double belowY = comboBoxPosition.y + this.Height + 5.0;
       double aboveY = comboBoxPosition.y - dropDownHeight - 5.0;
       double belowBottom = belowY + dropDownHeight;
-      double? height = ((VisualElement) this._baseView)?.Height;
+      double? height = this._baseView?.Height;
       double y = belowBottom > height.GetValueOrDefault() & height.HasValue ? aboveY : belowY;
       return (comboBoxPosition.x, y);
     }
@@ -484,17 +484,16 @@ namespace Bradadex.Member.Mobile.Controls
     {
       double x = 0.0;
       double y = 0.0;
-      VisualElement parent = (VisualElement) this;
+      VisualElement parent = this;
       while (parent != null)
       {
-        VisualElement visualElement = parent;
-        x += visualElement.X;
-        y += visualElement.Y;
+        x += parent.X;
+        y += parent.Y;
         if (parent is BaseView baseView)
           this._baseView = baseView;
         parent = parent.Parent as VisualElement;
         if (parent is Microsoft.Maui.Controls.Page)
-          parent = (VisualElement) null;
+          parent = null;
       }
       return (x, y);
     }
@@ -507,14 +506,14 @@ namespace Bradadex.Member.Mobile.Controls
     private LocalizedString GetValueFromObject(object data)
     {
       if (data is string stringData)
-        return new LocalizedString((Func<string>) (() => stringData));
+        return new LocalizedString(() => stringData);
       if (data is LocalizedString localizedData)
         return localizedData;
       PropertyInfo property = data?.GetType().GetProperty(this.DisplayMemberPath);
       object sourceValue = property?.GetValue(data);
       if (sourceValue is LocalizedString localizedValue)
         return localizedValue;
-      return new LocalizedString((Func<string>) (() => sourceValue?.ToString() ?? string.Empty));
+      return new LocalizedString(() => sourceValue?.ToString() ?? string.Empty);
     }
   }
 }
