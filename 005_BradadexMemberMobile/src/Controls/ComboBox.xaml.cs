@@ -14,10 +14,6 @@ namespace Bradadex.Member.Mobile.Controls
 {
   public partial class ComboBox : Microsoft.Maui.Controls.ContentView
   {
-    /// <summary>
-    /// The methods below use these values as literals (48, 200 and 5) rather than these names, so
-    /// changing a constant alone changes nothing.
-    /// </summary>
     private const int COMBOBOX_HEIGHT = 48;
 
     private const int DROPDOWN_HEIGHT_MAX = 200;
@@ -415,7 +411,7 @@ namespace Bradadex.Member.Mobile.Controls
       this.contentView.XPosition = position.x;
       this.contentView.YPosition = position.y + (this.titleLabel?.Height ?? 0.0);
       this.contentView.ComboBoxWidth = this.Width;
-      this.contentView.ComboBoxHeight = 48.0;
+      this.contentView.ComboBoxHeight = COMBOBOX_HEIGHT;
       this._baseView.Add(this.contentView);
       this._baseView.Add(this._comboBoxDropdownList);
       EventHandler<FocusEventArgs> focused = this.Focused;
@@ -456,7 +452,7 @@ namespace Bradadex.Member.Mobile.Controls
     /// </summary>
     private double GetDropDownHeight()
     {
-      return this.SimplifiedItemSource.Count * 48 > 200 ? 200.0 : this.SimplifiedItemSource.Count * 48;
+      return this.SimplifiedItemSource.Count * 48 > DROPDOWN_HEIGHT_MAX ? DROPDOWN_HEIGHT_MAX : this.SimplifiedItemSource.Count * 48;
     }
 
     /// <summary>
@@ -467,8 +463,8 @@ namespace Bradadex.Member.Mobile.Controls
     private (double x, double y) GetDropDownPosition((double x, double y) comboBoxPosition)
     {
       double dropDownHeight = this.GetDropDownHeight();
-      double belowY = comboBoxPosition.y + this.Height + 5.0;
-      double aboveY = comboBoxPosition.y - dropDownHeight - 5.0;
+      double belowY = comboBoxPosition.y + this.Height + DROPDOWN_VERTICAL_SPACING;
+      double aboveY = comboBoxPosition.y - dropDownHeight - DROPDOWN_VERTICAL_SPACING;
       double belowBottom = belowY + dropDownHeight;
       double? height = this._baseView?.Height;
       double y = belowBottom > height.GetValueOrDefault() & height.HasValue ? aboveY : belowY;
