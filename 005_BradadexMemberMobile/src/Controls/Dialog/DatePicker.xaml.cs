@@ -53,13 +53,13 @@ namespace Bradadex.Member.Mobile.Controls.Dialog
 			init
 			{
 				// Future dates are clamped to today before the wheels are positioned.
-				var now = value > Today ? Today : value;
-				if (now == _date)
+				var date = value > Today ? Today : value;
+				if (date == _date)
 				{
 					return;
 				}
 				
-				_date = now;
+				_date = date;
 
 				// Year first, then month, then day: each setter rebuilds the lists below it, so a
 				// child value is only set after its list is built.
@@ -75,13 +75,13 @@ namespace Bradadex.Member.Mobile.Controls.Dialog
 			init
 			{
 				// An unset DateTime.MinValue means the three-year default.
-				var now = value == DateTime.MinValue ? DefaultMinDate : value;
-				if (now == _minDate)
+				var minDate = value == DateTime.MinValue ? DefaultMinDate : value;
+				if (minDate == _minDate)
 				{
 					return;
 				}
 				
-				_minDate = now;
+				_minDate = minDate;
 				SetYears(_minDate);
 				SetYear(_date.Year);
 				SetMonth(_date.Month);
@@ -172,10 +172,10 @@ namespace Bradadex.Member.Mobile.Controls.Dialog
 
 		public List<string> Months => _months.Select(month => month.ToString("D2")).ToList();
 
-		private void SetMonths(IEnumerable<int> days)
+		private void SetMonths(IEnumerable<int> months)
 		{
 			_months.Clear();
-			foreach (var month in days)
+			foreach (var month in months)
 			{
 				_months.Add(month);
 			}

@@ -207,14 +207,14 @@ public class ScrollBehavior : PlatformBehavior<CollectionView>
 
         // The final event's Total is the last offset reported during the drag, not a fresh read
         // from the view, and its Delta is zero.
-        var scrollDelta = _lastScroll;
+        var lastScroll = _lastScroll;
         _lastScroll = Point.Zero;
 
         _scrollRunning = false;
 
         collectionView.Dispatcher.Dispatch(() =>
         {
-            GetOnScrolled(collectionView)?.Invoke(collectionView, new OnScrolledEventArgs(status, new Point(scrollDelta.X, scrollDelta.Y), Point.Zero));
+            GetOnScrolled(collectionView)?.Invoke(collectionView, new OnScrolledEventArgs(status, new Point(lastScroll.X, lastScroll.Y), Point.Zero));
         });
     }
 }
