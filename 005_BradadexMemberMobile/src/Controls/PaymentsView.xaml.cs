@@ -181,8 +181,8 @@ public partial class PaymentsView : Border
 
         // The pointer margin is the icon's X measured in this view's coordinates, so the withhold
         // tooltip's pointer lines up under the icon however deeply it is nested.
-        var infoIconWidth = GetXRelativeTo(infoIcon, this);
-        paymentWithholdTypeToolTip.PointerMargin = new Thickness(infoIconWidth, 0, 0, 0);
+        var infoIconX = GetXRelativeTo(infoIcon, this);
+        paymentWithholdTypeToolTip.PointerMargin = new Thickness(infoIconX, 0, 0, 0);
     }
 
     private double GetXRelativeTo(VisualElement child, VisualElement ancestor)
