@@ -32,9 +32,9 @@ namespace Bradadex.Member.Mobile.Controls
                     {
                         // Before Q the cursor drawable is only reachable through a private
                         // TextView field, so it is set by JNI to zero.
-                        IntPtr intPtr1 = JNIEnv.FindClass(typeof(TextView));
-                        var intPtr2 = JNIEnv.GetFieldID(intPtr1, "mCursorDrawableRes", "I");
-                        JNIEnv.SetField(handler.PlatformView!.Handle, intPtr2, 0);
+                        IntPtr textViewClass = JNIEnv.FindClass(typeof(TextView));
+                        var cursorDrawableResField = JNIEnv.GetFieldID(textViewClass, "mCursorDrawableRes", "I");
+                        JNIEnv.SetField(handler.PlatformView!.Handle, cursorDrawableResField, 0);
                     }
 
                     (handler.PlatformView as TextView)!.SetRawInputType(Android.Text.InputTypes.TextFlagNoSuggestions);

@@ -17,12 +17,12 @@ public class RemainingAmountConverter : IMultiValueConverter
             return 0.00d;
         }
 
-        double input1 = (double)values[0];
-        double input2 = ((double)values[1]) - input1;
+        double usedAmount = (double)values[0];
+        double remainingAmount = ((double)values[1]) - usedAmount;
 
         parameter = "{" + parameter?.ToString() + "}";
 
-        return string.Format((string)parameter, input2);
+        return string.Format((string)parameter, remainingAmount);
     }
 
     public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
