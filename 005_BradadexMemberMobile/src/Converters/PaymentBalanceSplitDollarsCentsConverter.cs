@@ -35,11 +35,11 @@ public class PaymentBalanceSplitDollarsCentsConverter : IValueConverter
 
             if (string.Equals(typeParameter, "cents", StringComparison.OrdinalIgnoreCase))
             {
-                var inputtedNumber = input - Math.Truncate(input);
+                var fractionalPart = input - Math.Truncate(input);
 
                 // Rounding 0.995 gives 1.00, so cents can read "100" while dollars still shows the
                 // lower floor.
-                return string.Format("{0:.00}", Math.Abs(Math.Round(inputtedNumber, 2))).Replace(".", string.Empty, StringComparison.InvariantCulture);
+                return string.Format("{0:.00}", Math.Abs(Math.Round(fractionalPart, 2))).Replace(".", string.Empty, StringComparison.InvariantCulture);
             }
         }
 

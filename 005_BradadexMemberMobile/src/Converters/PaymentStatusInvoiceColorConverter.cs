@@ -11,12 +11,12 @@ public class PaymentStatusInvoiceColorConverter : IValueConverter
 {
     public object? Convert(object? value, Type targetType, object? parameter, System.Globalization.CultureInfo culture)
     {
-        if (value is not BillingHistoryInvoiceRebillStatus historyMessageType)
+        if (value is not BillingHistoryInvoiceRebillStatus rebillStatus)
         {
             return Colors.Transparent;
         }
 
-        var key = historyMessageType switch
+        var key = rebillStatus switch
         {
             BillingHistoryInvoiceRebillStatus.None => "Primary",
             BillingHistoryInvoiceRebillStatus.PriorInvoice => "Primary",

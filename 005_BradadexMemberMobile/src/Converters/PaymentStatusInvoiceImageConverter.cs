@@ -12,9 +12,9 @@ public class PaymentStatusInvoiceImageConverter : IValueConverter
     {
         BillingHistoryInvoiceRebillStatus statusType;
 
-        if (value is BillingHistoryInvoiceRebillStatus isStatus)
+        if (value is BillingHistoryInvoiceRebillStatus rebillStatus)
         {
-            statusType = isStatus;
+            statusType = rebillStatus;
         }
         else
         {

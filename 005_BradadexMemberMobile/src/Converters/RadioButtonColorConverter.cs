@@ -12,12 +12,12 @@ public class RadioButtonColorConverter : IValueConverter
     {
         var colorKey = "Transparent";
 
-        if (value is bool isIgnoringBottomInset)
+        if (value is bool isEnabled)
         {
             // Without a bool parameter the color stays Transparent whatever the value is.
             if (parameter is bool isSelected)
             {
-                if (!isIgnoringBottomInset)
+                if (!isEnabled)
                 {
                     colorKey = "Gray-500";
                 }

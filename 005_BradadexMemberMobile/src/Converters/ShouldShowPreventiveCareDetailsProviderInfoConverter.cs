@@ -25,14 +25,14 @@ public class ShouldShowPreventiveCareDetailsProviderInfoConverter : IMultiValueC
             return false;
         }
 
-        var isAdule = values[0] is true;
+        var isAdult = values[0] is true;
         var showPediatricsVersion = values[1] is true;
         var provider = values[2] as PreventiveCareProvider;
 
         // Adults always see a provider; pediatrics shows it only when its name is not one of the
         // default placeholder names.
         return provider != null &&
-               (isAdule || (showPediatricsVersion && !IsDefaultProviderName(provider)));
+               (isAdult || (showPediatricsVersion && !IsDefaultProviderName(provider)));
     }
 
     private static bool IsDefaultProviderName(PreventiveCareProvider provider)
