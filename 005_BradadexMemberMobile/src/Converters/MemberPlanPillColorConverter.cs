@@ -25,8 +25,7 @@ public class MemberPlanPillColorConverter : IValueConverter
             _ => "Gray-10"
         } : "Gray-10";
         // A missing colour resource gives Transparent rather than throwing.
-        Color colorResult = ResourcesHelper.GetValue<Color>(result, Colors.Transparent);
-        return colorResult;
+        return ResourcesHelper.GetValue<Color>(result, Colors.Transparent);
     }
     public object ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
     {

@@ -25,9 +25,7 @@ public class PaymentStatusInvoiceColorConverter : IValueConverter
         };
 
         // An unresolved resource key falls back to Transparent rather than failing.
-        var historyMessageTypeColor = ResourcesHelper.GetValue(key, Colors.Transparent);
-
-        return historyMessageTypeColor;
+        return ResourcesHelper.GetValue(key, Colors.Transparent);
     }
 
     public object? ConvertBack(object? value, Type targetType, object? parameter, System.Globalization.CultureInfo culture)

@@ -26,9 +26,7 @@ public class PaymentTypePillColorConverter : IValueConverter
             _ => "Gray-100"
         };
 
-        var pillColor = ResourcesHelper.GetValue(key, Colors.Transparent);
-
-        return pillColor;
+        return ResourcesHelper.GetValue(key, Colors.Transparent);
     }
 
     public object? ConvertBack(object? value, Type targetType, object? parameter, System.Globalization.CultureInfo culture)

@@ -32,9 +32,7 @@ public class RadioButtonColorConverter : IValueConverter
             }
         }
 
-        var radioButtonBrush = new SolidColorBrush(ResourcesHelper.GetValue(colorKey, Colors.Transparent));
-
-        return radioButtonBrush;
+        return new SolidColorBrush(ResourcesHelper.GetValue(colorKey, Colors.Transparent));
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

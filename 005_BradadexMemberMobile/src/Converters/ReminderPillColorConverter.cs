@@ -45,9 +45,7 @@ public class ReminderPillColorConverter : IValueConverter
             key = "Primary-50";
         }
 
-        var theReminderColor = ResourcesHelper.GetValue(key, Colors.Transparent);
-
-        return theReminderColor;
+        return ResourcesHelper.GetValue(key, Colors.Transparent);
     }
 
     public object? ConvertBack(object? value, Type targetType, object? parameter, System.Globalization.CultureInfo culture)
