@@ -8,9 +8,9 @@ public static class FileValidationHelper
     /// The limit is in mebibytes. The default of 10 means 10,485,760 bytes, and a size exactly at
     /// the limit does not exceed it.
     /// </summary>
-    public static bool HasExceededLimit(this byte[] byteArry, float limit = 10)
+    public static bool HasExceededLimit(this byte[] byteArray, float limit = 10)
     {
-        return (byteArry.Length / 1024f) / 1024f > limit;
+        return (byteArray.Length / 1024f) / 1024f > limit;
     }
 
     /// <summary>

@@ -6,11 +6,11 @@ namespace Bradadex.Member.Mobile.Helpers;
 
 public class SortedObservableCollection<T> : ObservableCollection<T>
 {
-    private IComparer<T> sha;
+    private IComparer<T> comparer;
 
     public SortedObservableCollection(IComparer<T> comparer)
     {
-        this.sha = comparer;
+        this.comparer = comparer;
     }
     public SortedObservableCollection() : this(Comparer<T>.Default)
     {
@@ -20,7 +20,7 @@ public class SortedObservableCollection<T> : ObservableCollection<T>
     /// </summary>
     protected override void InsertItem(int index, T item)
     {
-        index = this.BinarySearch(item, sha);
+        index = this.BinarySearch(item, comparer);
 
         // A negative result is the complement of the insertion point.
         if (index < 0)
