@@ -72,14 +72,14 @@ public static class TextViewExtensions
             // Searching for the base Java object type finds transitions between spans of every
             // kind, not just one style.
             var nativeSpanClass = Class.FromType(typeof(Object));
-            var formLabel = element.FormattedText.Spans[spanIndex];
+            var mauiSpan = element.FormattedText.Spans[spanIndex];
             // Each pass consumes one MAUI span, so native span runs are paired with MAUI spans in
             // order.
             spanIndex++;
 
             // Spans may exist but might not be visible to us.
             // For example if Underlined = false, then the underline span isn't visible.
-            if (String.IsNullOrEmpty(formLabel.Text))
+            if (String.IsNullOrEmpty(mauiSpan.Text))
             {
                 continue;
             }
@@ -146,7 +146,7 @@ public static class TextViewExtensions
                 }
             }
 
-            ((Microsoft.Maui.Controls.Internals.ISpatialElement)formLabel).Region = Microsoft.Maui.Controls.Region.FromRectangles(rects).Inflate(10);
+            ((Microsoft.Maui.Controls.Internals.ISpatialElement)mauiSpan).Region = Microsoft.Maui.Controls.Region.FromRectangles(rects).Inflate(10);
             textPosition = nextPosition;
         }
     }
