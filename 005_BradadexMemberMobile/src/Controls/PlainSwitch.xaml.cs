@@ -14,9 +14,9 @@ namespace Bradadex.Member.Mobile.Controls
             BindableProperty.Create(nameof(IsToggled),
                 typeof(bool), typeof(PlainSwitch), false, BindingMode.OneWay, null, (bindable, _, _) =>
                 {
-                    if (bindable is PlainSwitch controll)
+                    if (bindable is PlainSwitch control)
                     {
-                        controll.UpdateState();
+                        control.UpdateState();
                     }
                 });
 
