@@ -919,10 +919,10 @@ public static class MauiProgram
 		});
 		// IBrowser resolves to the same singleton object as ITestableBrowser, so both interfaces
 		// share one instance.
-		builder.Services.AddSingleton<IBrowser>((Func<IServiceProvider, IBrowser>)((services) =>
+		builder.Services.AddSingleton<IBrowser>((services) =>
 		{
 			return services.GetRequiredService<ITestableBrowser>();
-		}));
+		});
 		builder.Services.AddSingleton<IAppStoreServices, AppStoreServices>();
 		builder.Services.AddSingleton<IDeviceInfo>(DeviceInfo.Current);
 		builder.Services.AddSingleton<IShare>(Share.Default);
