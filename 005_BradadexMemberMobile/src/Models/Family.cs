@@ -93,8 +93,8 @@ public class Family
             {
                 // When Plans is null this evaluates to true, so a null plan list never counts as
                 // integrated; only a non-null list with no Nations plan does.
-                int num = ((Plans?.Any((MemberPlan plan) => plan.IsNationsDental)) ?? true) ? 1 : 0;
-                if (num == 0)
+                int anyNationsPlan = ((Plans?.Any((MemberPlan plan) => plan.IsNationsDental)) ?? true) ? 1 : 0;
+                if (anyNationsPlan == 0)
                 {
                     return true;
                 }
@@ -424,9 +424,9 @@ public class Family
             {
                 // LDSS needs FamilyLinkId to start with a letter and a known line of business; an
                 // empty or null id yields '\0', which is not a letter.
-                bool flag = char.IsLetter(FamilyLinkId?.FirstOrDefault() ?? '\0') && LOB != LineOfBusiness.Unknown;
-                _isLDSS = flag;
-                return flag;
+                bool isLdss = char.IsLetter(FamilyLinkId?.FirstOrDefault() ?? '\0') && LOB != LineOfBusiness.Unknown;
+                _isLDSS = isLdss;
+                return isLdss;
             }
 
             return value;
@@ -474,15 +474,15 @@ public class Family
         {
             // CoverageEndDate is derived from HireDate and cached on first read; with no HireDate
             // it is DateTimeOffset.MinValue.
-            DateTimeOffset dateTimeOffset = _coverageEndDate ?? DateTimeOffset.MinValue;
+            DateTimeOffset coverageEndDate = _coverageEndDate ?? DateTimeOffset.MinValue;
             if (!_coverageEndDate.HasValue)
             {
-                dateTimeOffset = HireDate ?? DateTimeOffset.MinValue;
-                _coverageEndDate = dateTimeOffset;
-                return dateTimeOffset;
+                coverageEndDate = HireDate ?? DateTimeOffset.MinValue;
+                _coverageEndDate = coverageEndDate;
+                return coverageEndDate;
             }
 
-            return dateTimeOffset;
+            return coverageEndDate;
         }
     }
 
@@ -531,8 +531,8 @@ public class Family
     {
         // Only plans whose ProductCatDesc matches a non-blank PlanTypeConstants value are kept,
         // and of those the first Medical plan decides Medicare status.
-        IEnumerable<string> enumerable = MobileUtilities.GetConstantList(typeof(PlanTypeConstants)).Where((string s) => !string.IsNullOrWhiteSpace(s));
-        return Plans?.Where((MemberPlan p) => enumerable.Contains(p.ProductCatDesc)).FirstOrDefault((MemberPlan x) => x.ProductCatDesc == "Medical")?.IsMedicarePlan ?? false;
+        IEnumerable<string> planTypeNames = MobileUtilities.GetConstantList(typeof(PlanTypeConstants)).Where((string s) => !string.IsNullOrWhiteSpace(s));
+        return Plans?.Where((MemberPlan p) => planTypeNames.Contains(p.ProductCatDesc)).FirstOrDefault((MemberPlan x) => x.ProductCatDesc == "Medical")?.IsMedicarePlan ?? false;
     }
 
     public Member ToMember()
@@ -569,14 +569,14 @@ public class Family
             return string.Empty;
         }
 
-        string text = (GroupNumber ?? "").ToString();
+        string groupNumber = (GroupNumber ?? "").ToString();
         // accessCodes must not be null; it is searched case-insensitively as a substring.
-        bool flag = accessCodes.Contains("MEDICAID", StringComparison.OrdinalIgnoreCase);
-        bool flag2 = accessCodes.Contains("HBENY", StringComparison.OrdinalIgnoreCase);
+        bool hasMedicaidAccess = accessCodes.Contains("MEDICAID", StringComparison.OrdinalIgnoreCase);
+        bool hasHbenyAccess = accessCodes.Contains("HBENY", StringComparison.OrdinalIgnoreCase);
         bool isLetter = char.IsLetter((FamilyLinkId ?? "").FirstOrDefault());
         // Medicaid counts here only for a FamilyLinkId not starting with a letter, but any HBENY
         // access qualifies.
-        if (((flag && !isLetter) || flag2) && IsCHPHOH)
+        if (((hasMedicaidAccess && !isLetter) || hasHbenyAccess) && IsCHPHOH)
         {
             if (IsTermedCHPHOH)
             {
@@ -591,12 +591,12 @@ public class Family
             return "BRADADEX";
         }
 
-        if (Plans?.Any((MemberPlan x) => x.IsMedicarePlan) == true && text != "700216")
+        if (Plans?.Any((MemberPlan x) => x.IsMedicarePlan) == true && groupNumber != "700216")
         {
             return "BRADADEX";
         }
 
-        if (flag)
+        if (hasMedicaidAccess)
         {
             if (!isLetter)
             {
@@ -606,12 +606,12 @@ public class Family
             return "Social Services";
         }
 
-        if (flag2)
+        if (hasHbenyAccess)
         {
             return "New York";
         }
 
-        if (text == "600000" || text == "600002" || text == "490016")
+        if (groupNumber == "600000" || groupNumber == "600002" || groupNumber == "490016")
         {
             return "Vermont";
         }
@@ -642,10 +642,10 @@ public class Family
             return string.Empty;
         }
 
-        bool flag = accessCodes.Contains("MEDICAID", StringComparison.OrdinalIgnoreCase);
-        bool flag2 = accessCodes.Contains("HBENY", StringComparison.OrdinalIgnoreCase);
+        bool hasMedicaidAccess = accessCodes.Contains("MEDICAID", StringComparison.OrdinalIgnoreCase);
+        bool hasHbenyAccess = accessCodes.Contains("HBENY", StringComparison.OrdinalIgnoreCase);
         bool isLetter = char.IsLetter((FamilyLinkId ?? "").FirstOrDefault());
-        if (((flag && !isLetter) || flag2) && IsCHPHOH)
+        if (((hasMedicaidAccess && !isLetter) || hasHbenyAccess) && IsCHPHOH)
         {
             if (IsTermedCHPHOH)
             {
@@ -655,7 +655,7 @@ public class Family
             return "New York";
         }
 
-        if (flag)
+        if (hasMedicaidAccess)
         {
             if (!isLetter)
             {
@@ -665,7 +665,7 @@ public class Family
             return "Social Services";
         }
 
-        if (flag2)
+        if (hasHbenyAccess)
         {
             return "New York";
         }
@@ -675,21 +675,21 @@ public class Family
 
     public (string userGroup, bool isPrefered) CommunicationLanguageInfo(string accessCodes)
     {
-        string text = DetermineLanguageUserGroup(accessCodes) ?? string.Empty;
-        bool item;
+        string languageUserGroup = DetermineLanguageUserGroup(accessCodes) ?? string.Empty;
+        bool isPreferred;
         // The preferred-language flag is set only for Medicaid HARP, EP or DSNP groups, or when
         // the language group is New York or BRADADEX, and then only when medical status is termed,
         // active or future effective.
-        if (!IsMedicaidHARPOrEPOrDSNP && !(text == "New York") && !(text == "BRADADEX"))
+        if (!IsMedicaidHARPOrEPOrDSNP && !(languageUserGroup == "New York") && !(languageUserGroup == "BRADADEX"))
         {
-            item = false;
+            isPreferred = false;
         }
         else
         {
-            item = IsTermedOrActiveOrFutureEffective;
+            isPreferred = IsTermedOrActiveOrFutureEffective;
         }
 
-        return (userGroup: text, isPrefered: item);
+        return (userGroup: languageUserGroup, isPrefered: isPreferred);
     }
 
     public bool HasDentalBcat(params string[] bcats)
