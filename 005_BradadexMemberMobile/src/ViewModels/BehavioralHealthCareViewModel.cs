@@ -155,8 +155,8 @@ public partial class BehavioralHealthCareViewModel : ViewModelBase
         var hasCostShare = Family?.HasCostShare ?? false;
         // State matching is ordinal and case-sensitive, so "ny" does not match. A missing state
         // becomes empty and matches neither New York nor Vermont.
-        var luckyHearts = string.Equals(state, NewYork, StringComparison.Ordinal);
-        var ourIntegraHealth = string.Equals(state, Vermont, StringComparison.Ordinal);
+        var isNewYork = string.Equals(state, NewYork, StringComparison.Ordinal);
+        var isVermont = string.Equals(state, Vermont, StringComparison.Ordinal);
         var isEmployer = string.Equals(userGroup, "Employer", StringComparison.Ordinal);
         var isMedicaidDsnpHarp = Family?.IsMedicaidDsnpHarp ?? false;
         var aptiCostShare = GetCostShareValue("AptihealthCostShare");
@@ -165,7 +165,7 @@ public partial class BehavioralHealthCareViewModel : ViewModelBase
         var valeraCostShare = GetCostShareValue("ValeraCostShare");
         var amwellCostShare = GetCostShareValue("AmwellCostShare");
 
-        if (luckyHearts)
+        if (isNewYork)
         {
             vendors.Add(new VendorModel
             {
@@ -230,7 +230,7 @@ public partial class BehavioralHealthCareViewModel : ViewModelBase
 
         // Valera appears for New York or Vermont members. It has no WaitTime, so the card must
         // tolerate a missing response time.
-        if (luckyHearts || ourIntegraHealth)
+        if (isNewYork || isVermont)
         {
             vendors.Add(new VendorModel
             {

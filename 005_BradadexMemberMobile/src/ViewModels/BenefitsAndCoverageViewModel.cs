@@ -415,13 +415,13 @@ namespace Bradadex.Member.Mobile.ViewModels
                 LogAnalyticsEvent("MyBenefits (Mobile) - Click - Vision Manage Vision Benefits Button", "core_my-benefits_vision-manage-vision-benefits-button");
                 // A member with an EyeMed Medicare flag is sent to the Vsp web view type. Other
                 // members go to Eyemed.
-                var dick = new ShellNavigationQueryParameters
+                var navigationParameters = new ShellNavigationQueryParameters
                 {
                     ["BaseWebViewPageType"] = plan?.IsMedicareEyeMed ?? true
                         ? BaseWebViewViewModel.BaseWebViewPageType.Vsp
                         : BaseWebViewViewModel.BaseWebViewPageType.Eyemed
                 };
-                return GoToAsync("BaseWebViewPage", dick);
+                return GoToAsync("BaseWebViewPage", navigationParameters);
             }
 
             return Task.CompletedTask;

@@ -102,12 +102,12 @@ namespace Bradadex.Member.Mobile.ViewModels
                     LogAnalyticsEvent(
                                 name: $"PreventiveCareReminders (Mobile) - Click - Member Selection Button",
                                 firebaseEventName: "core_preventive-care-reminders_member-selection-button");
-                    ShellNavigationQueryParameters param2 = new()
+                    ShellNavigationQueryParameters navigationParameters = new()
                     {
                         { "PreventiveCareDetails", data },
                         { "PreventiveCareThruDates", ValidThruDate ?? string.Empty },
                     };
-                    await GoToAsync("MemberPreventiveCareReminderPage", param2);
+                    await GoToAsync("MemberPreventiveCareReminderPage", navigationParameters);
                     
                 }
             }

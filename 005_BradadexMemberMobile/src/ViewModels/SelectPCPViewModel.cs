@@ -276,7 +276,7 @@ public partial class SelectPCPViewModel
 
     private ValidatableObject<object?>? RetrieveValidationForFindPropertyValueUsingSearchOptionsAsValidatableObject(ValidationForFind validationForFind)
     {
-        object? obj = validationForFind switch
+        object? fieldValue = validationForFind switch
         {
             ValidationForFind.MileRadius => SearchOptions?.MileRadius,
             ValidationForFind.SearchByOption => SearchOptions?.SearchByOption,
@@ -288,7 +288,7 @@ public partial class SelectPCPViewModel
         };
         // A field that is not exactly a ValidatableObject of object? yields null here, and the
         // clear and pop steps are then skipped.
-        return obj as ValidatableObject<object?>;
+        return fieldValue as ValidatableObject<object?>;
     }
 
     private object RetrieveValidationForFindPropertyValueUsingSearchOptions(ValidationForFind validationForFind)

@@ -64,28 +64,28 @@ public class MedicaidRecertRemindersService : IMedicaidRecertRemindersService
             }
 
             // Figure out if we need to show a dialog
-            var congratulations = family.HireDate?.ToString("d") ?? string.Empty;
+            var coverageEndDate = family.HireDate?.ToString("d") ?? string.Empty;
             var renewalPeriod = RenewalPeriod(family);
             // Arms are tried in order, so LDSS wins over CHP head-of-household and CHP dependent,
             // and a CHP head of household outside both windows gets no dialog rather than falling
             // to the later arms.
             var (testEventName, result) = (family.IsCHPHOH, family.LOB, family.IsLDSS) switch
             {
-                (true, LineOfBusiness.ChildHealthPlus, true) when renewalPeriod == "60DaysPrior" => ("LDSS60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS60DaysPrior(congratulations)),
+                (true, LineOfBusiness.ChildHealthPlus, true) when renewalPeriod == "60DaysPrior" => ("LDSS60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS60DaysPrior(coverageEndDate)),
                 (true, LineOfBusiness.ChildHealthPlus, true) when renewalPeriod == "90DaysPost" => ("LDSS90DaysPost", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS90DaysPost()),
-                (true, LineOfBusiness.ChildHealthPlus, _) when renewalPeriod == "60DaysPrior" => ("CHPHOH60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_CHPHOH60DaysPrior(congratulations)),
+                (true, LineOfBusiness.ChildHealthPlus, _) when renewalPeriod == "60DaysPrior" => ("CHPHOH60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_CHPHOH60DaysPrior(coverageEndDate)),
                 (true, LineOfBusiness.ChildHealthPlus, _) when renewalPeriod == "90DaysPost" => ("CHPHOH90DaysPost", await _medicaidRecertRemindersDialogService.MedicaidReminder_CHPHOH90DaysPost()),
                 (true, _, _) => (string.Empty, ReminderResult.Cancelled),
 
-                (_, LineOfBusiness.ChildHealthPlus, true) when renewalPeriod == "60DaysPrior" => ("LDSS60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS60DaysPrior(congratulations)),
+                (_, LineOfBusiness.ChildHealthPlus, true) when renewalPeriod == "60DaysPrior" => ("LDSS60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS60DaysPrior(coverageEndDate)),
                 (_, LineOfBusiness.ChildHealthPlus, true) when renewalPeriod == "90DaysPost" => ("LDSS90DaysPost", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS90DaysPost()),
-                (_, LineOfBusiness.ChildHealthPlus, _) when renewalPeriod == "60DaysPrior" => ("CHPDependent60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_CHPDependent60DaysPrior(congratulations)),
+                (_, LineOfBusiness.ChildHealthPlus, _) when renewalPeriod == "60DaysPrior" => ("CHPDependent60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_CHPDependent60DaysPrior(coverageEndDate)),
                 (_, LineOfBusiness.ChildHealthPlus, _) when renewalPeriod == "90DaysPost" => ("CHPDependent90DaysPost", await _medicaidRecertRemindersDialogService.MedicaidReminder_CHPDependent90DaysPost()),
 
-                (_, _, true) when renewalPeriod == "60DaysPrior" => ("LDSS60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS60DaysPrior(congratulations)),
+                (_, _, true) when renewalPeriod == "60DaysPrior" => ("LDSS60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS60DaysPrior(coverageEndDate)),
                 (_, _, true) when renewalPeriod == "90DaysPost" => ("LDSS90DaysPost", await _medicaidRecertRemindersDialogService.MedicaidReminder_LDSS90DaysPost()),
 
-                (_, _, _) when renewalPeriod == "60DaysPrior" => ("Medicaid60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_Medicaid60DaysPrior(congratulations)),
+                (_, _, _) when renewalPeriod == "60DaysPrior" => ("Medicaid60DaysPrior", await _medicaidRecertRemindersDialogService.MedicaidReminder_Medicaid60DaysPrior(coverageEndDate)),
                 (_, _, _) when renewalPeriod == "90DaysPost" => ("Medicaid90DaysPost", await _medicaidRecertRemindersDialogService.MedicaidReminder_Medicaid90DaysPost()),
                 (_, _, _) => (string.Empty, ReminderResult.Cancelled)
             };
