@@ -569,7 +569,7 @@ public class Family
             return string.Empty;
         }
 
-        string groupNumber = (GroupNumber ?? "").ToString();
+        string groupNumber = GroupNumber ?? "";
         // accessCodes must not be null; it is searched case-insensitively as a substring.
         bool hasMedicaidAccess = accessCodes.Contains("MEDICAID", StringComparison.OrdinalIgnoreCase);
         bool hasHbenyAccess = accessCodes.Contains("HBENY", StringComparison.OrdinalIgnoreCase);

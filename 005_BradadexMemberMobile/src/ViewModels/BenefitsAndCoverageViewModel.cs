@@ -497,7 +497,7 @@ namespace Bradadex.Member.Mobile.ViewModels
             LogAnalyticsEvent("MyBenefits (Mobile) - View - Member Guide Download Started Snackbar", "core_my-benefits_member-guide-download-started-snackbar");
             // The "download started" snackbar is shown before the guide is fetched, so it always
             // appears, even when the download then fails.
-            await _dialogService.DisplaySnackbarAsync((FormattedString)_localizationManager.GetValue("Common_DownloadStartedMessage"));
+            await _dialogService.DisplaySnackbarAsync(_localizationManager.GetValue("Common_DownloadStartedMessage"));
 
             FileResult fileResult = null;
 
@@ -522,7 +522,7 @@ namespace Bradadex.Member.Mobile.ViewModels
                     };
                     LogAnalyticsEvent("MyBenefits (Mobile) - View - Member Guide Download Document View", "core_my-benefits_member-guide-download-view-document");
                     await GoToAsync("PdfViewerPage", dic);
-                    await _dialogService.DisplaySnackbarAsync((FormattedString)_localizationManager.GetValue("Common_DownloadCompletedMessage"));
+                    await _dialogService.DisplaySnackbarAsync(_localizationManager.GetValue("Common_DownloadCompletedMessage"));
                 });
             }
             else

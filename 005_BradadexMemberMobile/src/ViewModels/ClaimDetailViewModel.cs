@@ -434,7 +434,7 @@ public partial class ClaimDetailViewModel(
         if (!GetDocIsLoaded(doctype))
         {
             await dialogService.DisplaySnackbarAsync(
-                (FormattedString)localizationManager.GetValue("Common_DownloadStartedMessage"));
+                localizationManager.GetValue("Common_DownloadStartedMessage"));
 
             // The busy flag for this type is set and the earlier failure flag is cleared before
             // the attempt, so a retry starts from a clean state.
@@ -461,7 +461,7 @@ public partial class ClaimDetailViewModel(
                 }
 
                 await dialogService.DisplaySnackbarAsync(
-                    (FormattedString)localizationManager.GetValue("Common_DownloadCompletedMessage"));
+                    localizationManager.GetValue("Common_DownloadCompletedMessage"));
 
                 // Short pause, 250 ms, after the completion snackbar before leaving the page.
                 await Task.Delay(250);

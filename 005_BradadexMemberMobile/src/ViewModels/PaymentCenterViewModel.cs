@@ -281,14 +281,14 @@ public partial class PaymentCenterViewModel(INavigationService navigationService
             // Only the declined snackbar gets a close callback, used to log its dismissal.
             if (paymentResponse.PaymentStatus is PaymentStatus.Failed)
             {
-                await dialogService.DisplaySnackbarAsync((FormattedString)message, type, null, () =>
+                await dialogService.DisplaySnackbarAsync(message, type, null, () =>
                 {
                     LogAnalyticsEvent("Payments (Mobile) - Click - Error Snackbar Close", "core_payments_error-snackbar-close");
                 });
             }
             else
             {
-                await dialogService.DisplaySnackbarAsync((FormattedString)message, type, null, null);
+                await dialogService.DisplaySnackbarAsync(message, type, null, null);
             }
         });
     }
@@ -470,7 +470,7 @@ public partial class PaymentCenterViewModel(INavigationService navigationService
 
             // Shown before the download starts, so the user gets feedback while the invoice is
             // fetched.
-            await dialogService.DisplaySnackbarAsync((FormattedString)localizationManager.GetValue("Common_DownloadStartedMessage"), SnackbarType.Default, null, null);
+            await dialogService.DisplaySnackbarAsync(localizationManager.GetValue("Common_DownloadStartedMessage"), SnackbarType.Default, null, null);
             
             var attachment = await paymentService.GetPaymentInvoiceAsync(payment.InvoiceNumber);
             if (attachment == null)
@@ -733,6 +733,6 @@ public partial class PaymentCenterViewModel(INavigationService navigationService
                     { "PDFFilePath", fileResult.FilePath }
                 });
 
-                await dialogService.DisplaySnackbarAsync((FormattedString)localizationManager.GetValue("Common_DownloadCompletedMessage"), SnackbarType.Default, null, null);
+                await dialogService.DisplaySnackbarAsync(localizationManager.GetValue("Common_DownloadCompletedMessage"), SnackbarType.Default, null, null);
             });
 }

@@ -153,7 +153,7 @@ public partial class VirtualCareTypeDetailsViewModel : ViewModelBase
 
             // Each configured value is read lazily by the LocalizedString delegate, and a missing
             // setting shows as an empty string.
-            if ((bool)(Family.HasCostShare ?? false))
+            if (Family.HasCostShare ?? false)
             {
                 sytanixCostText = new LocalizedString(() => _configService.GetSettingValue<string>("SYTANIXCostShare") ?? string.Empty);
                 galileoCostText = new LocalizedString(() => _configService.GetSettingValue<string>("GalileoCostShare") ?? string.Empty);

@@ -309,13 +309,13 @@ namespace Bradadex.Member.Mobile.Services.Dialogs
             // Popups are keyed by the hash code of their BindingContext, so two popups sharing one
             // view model, or two view models with equal hash codes, map to one entry; the second
             // is not tracked and gets no lifecycle calls.
-            if (!_displayedPopups.TryAdd(((BindableObject)popup).BindingContext.GetHashCode(), popup))
+            if (!_displayedPopups.TryAdd(popup.BindingContext.GetHashCode(), popup))
                 return;
 
-            if (((BindableObject)popup).BindingContext is ILifecycleViewModel lifecycleViewModel)
+            if (popup.BindingContext is ILifecycleViewModel lifecycleViewModel)
                 lifecycleViewModel.OnViewAppearing();
 
-            if (((BindableObject)popup).BindingContext is ViewModelBase viewModelBase)
+            if (popup.BindingContext is ViewModelBase viewModelBase)
                 await viewModelBase.InitializeAsync();
         }
 
@@ -327,7 +327,7 @@ namespace Bradadex.Member.Mobile.Services.Dialogs
             popup.Closed -= Popup_Closed;
             // Removal uses the same BindingContext hash as the add, so the BindingContext must not
             // be swapped while the popup is open, or this removes a different entry or none.
-            _displayedPopups.Remove(((BindableObject)popup).BindingContext.GetHashCode());
+            _displayedPopups.Remove(popup.BindingContext.GetHashCode());
         }
 
         private void ShowPopup(Popup popup)
