@@ -315,7 +315,7 @@ public partial class PharmacyViewModel : ViewModelBase, IRecipient<PrimaryPharma
         // Evaluated only after every card has finished initializing; it depends only on Family, so
         // it could move earlier without changing the result. Members under 18, or without an
         // active medical plan, never see the card.
-        ShowGetHelpWithPrescriptions = Family?.HasActiveMedicalPlan == true && Family.Age >= 18;
+        ShowGetHelpWithPrescriptions = Family?.HasActiveMedicalPlan == true && Family.Age >= ApplicationSettingsConstants.AgeToShowGetHelpWithPrescriptions;
 
         IsLoading = false;
     }

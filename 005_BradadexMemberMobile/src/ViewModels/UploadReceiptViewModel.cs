@@ -284,7 +284,7 @@ namespace Bradadex.Member.Mobile.ViewModels
 
             // Three is the cap on attachments. Reaching it disables the OpenMediaPanel command
             // through its CanExecute and hides the panel if it is open.
-            CanUploadAttachments = Attachments.Count < 3;
+            CanUploadAttachments = Attachments.Count < WellBeingConstants.MaxFileUploadCount;
 
             if (!CanUploadAttachments)
             {
