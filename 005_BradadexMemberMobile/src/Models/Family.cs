@@ -386,8 +386,7 @@ public class Family
         get
         {
             // Only the first Medical plan decides; with no such plan a PCP is not required.
-            bool? result = (Plans?.FirstOrDefault((MemberPlan x) => x.ProductCatDesc == "Medical"))?.IsPcpRequired;
-            return result ?? false;
+            return (Plans?.FirstOrDefault((MemberPlan x) => x.ProductCatDesc == "Medical"))?.IsPcpRequired ?? false;
         }
     }
 

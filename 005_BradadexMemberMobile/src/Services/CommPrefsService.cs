@@ -101,8 +101,7 @@ namespace Bradadex.Member.Mobile.Services
                 // The app model is mapped to the portal's EmailModel before sending. The two types
                 // share a name but live in different namespaces.
                 var emailModel = _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.EmailModel>(emailBody);
-                var result = await _client.EmailUpdateAsync(emailModel);
-                return result;
+                return await _client.EmailUpdateAsync(emailModel);
             }, nameof(UpdateEmailAsync));
 
             return response.Value;
@@ -113,8 +112,7 @@ namespace Bradadex.Member.Mobile.Services
             var response = await CallAsync<bool>(async () =>
             {
                 var updateAddressDetail = _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.UpdateAddressDetails>(addressDetails);
-                var updateAddressDetailResponse = await _client.AddressUpdateAsync(updateAddressDetail);
-                return updateAddressDetailResponse;
+                return await _client.AddressUpdateAsync(updateAddressDetail);
             }, nameof(UpdateAddressAsync));
 
             return response.Value;
@@ -128,8 +126,7 @@ namespace Bradadex.Member.Mobile.Services
             var response = await CallAsync<bool>(async () =>
             {
                 var updateAddressDetail = _mapper.Map<Bradadex.Member.Mobile.Abstractions.MemberPortalModels.UpdateAddressDetails>(addressDetails);
-                var updateAddressDetailResponse = await _client.AddressUpdateV2Async(updateAddressDetail);
-                return updateAddressDetailResponse;
+                return await _client.AddressUpdateV2Async(updateAddressDetail);
             }, nameof(UpdateAddressV2Async));
 
             return response.Value;

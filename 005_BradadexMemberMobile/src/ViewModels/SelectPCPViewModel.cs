@@ -293,7 +293,7 @@ public partial class SelectPCPViewModel
 
     private object RetrieveValidationForFindPropertyValueUsingSearchOptions(ValidationForFind validationForFind)
     {
-        object obj = validationForFind switch
+        return validationForFind switch
         {
             ValidationForFind.MileRadius => SearchOptions.MileRadius,
             ValidationForFind.SearchByOption => SearchOptions.SearchByOption,
@@ -303,7 +303,6 @@ public partial class SelectPCPViewModel
             ValidationForFind.ZipCode => SearchOptions.ZipCode,
             _ => null!,
         };
-        return obj;
     }
     #endregion validations
 }
