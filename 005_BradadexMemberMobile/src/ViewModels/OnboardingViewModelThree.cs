@@ -142,7 +142,7 @@ public partial class OnboardingViewModelThree : OnboardingViewModelBase
 	{
 		// The virtual care card is shown unless the group number is in GroupConstants.CHP or the
 		// member is a dependent under 18; a null Family counts as eligible.
-		bool isDental = (Family == null || !GroupConstants.CHP.Contains(Family?.GroupNumber)) && !(Family?.IsDependent == true && Family?.Age < 18);
+		bool showVirtualCare = (Family == null || !GroupConstants.CHP.Contains(Family?.GroupNumber)) && !(Family?.IsDependent == true && Family?.Age < 18);
 		bool isCostedMember = Family?.HasCostShare == true;
 		bool hasMedicalMedicarePlan = Family?.HasMedicalMedicarePlan == true;
 
@@ -174,7 +174,7 @@ public partial class OnboardingViewModelThree : OnboardingViewModelBase
 			});
 		}
 
-		if (isDental)
+		if (showVirtualCare)
 		{
 			// Members with cost share, or whose coverage has not started, get the general title
 			// instead of the zero-dollar one.
