@@ -11,7 +11,7 @@ public partial class ClaimsFilterPage : FadePage
         // InitializeComponent, so it must run before ApplyBindings.
         InitializeComponent();
         ApplyBindings();
-        // Each member row's switch runs MemberToggledCommand (ClaimsFilterPage.3).
+        // Each member row's switch runs MemberToggledCommand (ClaimsFilterPage.MemberTemplate).
         BindableLayout.SetItemTemplate(MemberFilters, new DataTemplate(DynamicContentTemplate));
     }
 

@@ -3,7 +3,7 @@ using Bradadex.Member.Mobile.Controls;
 
 namespace Bradadex.Member.Mobile.Views;
 
-// Members the stack noncompliance card (DeductibleAndLimitsPage.5.xaml.cs) uses.
+// Members the stack noncompliance card (DeductibleAndLimitsPage.Initialization.xaml.cs) uses.
 public partial class DeductibleAndLimitsPage
 {
     static readonly IValueConverter NoncompliantTextConverter = new NoncompliantConverter("Stack noncompliant", "Stack compliant");

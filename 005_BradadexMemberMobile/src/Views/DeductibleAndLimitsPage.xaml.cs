@@ -11,6 +11,6 @@ public partial class DeductibleAndLimitsPage : FadePage
     public DeductibleAndLimitsPage(DeductibleAndLimitsViewModel viewModel) : this(viewModel, new BradadexService())
     {
         // InitializeComponent and BindingContext (after it, so XAML bindings resolve against this view model)
-        // are set by the constructor in DeductibleAndLimitsPage.5.xaml.cs.
+        // are set by the constructor in DeductibleAndLimitsPage.Initialization.xaml.cs.
     }
 }

@@ -3,7 +3,7 @@ namespace Bradadex.Member.Mobile.Views;
 public partial class DocumentCenterPage
 {
     /// <summary>
-    /// The documents list's row template (DocumentCenterPage.2): each row is built by the page.
+    /// The documents list's row template (DocumentCenterPage.DocumentItemTemplate): each row is built by the page.
     /// </summary>
     private sealed class DocumentTemplate
     {
