@@ -2,7 +2,7 @@ using Bradadex.Host;
 
 namespace Bradadex.Member.Mobile.Tests;
 
-/// <summary>Care, pharmacy and well-being jobs (issue 17), reached by taps from the dashboard.</summary>
+/// <summary>Care, pharmacy and well-being jobs, reached by taps from the dashboard.</summary>
 public partial class JobTests
 {
 	[Fact] // the Medical tab's preventive care card leads to all reminders and to a reminder's details
@@ -99,7 +99,7 @@ public partial class JobTests
 		Shows(await Tap("2025"), "2025\n$150.00\n$150.00\n$0.00");
 	}
 
-	// J31: a reimbursement request goes from the address to the signature; the thank-you page follows the backend's
+	// a reimbursement request goes from the address to the signature; the thank-you page follows the backend's
 	// filed claim. The purchase is older than the 90 days the claims list shows, so the other jobs' lists stay as they are.
 	[Fact]
 	public async Task MemberRequestsAReimbursement()

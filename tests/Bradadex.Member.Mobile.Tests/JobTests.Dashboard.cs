@@ -1,9 +1,9 @@
 namespace Bradadex.Member.Mobile.Tests;
 
-/// <summary>The dashboard's footer, alert and the pages its plan branches lead to (issue 15).</summary>
+/// <summary>The dashboard's footer, alert and the pages its plan branches lead to.</summary>
 public partial class JobTests
 {
-	[Theory] // J6: a footer link opens its page: a primary icon, a row past the icons, an "other help" row
+	[Theory] // a footer link opens its page: a primary icon, a row past the icons, an "other help" row
 	[InlineData("ID cards", "(IdCardPage)")]
 	[InlineData("Find dentist", "(FindDentistPage)")]
 	[InlineData("Other help", "(ContactUsPage)")]
@@ -13,11 +13,11 @@ public partial class JobTests
 		Shows(await Tap(link), page);
 	}
 
-	[Fact] // J6: the config's alert switches turn the dashboard alert on, and the page shows the alert's page
+	[Fact] // the config's alert switches turn the dashboard alert on, and the page shows the alert's page
 	public async Task DashboardShowsTheGlobalAlert() =>
 		Shows(await Go("//LoginPage/DashboardPage"), "[web http://127.0.0.1:5080/alerts/dashboard]");
 
-	[Fact] // J8: after the "no member" warning, switching a member back on lets the filter apply again
+	[Fact] // after the "no member" warning, switching a member back on lets the filter apply again
 	public async Task ClaimsFilterAppliesAgainOnceAMemberIsSwitchedBackOn()
 	{
 		await Go("ClaimsPage");
@@ -29,7 +29,7 @@ public partial class JobTests
 		Shows(await Tap("Apply"), "(ClaimsPage)", "Showing 2 claims", "Pine Bush Pediatrics");
 	}
 
-	[Fact] // J10: benefits opened from the Dental tab show the dental plan's rows
+	[Fact] // benefits opened from the Dental tab show the dental plan's rows
 	public async Task BenefitsFromTheDentalTabShowTheDentalRows()
 	{
 		await Go("//LoginPage/DashboardPage");
@@ -37,7 +37,7 @@ public partial class JobTests
 		Shows(await Tap("Benefits and coverage"), "(BenefitsAndCoveragePage)", "[switch on IsDentalTabExpanded]", "Effective date", "Plan year");
 	}
 
-	[Theory] // J10: the Vision tab's manage button opens EyeMed's site, the Medicare one for a Medicare member
+	[Theory] // the Vision tab's manage button opens EyeMed's site, the Medicare one for a Medicare member
 	[InlineData("jane", "http://127.0.0.1:5080/vendors/eyemed/commercial")]
 	[InlineData("rosa", "http://127.0.0.1:5080/vendors/eyemed/medicare")]
 	public async Task VisionTabOpensTheMembersEyeMedSite(string member, string site)
@@ -47,7 +47,7 @@ public partial class JobTests
 		Shows(await Tap("Manage benefits: Vision"), "(BaseWebViewPage)", $"[web {site}]");
 	}
 
-	[Fact] // J30: a Medicare member's Well-being tab is the Medicare one, and customer care is the Medicare line
+	[Fact] // a Medicare member's Well-being tab is the Medicare one, and customer care is the Medicare line
 	public async Task MedicareMemberGetsTheMedicareWellBeingTabAndCareLine()
 	{
 		await Go("//LoginPage/DashboardPage", "rosa");
@@ -55,7 +55,7 @@ public partial class JobTests
 		Shows(await Tap("Other help"), "(ContactUsPage)", "Medicare year round");
 	}
 
-	[Fact] // J6, J10: a DSNP member of the Nations groups gets the Nations card on Home and manages dental at Nations
+	[Fact] // a DSNP member of the Nations groups gets the Nations card on Home and manages dental at Nations
 	public async Task NationsMemberSeesTheCardAndManagesDentalAtNations()
 	{
 		Shows(await Go("//LoginPage/DashboardPage", "rosa"), "Nations benefit card", "Nations prepaid expense OTC");
@@ -63,7 +63,7 @@ public partial class JobTests
 		Shows(await Tap("Manage dental allowance"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/nations/benefits]");
 	}
 
-	[Fact] // J11: the dental deductibles are listed under the network the portal names
+	[Fact] // the dental deductibles are listed under the network the portal names
 	public async Task DentalDeductiblesShowTheirAccumulators()
 	{
 		await Go("//LoginPage/DashboardPage");
@@ -71,7 +71,7 @@ public partial class JobTests
 		Shows(await Tap("Dental"), "Dental annual deductible", "$100.00");
 	}
 
-	[Fact] // J12: the ID card page switches to the dental card, shares its images and shows a side full screen
+	[Fact] // the ID card page switches to the dental card, shares its images and shows a side full screen
 	public async Task IdCardPageSwitchesSharesAndShowsFullScreen()
 	{
 		await Go("//LoginPage/DashboardPage");
@@ -82,6 +82,6 @@ public partial class JobTests
 		Shows(await Tap("btn_IdCard_ViewFullScreen"), "(IdCardFullScreenPage)");
 	}
 
-	[Fact] // J8: the route the claims filter takes on an error shows the API error view
+	[Fact] // the route the claims filter takes on an error shows the API error view
 	public async Task ApiErrorRouteShowsTheApiErrorView() => Shows(await Go(PageNameConstants.ApiErrorPage), "(ApiErrorPage)", "Message line 1");
 }

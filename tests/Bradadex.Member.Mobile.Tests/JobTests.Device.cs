@@ -8,7 +8,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// <summary>Jobs that need the phone's own parts: its file picker, its network and its push service.</summary>
 public partial class JobTests
 {
-	[Fact] // J34: the picked file goes with the message and comes back as its attachment
+	[Fact] // the picked file goes with the message and comes back as its attachment
 	public async Task MemberAttachesAFileToANewMessage()
 	{
 		var receipt = Path.Combine(Directory.CreateTempSubdirectory().FullName, "receipt.pdf");
@@ -24,7 +24,7 @@ public partial class JobTests
 		Shows(await Tap("View Attachments"), "(MessageThreadPage)", "receipt.pdf");
 	}
 
-	[Fact] // J1: a phone without a network stops at the no-network page instead of signing in
+	[Fact] // a phone without a network stops at the no-network page instead of signing in
 	public async Task OfflineSignInShowsTheNoNetworkPage()
 	{
 		HostedApp.Output = _device;
@@ -33,7 +33,7 @@ public partial class JobTests
 		Shows(await Tap("Sign in"), "(NoNetworkErrorPage)");
 	}
 
-	[Fact] // J1: once signed in, the app registers the token the phone's push service gave it
+	[Fact] // once signed in, the app registers the token the phone's push service gave it
 	public async Task SignInRegistersThePhonesPushToken()
 	{
 		await SignedIn();

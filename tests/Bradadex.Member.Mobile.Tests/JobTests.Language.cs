@@ -4,7 +4,7 @@ namespace Bradadex.Member.Mobile.Tests;
 
 public partial class JobTests
 {
-	[Fact] // J43: the language is saved for the member and the app's texts switch to it (and back)
+	[Fact] // the language is saved for the member and the app's texts switch to it (and back)
 	public async Task MemberChangesTheAppLanguage()
 	{
 		await Go("AppLanguagePage");

@@ -5,7 +5,7 @@ namespace Bradadex.Member.Mobile.Tests;
 
 public partial class JobTests
 {
-	[Fact] // J15: a member with two premium statements chooses the one to see
+	[Fact] // a member with two premium statements chooses the one to see
 	public async Task MemberWithTwoStatementsChoosesOne()
 	{
 		await Go("//LoginPage/DashboardPage", "rosa");
@@ -13,7 +13,7 @@ public partial class JobTests
 		Shows(await Tap("$38.90"), "(PaymentCenterPage)", "$38.90", "#26120401");
 	}
 
-	[Fact] // J16: no choice asks for one; another amount typed is paid
+	[Fact] // no choice asks for one; another amount typed is paid
 	public async Task MemberPaysAnotherAmount()
 	{
 		await Go("PaymentCenterPage");
@@ -24,7 +24,7 @@ public partial class JobTests
 		Shows(await Tap("Payment"), "(InstaMedWebViewPage)", "[web http://127.0.0.1:5080/instamed?token=sso-");
 	}
 
-	[Fact] // J32: sort and filter opens and sorts oldest first
+	[Fact] // sort and filter opens and sorts oldest first
 	public async Task MemberSortsTheInboxOldestFirst()
 	{
 		var newest = Topics(await Go("MessagesPage"));
@@ -33,7 +33,7 @@ public partial class JobTests
 		Assert.Equal(newest.Reverse(), Topics(await Tap("Apply")));
 	}
 
-	[Fact] // J32: the inbox still lists its threads after a look at the archive
+	[Fact] // the inbox still lists its threads after a look at the archive
 	public async Task InboxListsItsThreadsAfterTheArchiveTab()
 	{
 		var inbox = await Go("MessagesPage");
@@ -44,7 +44,7 @@ public partial class JobTests
 
 	private static string[] Topics(string page) => page.Split('\n').Where(line => line.StartsWith("- ")).Select(line => line.Split(" | ")[^2]).ToArray();
 
-	[Fact] // J33: the saved file is the attachment's
+	[Fact] // the saved file is the attachment's
 	public async Task MemberSavesAMessageAttachment()
 	{
 		await Go("MessageThreadPage?MessageThreadId=T9001");
@@ -54,7 +54,7 @@ public partial class JobTests
 		Assert.Equal(BackendServer.Pdf("EOB-C26110401.pdf"), File.ReadAllBytes(saved));
 	}
 
-	[Fact] // J44: the preview API choice is kept, as the profile's version shows
+	[Fact] // the preview API choice is kept, as the profile's version shows
 	public async Task ShowcaseSwitchesToThePreviewApi()
 	{
 		Shows(await Go("ShowcasePage"), "[switch off UsePreviewApi]", "[switch off Onboarding]", "[switch off MFA]");
@@ -63,7 +63,7 @@ public partial class JobTests
 		Shows(HostedApp.Render(), "(Preview)");
 	}
 
-	[Fact] // J42: opening the page saves nothing; a member's taps save (as the next session shows), the topics switch all boxes
+	[Fact] // opening the page saves nothing; a member's taps save (as the next session shows), the topics switch all boxes
 	public async Task CommunicationPreferencesSaveOnlyTheMembersTaps()
 	{
 		var page = await Go("CommunicationPreferencesV2Page");

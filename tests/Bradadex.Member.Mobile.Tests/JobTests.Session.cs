@@ -9,7 +9,7 @@ namespace Bradadex.Member.Mobile.Tests;
 /// <summary>Jobs that several pages share: field checks, fresh data after a save, sign-out, a start without config, 401.</summary>
 public partial class JobTests
 {
-	[Fact] // J25: an empty zip is refused by the field's own check, so no results page opens
+	[Fact] // an empty zip is refused by the field's own check, so no results page opens
 	public async Task EmptyZipIsRefusedOnThePharmacySearch()
 	{
 		await Go("PharmacySearchPage");
@@ -17,7 +17,7 @@ public partial class JobTests
 		Shows(await Tap("Pharmacy results"), "(PharmacySearchPage)", "Zip code error");
 	}
 
-	[Fact] // J39: the contact page shows the saved number at once; the member's topic preferences are kept
+	[Fact] // the contact page shows the saved number at once; the member's topic preferences are kept
 	public async Task SavedPhoneShowsOnTheContactPage()
 	{
 		await Go("UpdateContactInformationPage");
@@ -30,7 +30,7 @@ public partial class JobTests
 		Assert.Equal(topics, (await profiles.GetProfileAndSettingsAsync())!.Value!.CommunicationPreferences.UpdatesAndInsights.CareManagementMoC);
 	}
 
-	[Fact] // J4: after signing out, another member signs in
+	[Fact] // after signing out, another member signs in
 	public async Task AnotherMemberSignsInAfterSignOut()
 	{
 		await Go("ProfilePage");
@@ -39,7 +39,7 @@ public partial class JobTests
 		Shows(HostedApp.Render(), "(DashboardPage)", "Hi, Max");
 	}
 
-	[Fact] // J5: the config API refuses the app's key; the app starts and the login page tells of the error
+	[Fact] // the config API refuses the app's key; the app starts and the login page tells of the error
 	public async Task RefusedConfigShowsTheErrorOnTheLoginPage()
 	{
 		HostedApp.Output = _device;
@@ -53,7 +53,7 @@ public partial class JobTests
 		Shows(HostedApp.Render(), "(LoginPage)", "Message line 1");
 	}
 
-	[Fact] // J4: the member's sign-in ends elsewhere, so the token can't be renewed; the API's 401 ends the session
+	[Fact] // the member's sign-in ends elsewhere, so the token can't be renewed; the API's 401 ends the session
 	public async Task RefusedTokenReturnsToSignIn()
 	{
 		await Go("//LoginPage/DashboardPage");

@@ -13,7 +13,7 @@ public class HostedAppCollection
 }
 
 /// <summary>
-/// The member's jobs (shared/notes/jobs.md), each started as the host starts the app (MauiProgram.CreateMauiApp, the
+/// The member's jobs, each started as the host starts the app (MauiProgram.CreateMauiApp, the
 /// App, its window), signed in through the app's own sign-in against the backend stand-in, then driven through its
 /// pages as the host's commands drive them; what the page shows and what the device was asked to open are checked.
 /// </summary>
@@ -50,10 +50,10 @@ public partial class JobTests
 			Assert.Contains(text, page);
 	}
 
-	[Fact] // J1
+	[Fact]
 	public async Task MemberSignsIn() => Assert.Contains("Jane", await SignedIn());
 
-	[Fact] // J3
+	[Fact]
 	public async Task NewMemberWalksOnboardingToTheDashboard()
 	{
 		Shows(await SignedIn(), "Welcome, Jane");
@@ -65,14 +65,14 @@ public partial class JobTests
 		Shows(await Tap("Button skip and continue"), "(DashboardPage)", "Hi, Jane");
 	}
 
-	[Fact] // J4
+	[Fact]
 	public async Task MemberSignsOutFromProfile()
 	{
 		await Go("ProfilePage");
 		Shows(await Tap("Sign out"), "(LoginPage)", "[button Sign in]");
 	}
 
-	[Fact] // J2
+	[Fact]
 	public async Task NewAccountIsRegisteredAndSignedIn()
 	{
 		HostedApp.Output = _device;
@@ -82,28 +82,28 @@ public partial class JobTests
 		Assert.Contains("Jane", page);
 	}
 
-	[Fact] // J5
+	[Fact]
 	public async Task FailedSignInShowsTheErrorOnTheLoginPage() => Shows(await SignedIn("nobody"), "(LoginPage)", "Message line 1");
 
-	[Fact] // J6
+	[Fact]
 	public async Task DashboardShowsBalanceRecentClaimAndPlans() =>
 		Shows(await Go("//LoginPage/DashboardPage"), "Hi, Jane", "$412.50", "C26110401", "Bradadex Silver PPO");
 
-	[Fact] // J7
+	[Fact]
 	public async Task NonMemberGetsTheNonMemberDashboard() => Shows(await SignedIn("sam"), "(NonMemberDashboardPage)", "Vitality");
 
-	[Fact] // J8
+	[Fact]
 	public async Task ClaimsListShowsTheMembersClaims() =>
 		Shows(await Go("ClaimsPage"), "Showing 5 claims", "Capital Family Medicine", "$500.00");
 
-	[Fact] // J10
+	[Fact]
 	public async Task BenefitsShowTheMemberAndCategories() =>
 		Shows(await Go("BenefitsAndCoveragePage"), "Jane Rivera", "B100245301", "Dental", "Vision");
 
-	[Fact] // J12
+	[Fact]
 	public async Task IdCardShowsTheMemberId() => Shows(await Go("IdCardPage"), "B100245301");
 
-	[Fact] // J17
+	[Fact]
 	public async Task FindCareOpensTheDoctorSearch()
 	{
 		await Go("FindCarePage");
@@ -111,7 +111,7 @@ public partial class JobTests
 		Assert.Contains("[webview]", _device.ToString());
 	}
 
-	[Fact] // J18
+	[Fact]
 	public async Task EstimateCostOpensTheCostEstimator()
 	{
 		await Go("EstimateCostPage");
@@ -119,27 +119,27 @@ public partial class JobTests
 		Assert.Contains("[webview]", _device.ToString());
 	}
 
-	[Fact] // J21
+	[Fact]
 	public async Task PreventiveCareRemindersShowEachMember()
 	{
 		Shows(await Go("PreventiveCareRemindersPage"), "Jane (2)", "Leo (2)");
 		Shows(await Tap("Jane (2)"), "Annual flu shot", "Cervical cancer screening");
 	}
 
-	[Fact] // J22
+	[Fact]
 	public async Task VirtualCareShowsTheCareTypes() => Shows(await Go("VirtualCarePage"), "Card urgent care", "Card behavioral");
 
-	[Fact] // J23
+	[Fact]
 	public async Task WomensHealthShowsItsVendors() => Shows(await Go("WomensHealthPage"), "Elektra Health", "Little Footprints");
 
-	[Fact] // J31
+	[Fact]
 	public async Task ReimbursementRequestStartsFromTheMailingAddress()
 	{
 		Shows(await Go("RequestReimbursementPage"), "PO Box 2214", "Albany, NY 12220");
 		Shows(await Tap("Reimbursement confirm my address"), "(AddPurchaseDetailsPage)");
 	}
 
-	[Fact] // J35
+	[Fact]
 	public async Task ContactUsCallsCustomerCare()
 	{
 		await Go("ContactUsPage");
@@ -147,18 +147,18 @@ public partial class JobTests
 		Assert.Contains("[dialer] 1-800-555-0142", _device.ToString());
 	}
 
-	[Fact] // J36
+	[Fact]
 	public async Task DocumentCenterListsTheDocuments() =>
 		Shows(await Go("DocumentCenterPage"), "Form 1095-B, last tax year", "Summary of Benefits and Coverage");
 
-	[Fact] // J37
+	[Fact]
 	public async Task ProfileShowsMembersAndVersion() => Shows(await Go("ProfilePage"), "Jane Rivera", "Leo Rivera", "Version 1.0.0");
 
-	[Fact] // J38
+	[Fact]
 	public async Task ContactInformationShowsEmailPhonesAndAddress() =>
 		Shows(await Go("UpdateContactInformationPage"), "jane.rivera@example.com", "48 Maple Ridge Rd", "PO Box 2214");
 
-	[Fact] // J39: the backend keeps the new number, as the next session shows
+	[Fact] // the backend keeps the new number, as the next session shows
 	public async Task MemberChangesThePrimaryPhone()
 	{
 		await Go("UpdatePhoneNumbersPage");
@@ -167,14 +167,14 @@ public partial class JobTests
 		Shows(await Go("UpdateContactInformationPage"), "518-555-0177");
 	}
 
-	[Fact] // J41
+	[Fact]
 	public async Task SignInAndSecurityShowsTheSignInDetails() =>
 		Shows(await Go("SignInAndSecurityPage"), "Sign in and security password", "rivera@");
 
-	[Fact] // J42
+	[Fact]
 	public async Task CommunicationPreferencesShowTheChoices() =>
 		Shows(await Go("CommunicationPreferencesPage"), "jane.rivera@example.com", "Explanation of Benefits", "(x) Email");
-	[Fact] // J14
+	[Fact]
 	public async Task PrepaidCardShowsBalanceTransactionsAndFaq()
 	{
 		Shows(await Go("NationsPrepaidExpenseCardPage"), "CVS Pharmacy", "-$24.99");
@@ -182,7 +182,7 @@ public partial class JobTests
 		Shows(await Tap("Nations benefit card FA questions"), "(NationsPrepaidExpenseFAQPage)", "Nations benefit card FAQ title 1");
 	}
 
-	[Fact] // J19
+	[Fact]
 	public async Task FindDentistOpensTheBenefitsAccount()
 	{
 		await Go("FindDentistPage");
@@ -190,17 +190,17 @@ public partial class JobTests
 		Assert.Contains("Browser opened https://benefits-portal.example/", _device.ToString());
 	}
 
-	[Fact] // J20
+	[Fact]
 	public async Task MemberWithoutPcpGoesToChooseOne()
 	{
 		Shows(await Go("MemberAssignmentProviderPage"), "Leo Rivera", "Primary care provider empty");
 		Shows(await Tap("Select PCP"), "(SelectPCPPage)", "Dr. Sample Provider", "Accepting new patients");
 	}
 
-	[Fact] // J22
+	[Fact]
 	public async Task EverydayCareShowsSytanixAndGalileo() => Shows(await Go("EverydayVirtualCarePage"), "SYTANIX", "Galileo", "Per visit: $0");
 
-	[Fact] // J27
+	[Fact]
 	public async Task FormularyOpensTheDrugList()
 	{
 		await Go("MyFormularyPage");
@@ -208,13 +208,13 @@ public partial class JobTests
 		Assert.Contains("[webview]", _device.ToString());
 	}
 
-	[Fact] // J30
+	[Fact]
 	public async Task ReimbursementFaqListsTheQuestions() => Shows(await Go("FrequentlyAskedQuestionsPage"), "Reimbursement FAQ title 1");
 
-	[Fact] // J31
+	[Fact]
 	public async Task SubmittedReimbursementOffersTheClaims() => Shows(await Go("ThankYouPage"), "Your reimbursement request has been submitted.", "[button View claims]");
 
-	[Fact] // J9
+	[Fact]
 	public async Task ClaimDetailExplainsTheBillAndOpensTheEob()
 	{
 		await Go("ClaimsPage");
@@ -222,17 +222,17 @@ public partial class JobTests
 		Shows(await Tap("Detail EOB"), "(PdfViewerPage)", "[pdf EOB_EOB-C26110401.pdf]");
 	}
 
-	[Fact] // J11
+	[Fact]
 	public async Task DeductiblesShowEachMembersShareAndOtherLimits()
 	{
 		Shows(await Go("DeductibleAndLimitsPage"), "In network", "In-network deductible", "$930.00", "Leo Rivera");
 		Shows(await Tap("Other limits"), "(OtherLimitsPage)", "Chiropractic visits", "3/20 visits");
 	}
 
-	[Fact] // J15
+	[Fact]
 	public async Task PaymentCenterShowsBalanceAndBillingHistory() => Shows(await Go("PaymentCenterPage"), "$412.50", "#26110301", "Auth - A77810");
 
-	[Fact] // J16
+	[Fact]
 	public async Task MakeAPaymentOpensInstaMedForTheOutstandingBalance()
 	{
 		await Go("PaymentCenterPage");
@@ -241,7 +241,7 @@ public partial class JobTests
 		Shows(await Tap("Payment"), "(InstaMedWebViewPage)", "[web http://127.0.0.1:5080/instamed?token=sso-");
 	}
 
-	[Fact] // J24
+	[Fact]
 	public async Task DrugSearchPricesTheChosenDrug()
 	{
 		await Go("DrugCostAndPharmacySearchPage");
@@ -250,7 +250,7 @@ public partial class JobTests
 		Shows(await Tap("View Pricing"), "(DrugCostSearchPage)", "lisinopril 10 mg tablet: 9.00");
 	}
 
-	[Fact] // J32
+	[Fact]
 	public async Task MemberArchivesAThreadFromTheInbox()
 	{
 		// The first thread's swipe action archives it: it leaves the inbox for the archive.
@@ -261,7 +261,7 @@ public partial class JobTests
 		Shows(await Tap("Archived"), topic);
 	}
 
-	[Fact] // J33
+	[Fact]
 	public async Task MemberRepliesToAThread()
 	{
 		await Go("MessagesPage");
@@ -271,7 +271,7 @@ public partial class JobTests
 		Shows(await Tap("btn_MessageThreadPage_Send"), "We've received your request");
 	}
 
-	[Fact] // J34
+	[Fact]
 	public async Task MemberSendsANewMessage()
 	{
 		await Go("MessagesPage");
@@ -281,7 +281,7 @@ public partial class JobTests
 		Shows(await Tap("btn_NewMessagePage_SendMessage"), "(MessageThreadPage)", "Dental cleaning", "Is a second cleaning covered this year?");
 	}
 
-	[Fact] // J40: the backend keeps the new mailing address, as the next session shows
+	[Fact] // the backend keeps the new mailing address, as the next session shows
 	public async Task MemberChangesTheMailingAddress()
 	{
 		await Go("UpdateContactInformationPage");
@@ -292,7 +292,7 @@ public partial class JobTests
 		Shows(await Tap("btn_UpdateContactInformationPage_MailingAddress"), "[entry : Suite 5]");
 	}
 
-	[Fact] // J13: a member whose dental plan is Delta Dental manages it on Delta Dental's site
+	[Fact] // a member whose dental plan is Delta Dental manages it on Delta Dental's site
 	public async Task DentalTabOpensTheDentalVendor()
 	{
 		Shows(await SignedIn("max"), "(DashboardPage)", "Hi, Max");
@@ -302,7 +302,7 @@ public partial class JobTests
 		Assert.Contains("[launcher] https://www.deltadental.com/", _device.ToString());
 	}
 
-	[Fact] // J25: the next look at the pharmacy page shows the chosen pharmacy
+	[Fact] // the next look at the pharmacy page shows the chosen pharmacy
 	public async Task MemberChoosesAPrimaryPharmacyNearTheirZip()
 	{
 		await Go("PharmacySearchPage");
@@ -313,7 +313,7 @@ public partial class JobTests
 		Shows(HostedApp.Render(), "Central Avenue Drug", "310 Central Ave");
 	}
 
-	[Fact] // J26
+	[Fact]
 	public async Task MedicationHistoryRefillsThroughCvs()
 	{
 		Shows(await Go("MyMedicationHistoryPage"), "Sertraline (10MG)", "Escitalopram Oxalate (10MG)");
@@ -321,7 +321,7 @@ public partial class JobTests
 		Shows(await Tap("My medication history refill via CVS"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/cvs/refill]");
 	}
 
-	[Fact] // J28
+	[Fact]
 	public async Task PharmacyToolsOpenOrderStatusAndTheFaq()
 	{
 		await Go("//LoginPage/DashboardPage");
@@ -332,7 +332,7 @@ public partial class JobTests
 		Shows(await Tap("FAQ title 2"), "FAQ description 2");
 	}
 
-	[Fact] // J29
+	[Fact]
 	public async Task WellBeingTabOpensVitality()
 	{
 		await Go("//LoginPage/DashboardPage");
@@ -340,7 +340,7 @@ public partial class JobTests
 		Shows(await Tap("Vitality lets go"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/vitality]");
 	}
 
-	[Fact] // J44
+	[Fact]
 	public async Task ShowcaseShowsTheDemoDialogs()
 	{
 		Shows(await Go("ShowcasePage"), "[button Info dialog]", "[button Review app]");
