@@ -234,12 +234,9 @@ public partial class PaymentCenterPage : FadePage
     private void AnimatePaymentHeader(double scroll)
     {
         var scrollY = -PaymentHeader.TranslationY;
-        var scrollY2 = scrollY + scroll;
-        var maximumTranslationOfPaymentHeader = this.MaximumTranslationOfPaymentHeader;
         // The offset stays within 0 to the maximum. For example, with a maximum of 200, a current
         // offset of 150 and a scroll of 100, the result is 200.
-        var scrollY3 = Math.Max(0, Math.Min(maximumTranslationOfPaymentHeader, scrollY2));
-        var paymentHeaderTranslation = scrollY3;
+        var paymentHeaderTranslation = Math.Max(0, Math.Min(this.MaximumTranslationOfPaymentHeader, scrollY + scroll));
         PaymentHeader.TranslationY = -paymentHeaderTranslation;
     }
 
@@ -292,9 +289,7 @@ public partial class PaymentCenterPage : FadePage
         var scrollY = -PaymentHeader.TranslationY;
         var heightOfWalletButtons = this.HeightOfWalletButtons;
 
-        var heightOfPaymentsViewHeader = this.HeightOfPaymentsViewHeader;
-        var heightOfBanners1 = this.HeightOfBanners;
-        var collapsed = heightOfPaymentsViewHeader + heightOfBanners1;
+        var collapsed = this.HeightOfPaymentsViewHeader + this.HeightOfBanners;
         // Wallet buttons stay opaque until the banners and the payments header are fully hidden.
         if (scrollY < collapsed)
         {
