@@ -14,7 +14,6 @@ public partial class DeductiblesLimitsView : ContentView
     {
         // Creates a fresh instance on every call, because each entry needs its own view and a MAUI
         // element has only one parent.
-        Views.DeductibleAndLimits.Templates.EmbeddedDeductibleTemplate embeddedDeductibleTemplate = new ();
-        return embeddedDeductibleTemplate;
+        return new ();
     }
 }
