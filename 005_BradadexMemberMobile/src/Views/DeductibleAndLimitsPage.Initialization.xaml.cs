@@ -92,9 +92,9 @@ public partial class DeductibleAndLimitsPage : FadePage
         text.SetBinding(Label.TextProperty, new Binding("SelectedPerson.Result.IsStackNoncompliant", converter: NoncompliantTextConverter));
         info.SetBinding(MaterialIcon.IconProperty, new Binding("SelectedPerson.Result.IsStackNoncompliant", converter: NoncompliantIconConverter));
 
-        var tap3 = new TapGestureRecognizer();
+        var tap = new TapGestureRecognizer();
 
-        tap3.Tapped += (_sender, _args) =>
+        tap.Tapped += (_sender, _args) =>
         {
             // This reads SelectedPerson.Result at tap time, so tapping before the data has loaded
             // dereferences whatever is present then.
@@ -104,7 +104,7 @@ public partial class DeductibleAndLimitsPage : FadePage
             Application.Current.MainPage.ShowPopup(popup);
         };
 
-        cardView.GestureRecognizers.Add(tap3);
+        cardView.GestureRecognizers.Add(tap);
 
         var row = new Grid
         {

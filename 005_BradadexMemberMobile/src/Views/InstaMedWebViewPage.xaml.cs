@@ -156,13 +156,13 @@ public partial class InstaMedWebViewPage : BaseWebViewPage
             // Calls the getRedirectUrl function defined by the script injected on navigation, so
             // the device back button leads to the same result screen as the done buttons; a
             // scheduled status appends the date matched from the page, for example 3/7/2025.
-            var getRedirectUrl = await MainThread.InvokeOnMainThreadAsync(() => this.webView.EvaluateJavaScriptAsync("getRedirectUrl();"));
+            var redirectUrl = await MainThread.InvokeOnMainThreadAsync(() => this.webView.EvaluateJavaScriptAsync("getRedirectUrl();"));
 
             // An empty or whitespace result means the script returned nothing usable, so the
             // member is simply taken back.
-            if (!string.IsNullOrWhiteSpace(getRedirectUrl))
+            if (!string.IsNullOrWhiteSpace(redirectUrl))
             {
-                await ViewModel.InstaMedGoBackCommand.ExecuteAsync(getRedirectUrl);
+                await ViewModel.InstaMedGoBackCommand.ExecuteAsync(redirectUrl);
             }
             else
             {

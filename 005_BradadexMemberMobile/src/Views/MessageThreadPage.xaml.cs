@@ -44,9 +44,9 @@ public partial class MessageThreadPage : FadePage
         {
             ScrollToBottom();
         });
-        _messenger.Register<SecureMessagingEntryFocusEvent>(this, (_,x) =>
+        _messenger.Register<SecureMessagingEntryFocusEvent>(this, (_,message) =>
         {
-            var focused = x.Value;
+            var focused = message.Value;
             FocusEditor(focused);
         });
         _messenger.Register<AnimateLoader>(this, (_, _) =>

@@ -22,7 +22,7 @@ public partial class MessagesPage : FadePage
         base.OnAppearing();
         // Registered per appearance and removed on disappearing, so a hidden page never drives the
         // overlay loader and repeated visits don't stack handlers.
-        _messenger.Register<AnimateLoader>(this, (param, obj) => AnimateLoader());
+        _messenger.Register<AnimateLoader>(this, (_, _) => AnimateLoader());
     }
 
     protected override void OnDisappearing()

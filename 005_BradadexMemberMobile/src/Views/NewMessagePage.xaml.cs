@@ -23,10 +23,10 @@ public partial class NewMessagePage :  FadePage
         base.OnAppearing();
         // Handlers are registered on every appearance and removed in OnDisappearing, so the page
         // reacts only while shown and a later appearance does not register twice.
-        _messenger.Register<ScrollTo>(this, (param, obj) => ScrollToBottom());
-        _messenger.Register<SecureMessagingEntryFocusEvent>(this, (_, obj) =>
+        _messenger.Register<ScrollTo>(this, (_, _) => ScrollToBottom());
+        _messenger.Register<SecureMessagingEntryFocusEvent>(this, (_, message) =>
         {
-            var shouldFocus = obj.Value;
+            var shouldFocus = message.Value;
             FocusEditor(shouldFocus);
         });
         _messenger.Register<AnimateLoader>(this, (_, _) =>  AnimateLoader());

@@ -20,7 +20,7 @@ public partial class OnboardingPageTwo : BaseOnboardingPage
         base.OnAppearing();
         // Subscribed only while the page is visible, so a ScrollTo message sent when this page is
         // off screen does nothing.
-        _messenger.Register<ScrollTo>(this, (o, m) =>
+        _messenger.Register<ScrollTo>(this, (_, _) =>
         {
             ScrollToBottom();
         });

@@ -22,7 +22,7 @@ public partial class UploadReceiptPage : FadePage
 		base.OnAppearing();
 		// Registered on appearing and removed on disappearing, so scroll requests reach only a
 		// visible page.
-		_messenger.Register<ScrollTo>(this, (param, obj) =>
+		_messenger.Register<ScrollTo>(this, (_, _) =>
 		{
 			ScrollToBottom();
 		});

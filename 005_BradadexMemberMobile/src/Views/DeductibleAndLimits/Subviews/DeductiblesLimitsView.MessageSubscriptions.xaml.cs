@@ -18,7 +18,7 @@ public partial class DeductiblesLimitsView : ContentView
     private void RegisterMessageSubscriptions()
     {
         // Only messages sent by a DeductiblesLimitsViewModel reach these handlers.
-        WeakReferenceMessenger.Default.Register<ZeroStateMessage>(this, (_, sender) =>
+        WeakReferenceMessenger.Default.Register<ZeroStateMessage>(this, (_, _) =>
         {
             LoadDataTemplate(EmptyPageTemplate.NoItem);
         });

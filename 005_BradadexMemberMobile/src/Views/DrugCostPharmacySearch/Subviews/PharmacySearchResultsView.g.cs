@@ -7,22 +7,22 @@ public partial class PharmacySearchResultsView
 {
     private static object CreatePharmacyResultCard()
     {
-        var resultCardPin = new PharmacySearchResultsCard();
+        var card = new PharmacySearchResultsCard();
 
-        resultCardPin.SetBinding(PharmacySearchResultsCard.AddressProperty, new Binding("Address"));
-        resultCardPin.SetBinding(PharmacySearchResultsCard.DistanceProperty, new Binding("Distance", stringFormat: "{0:F1}"));
-        resultCardPin.SetBinding(PharmacySearchResultsCard.IndexProperty, new Binding("Index"));
-        resultCardPin.SetBinding(PharmacySearchResultsCard.IsActiveProperty, new Binding("IsActive"));
-        resultCardPin.SetBinding(PharmacySearchResultsCard.PharmacyNameProperty, new Binding("PharmacyName"));
-        resultCardPin.SetBinding(
+        card.SetBinding(PharmacySearchResultsCard.AddressProperty, new Binding("Address"));
+        card.SetBinding(PharmacySearchResultsCard.DistanceProperty, new Binding("Distance", stringFormat: "{0:F1}"));
+        card.SetBinding(PharmacySearchResultsCard.IndexProperty, new Binding("Index"));
+        card.SetBinding(PharmacySearchResultsCard.IsActiveProperty, new Binding("IsActive"));
+        card.SetBinding(PharmacySearchResultsCard.PharmacyNameProperty, new Binding("PharmacyName"));
+        card.SetBinding(
             PharmacySearchResultsCard.SelectedCommandProperty,
             new Binding(
                 "ListPharmacySelectedCommand",
                 source: new RelativeBindingSource(
                     RelativeBindingSourceMode.FindAncestorBindingContext,
                     typeof(PharmacySearchResultsViewModel))));
-        resultCardPin.SetBinding(PharmacySearchResultsCard.StreetProperty, new Binding("Street"));
+        card.SetBinding(PharmacySearchResultsCard.StreetProperty, new Binding("Street"));
 
-        return resultCardPin;
+        return card;
     }
 }
