@@ -7,8 +7,6 @@ using Bradadex.Member.Mobile.Extensions.Localization;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Models.MemberPortal;
 using Bradadex.Member.Mobile.Views.Kickout;
-using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
-using CommonShimmerViewAlt = Bradadex.Member.Mobile.Controls.CommonShimmerView;
 
 namespace Bradadex.Member.Mobile.Views;
 
@@ -268,7 +266,7 @@ public partial class DocumentCenterPage : FadePage
         pageShimmerGrid.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsLoading"));
         pageShimmerGrid.Children.Add(CreateLoadableView(0, 181));
         var memberShimmer = CreateLoadableView(1, 44);
-        memberShimmer.SetValue(LoadableViewAlt.ShimmerMarginProperty, new Thickness(0, 5));
+        memberShimmer.SetValue(LoadableView.ShimmerMarginProperty, new Thickness(0, 5));
         pageShimmerGrid.Children.Add(memberShimmer);
         pageShimmerGrid.Children.Add(CreateLoadableView(2, 76));
         pageShimmerGrid.Children.Add(CreateLoadableView(3, 76));
@@ -302,11 +300,11 @@ public partial class DocumentCenterPage : FadePage
             IsEnabled = true
         };
         Grid.SetRow(shimmer, row);
-        shimmer.SetBinding(CommonShimmerViewAlt.IsLoadingProperty, new Binding("IsDocumentsLoading"));
-        shimmer.SetValue(CommonShimmerViewAlt.ShimmerHeightProperty, 76d);
+        shimmer.SetBinding(CommonShimmerView.IsLoadingProperty, new Binding("IsDocumentsLoading"));
+        shimmer.SetValue(CommonShimmerView.ShimmerHeightProperty, 76d);
         // Width of -1 leaves the shimmer unsized so HorizontalOptions.Fill stretches it across the
         // row.
-        shimmer.SetValue(CommonShimmerViewAlt.ShimmerWidthProperty, -1d);
+        shimmer.SetValue(CommonShimmerView.ShimmerWidthProperty, -1d);
         return shimmer;
     }
 
@@ -317,9 +315,9 @@ public partial class DocumentCenterPage : FadePage
             HorizontalOptions = LayoutOptions.Fill
         };
         Grid.SetRow(loadableView, row);
-        loadableView.SetValue(LoadableViewAlt.OverrideHeightProperty, height);
-        loadableView.SetValue(LoadableViewAlt.OverrideWidthProperty, -1d);
-        loadableView.SetValue(LoadableViewAlt.BaseControlProperty, new BoxView());
+        loadableView.SetValue(LoadableView.OverrideHeightProperty, height);
+        loadableView.SetValue(LoadableView.OverrideWidthProperty, -1d);
+        loadableView.SetValue(LoadableView.BaseControlProperty, new BoxView());
         return loadableView;
     }
 

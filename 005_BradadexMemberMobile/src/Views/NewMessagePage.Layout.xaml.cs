@@ -9,7 +9,6 @@ using Bradadex.Member.Mobile.Behavior.KeyboardViewResizing;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Converters;
 using Bradadex.Member.Mobile.Extensions.Localization;
-using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 namespace Bradadex.Member.Mobile.Views ;
 
 public partial class NewMessagePage : FadePage
@@ -107,7 +106,7 @@ public partial class NewMessagePage : FadePage
 		contentGrid.SetValue(View.VerticalOptionsProperty, LayoutOptions.FillAndExpand);
 
 		memberLoadable.SetValue(Grid.RowProperty, 0);
-		memberLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 76d);
+		memberLoadable.SetValue(LoadableView.OverrideHeightProperty, 76d);
 		memberStack.SetValue(View.MarginProperty, new Thickness(0, 0, 0, 8));
 		memberStack.SetValue(StackBase.SpacingProperty, 5d);
 		memberComboBox.SetValue(Element.AutomationIdProperty, "combobox_NewMessagePage_MemberOrDependent");
@@ -135,11 +134,11 @@ public partial class NewMessagePage : FadePage
 		dependentLabel.SetValue(VisualElement.StyleProperty, FindResource("BodyText-Cramped"));
 		dependentLabel.SetBinding(Label.TextProperty, Translate("SecureMessaging_NewMessagePage_DependentDropdownMessage"));
 		memberStack.Children.Add(dependentLabel);
-		memberLoadable.SetValue(LoadableViewAlt.BaseControlProperty, memberStack);
+		memberLoadable.SetValue(LoadableView.BaseControlProperty, memberStack);
 		contentGrid.Children.Add(memberLoadable);
 
 		topicLoadable.SetValue(Grid.RowProperty, 1);
-		topicLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 76d);
+		topicLoadable.SetValue(LoadableView.OverrideHeightProperty, 76d);
 		topicStack.SetValue(View.MarginProperty, new Thickness(0, 0, 0, 8));
 		topicEntry.SetValue(Element.AutomationIdProperty, "entry_NewMessagePage_Topic");
 		topicEntry.SetBinding(BradadexEditor.TitleProperty, Translate("SecureMessaging_NewMessagePage_Topic"));
@@ -164,11 +163,11 @@ public partial class NewMessagePage : FadePage
 		topicUnfocusedBehavior.SetValue(EventToCommandBehavior.EventNameProperty, "Unfocused");
 		topicEntry.Behaviors.Add(topicUnfocusedBehavior);
 		topicStack.Children.Add(topicEntry);
-		topicLoadable.SetValue(LoadableViewAlt.BaseControlProperty, topicStack);
+		topicLoadable.SetValue(LoadableView.BaseControlProperty, topicStack);
 		contentGrid.Children.Add(topicLoadable);
 
 		messageLoadable.SetValue(Grid.RowProperty, 2);
-		messageLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 140d);
+		messageLoadable.SetValue(LoadableView.OverrideHeightProperty, 140d);
 		EditorBox.SetValue(Element.AutomationIdProperty, "entry_NewMessagePage_Message");
 		EditorBox.SetBinding(BradadexEditor.TitleProperty, Translate("SecureMessaging_NewMessagePage_Message"));
 		EditorBox.SetValue(VisualElement.BackgroundColorProperty, Colors.Transparent);
@@ -190,7 +189,7 @@ public partial class NewMessagePage : FadePage
 		messageUnfocusedBehavior.SetValue(EventToCommandBehavior.EventNameProperty, "Unfocused");
 		EditorBox.Behaviors.Add(messageUnfocusedBehavior);
 		messageStack.Children.Add(EditorBox);
-		messageLoadable.SetValue(LoadableViewAlt.BaseControlProperty, messageStack);
+		messageLoadable.SetValue(LoadableView.BaseControlProperty, messageStack);
 		contentGrid.Children.Add(messageLoadable);
 
 		uploadsGrid.SetValue(Grid.RowProperty, 3);

@@ -7,7 +7,6 @@ using Microsoft.Maui.Graphics;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Converters;
 using Bradadex.Member.Mobile.Extensions.Localization;
-using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 
 namespace Bradadex.Member.Mobile.Views
 {
@@ -457,9 +456,9 @@ namespace Bradadex.Member.Mobile.Views
         HorizontalOptions = horizontalOptions
       };
       Grid.SetRow(loadableView, row);
-      loadableView.SetValue(LoadableViewAlt.OverrideHeightProperty, height);
-      loadableView.SetValue(LoadableViewAlt.OverrideWidthProperty, width);
-      loadableView.SetValue(LoadableViewAlt.BaseControlProperty, new BoxView());
+      loadableView.SetValue(LoadableView.OverrideHeightProperty, height);
+      loadableView.SetValue(LoadableView.OverrideWidthProperty, width);
+      loadableView.SetValue(LoadableView.BaseControlProperty, new BoxView());
       return loadableView;
     }
 

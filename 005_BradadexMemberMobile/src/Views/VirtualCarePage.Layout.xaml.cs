@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Extensions.Localization;
-using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 
 namespace Bradadex.Member.Mobile.Views;
 
@@ -61,15 +60,15 @@ public partial class VirtualCarePage : FadePage
 
         // Select option title
         var selectOptionLoadable = new LoadableView { HorizontalOptions = LayoutOptions.StartAndExpand };
-        selectOptionLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
-        selectOptionLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 34d);
-        selectOptionLoadable.SetValue(LoadableViewAlt.OverrideWidthProperty, 245d);
+        selectOptionLoadable.SetBinding(LoadableView.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
+        selectOptionLoadable.SetValue(LoadableView.OverrideHeightProperty, 34d);
+        selectOptionLoadable.SetValue(LoadableView.OverrideWidthProperty, 245d);
         var selectOptionLabel = new Label { FontSize = 22 };
         selectOptionLabel.SetBinding(VisualElement.IsVisibleProperty, InvertedBinding("IsLoading"));
         selectOptionLabel.SetDynamicResource(VisualElement.StyleProperty, "HeaderText");
         selectOptionLabel.SetBinding(Label.TextProperty, Translate("VirtualCare_Top_SelectOption"));
         selectOptionLabel.SetDynamicResource(Label.TextColorProperty, "Primary");
-        selectOptionLoadable.SetValue(LoadableViewAlt.BaseControlProperty, selectOptionLabel);
+        selectOptionLoadable.SetValue(LoadableView.BaseControlProperty, selectOptionLabel);
         options.Children.Add(selectOptionLoadable);
 
         // Anywhere text
@@ -78,14 +77,14 @@ public partial class VirtualCarePage : FadePage
             Margin = new Thickness(0, -2, 0, 0),
             HorizontalOptions = LayoutOptions.FillAndExpand
         };
-        anywhereLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
-        anywhereLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 20d);
+        anywhereLoadable.SetBinding(LoadableView.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
+        anywhereLoadable.SetValue(LoadableView.OverrideHeightProperty, 20d);
         var anywhereLabel = new Label();
         anywhereLabel.SetBinding(VisualElement.IsVisibleProperty, InvertedBinding("IsVirtualCareLoading"));
         anywhereLabel.LineHeight = 1.2;
         anywhereLabel.SetDynamicResource(VisualElement.StyleProperty, "BodyText");
         anywhereLabel.SetBinding(Label.TextProperty, Translate("VirtualCare_Top_AnywhereText"));
-        anywhereLoadable.SetValue(LoadableViewAlt.BaseControlProperty, anywhereLabel);
+        anywhereLoadable.SetValue(LoadableView.BaseControlProperty, anywhereLabel);
         options.Children.Add(anywhereLoadable);
 
         // Placeholder line
@@ -94,10 +93,10 @@ public partial class VirtualCarePage : FadePage
             Margin = new Thickness(0, -2, 0, 12),
             HorizontalOptions = LayoutOptions.StartAndExpand
         };
-        placeholderLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
-        placeholderLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 20d);
-        placeholderLoadable.SetValue(LoadableViewAlt.OverrideWidthProperty, 230d);
-        placeholderLoadable.SetValue(LoadableViewAlt.BaseControlProperty, new BoxView());
+        placeholderLoadable.SetBinding(LoadableView.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
+        placeholderLoadable.SetValue(LoadableView.OverrideHeightProperty, 20d);
+        placeholderLoadable.SetValue(LoadableView.OverrideWidthProperty, 230d);
+        placeholderLoadable.SetValue(LoadableView.BaseControlProperty, new BoxView());
         options.Children.Add(placeholderLoadable);
 
         // Cards
@@ -149,10 +148,10 @@ public partial class VirtualCarePage : FadePage
 
         // Pregnancy doula support
         var pregnancyLoadable = new LoadableView();
-        pregnancyLoadable.SetValue(LoadableViewAlt.CornerRadiusProperty, 6f);
-        pregnancyLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
+        pregnancyLoadable.SetValue(LoadableView.CornerRadiusProperty, 6f);
+        pregnancyLoadable.SetBinding(LoadableView.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
         pregnancyLoadable.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShouldSeePregnancyDoulaSupport"));
-        pregnancyLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 82d);
+        pregnancyLoadable.SetValue(LoadableView.OverrideHeightProperty, 82d);
         var pregnancyBorder = new Border { AutomationId = "btn_VirtualCare_PregnancyDoulaSupport" };
         pregnancyBorder.SetValue(VisualElement.StyleProperty, FindResource("CardBorder"));
         pregnancyBorder.GestureRecognizers.Add(CreateOptionTap("Pregnancy Doula Support"));
@@ -161,14 +160,14 @@ public partial class VirtualCarePage : FadePage
         pregnancyLabel.SetBinding(Label.TextProperty, Translate("VirtualCare_PregnancyDoulaSupport_Header"));
         pregnancyLabel.SetValue(Label.TextColorProperty, FindResource("Primary"));
         pregnancyBorder.Content = CreateOptionGrid("person_pregnant", pregnancyLabel);
-        pregnancyLoadable.SetValue(LoadableViewAlt.BaseControlProperty, pregnancyBorder);
+        pregnancyLoadable.SetValue(LoadableView.BaseControlProperty, pregnancyBorder);
         options.Children.Add(pregnancyLoadable);
 
         // Menopause care
         var menopauseLoadable = new LoadableView();
-        menopauseLoadable.SetValue(LoadableViewAlt.CornerRadiusProperty, 6f);
-        menopauseLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
-        menopauseLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 82d);
+        menopauseLoadable.SetValue(LoadableView.CornerRadiusProperty, 6f);
+        menopauseLoadable.SetBinding(LoadableView.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
+        menopauseLoadable.SetValue(LoadableView.OverrideHeightProperty, 82d);
         var menopauseBorder = new Border { AutomationId = "btn_VirtualCare_MenopauseCare" };
         menopauseBorder.SetValue(VisualElement.StyleProperty, FindResource("CardBorder"));
         menopauseBorder.GestureRecognizers.Add(CreateOptionTap("Menopause Care"));
@@ -177,15 +176,15 @@ public partial class VirtualCarePage : FadePage
         menopauseLabel.SetBinding(Label.TextProperty, Translate("VirtualCare_Card_Menopause_Header"));
         menopauseLabel.SetValue(Label.TextColorProperty, FindResource("Primary"));
         menopauseBorder.Content = CreateOptionGrid("hands_holding_heart", menopauseLabel);
-        menopauseLoadable.SetValue(LoadableViewAlt.BaseControlProperty, menopauseBorder);
+        menopauseLoadable.SetValue(LoadableView.BaseControlProperty, menopauseBorder);
         options.Children.Add(menopauseLoadable);
 
         // Nutrition and diet
         var nutritionLoadable = new LoadableView();
-        nutritionLoadable.SetValue(LoadableViewAlt.CornerRadiusProperty, 6f);
-        nutritionLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
+        nutritionLoadable.SetValue(LoadableView.CornerRadiusProperty, 6f);
+        nutritionLoadable.SetBinding(LoadableView.IsLoadingProperty, new Binding("IsVirtualCareLoading"));
         nutritionLoadable.SetBinding(VisualElement.IsVisibleProperty, new Binding("ShouldSeeNutritionAndDiet"));
-        nutritionLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 82d);
+        nutritionLoadable.SetValue(LoadableView.OverrideHeightProperty, 82d);
         var nutritionBorder = new Border { AutomationId = "btn_VirtualCare_NutritionAndDiet" };
         nutritionBorder.SetDynamicResource(VisualElement.StyleProperty, "CardBorder");
         nutritionBorder.GestureRecognizers.Add(CreateOptionTap("Nutrition and Diet"));
@@ -194,12 +193,12 @@ public partial class VirtualCarePage : FadePage
         nutritionLabel.SetBinding(Label.TextProperty, Translate("VirtualCare_Card_Nutrition_Diet_Header"));
         nutritionLabel.SetDynamicResource(Label.TextColorProperty, "Primary");
         nutritionBorder.Content = CreateOptionGrid("nutrition_diet", nutritionLabel);
-        nutritionLoadable.SetValue(LoadableViewAlt.BaseControlProperty, nutritionBorder);
+        nutritionLoadable.SetValue(LoadableView.BaseControlProperty, nutritionBorder);
         options.Children.Add(nutritionLoadable);
 
         // Summaries link
         var summariesLoadable = new LoadableView();
-        summariesLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 48d);
+        summariesLoadable.SetValue(LoadableView.OverrideHeightProperty, 48d);
         var summariesLoading = new MultiBinding
         {
             Converter = (IMultiValueConverter)FindResource("IsAnyTrueMultiConverter"),
@@ -209,7 +208,7 @@ public partial class VirtualCarePage : FadePage
                 InvertedBinding("IsValidSessionActive")
             }
         };
-        summariesLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, summariesLoading);
+        summariesLoadable.SetBinding(LoadableView.IsLoadingProperty, summariesLoading);
 
         var summariesGrid = new Grid
         {
@@ -261,7 +260,7 @@ public partial class VirtualCarePage : FadePage
         summariesArrow.Behaviors.Add(arrowTint);
         summariesGrid.Children.Add(summariesArrow);
 
-        summariesLoadable.SetValue(LoadableViewAlt.BaseControlProperty, summariesGrid);
+        summariesLoadable.SetValue(LoadableView.BaseControlProperty, summariesGrid);
         options.Children.Add(summariesLoadable);
         contentGrid.Children.Add(options);
 
@@ -278,7 +277,7 @@ public partial class VirtualCarePage : FadePage
         footer.Children.Add(divider);
 
         var disclaimerLoadable = new LoadableView { VerticalOptions = LayoutOptions.End };
-        disclaimerLoadable.SetValue(LoadableViewAlt.OverrideHeightProperty, 60d);
+        disclaimerLoadable.SetValue(LoadableView.OverrideHeightProperty, 60d);
         var disclaimerLoading = new MultiBinding
         {
             Converter = (IMultiValueConverter)FindResource("IsAnyTrueMultiConverter"),
@@ -288,13 +287,13 @@ public partial class VirtualCarePage : FadePage
                 InvertedBinding("IsValidSessionActive")
             }
         };
-        disclaimerLoadable.SetBinding(LoadableViewAlt.IsLoadingProperty, disclaimerLoading);
+        disclaimerLoadable.SetBinding(LoadableView.IsLoadingProperty, disclaimerLoading);
 
         var disclaimerLabel = new Label { Padding = new Thickness(0, 24, 0, 20) };
         disclaimerLabel.SetDynamicResource(VisualElement.StyleProperty, "BodyTextXSmall");
         disclaimerLabel.SetBinding(Label.TextProperty, Translate("VirtualCare_Member_Disclaimer_Text"));
         disclaimerLabel.SetDynamicResource(Label.TextColorProperty, "Gray-500");
-        disclaimerLoadable.SetValue(LoadableViewAlt.BaseControlProperty, disclaimerLabel);
+        disclaimerLoadable.SetValue(LoadableView.BaseControlProperty, disclaimerLabel);
         footer.Children.Add(disclaimerLoadable);
         contentGrid.Children.Add(footer);
 

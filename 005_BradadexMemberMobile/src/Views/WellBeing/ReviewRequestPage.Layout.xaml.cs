@@ -7,7 +7,6 @@ using Bradadex.Member.Mobile.Controls;
 using Bradadex.Member.Mobile.Extensions.Localization;
 using Bradadex.Member.Mobile.ViewModels;
 using iOSPage = Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific.Page;
-using LoadableViewAlt = Bradadex.Member.Mobile.Controls.LoadableView;
 
 namespace Bradadex.Member.Mobile.Views.WellBeing;
 
@@ -112,7 +111,7 @@ public partial class ReviewRequestPage : FadePage
         taxLabel.SetDynamicResource(Label.TextColorProperty, "Gray-900");
 
         var taxLabelView = CreateLoadableView(taxLabel, 40);
-        taxLabelView.SetValue(LoadableViewAlt.ShimmerMarginProperty, new Thickness(0, 24, 0, 0));
+        taxLabelView.SetValue(LoadableView.ShimmerMarginProperty, new Thickness(0, 24, 0, 0));
         content.Children.Add(taxLabelView);
 
         TaxToolTip.SetBinding(ToolTipView.CollapsedCommandProperty, "TaxTooltipCollapsedCommand");
@@ -192,7 +191,7 @@ public partial class ReviewRequestPage : FadePage
         // The shimmer margin repeats the card's top margin so the placeholder sits where the
         // loaded card will.
         var card = CreateLoadableView(border, overrideHeight);
-        card.SetValue(LoadableViewAlt.ShimmerMarginProperty, new Thickness(0, topMargin, 0, 0));
+        card.SetValue(LoadableView.ShimmerMarginProperty, new Thickness(0, topMargin, 0, 0));
         return card;
     }
 
@@ -203,8 +202,8 @@ public partial class ReviewRequestPage : FadePage
     private static LoadableView CreateLoadableView(View baseControl, double overrideHeight)
     {
         var view = new LoadableView { HorizontalOptions = LayoutOptions.FillAndExpand };
-        view.SetValue(LoadableViewAlt.OverrideHeightProperty, overrideHeight);
-        view.SetValue(LoadableViewAlt.BaseControlProperty, baseControl);
+        view.SetValue(LoadableView.OverrideHeightProperty, overrideHeight);
+        view.SetValue(LoadableView.BaseControlProperty, baseControl);
         return view;
     }
 
