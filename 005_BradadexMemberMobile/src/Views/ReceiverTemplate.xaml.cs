@@ -4,7 +4,7 @@ namespace Bradadex.Member.Mobile.Views
 {
 	public partial class MessageThreadPage : FadePage
 	{
-		private sealed partial class fk
+		private sealed partial class ReceiverTemplateLoader
 		{
 			internal object LoadDataTemplate()
 			{

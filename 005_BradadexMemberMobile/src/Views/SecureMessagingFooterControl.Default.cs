@@ -10,7 +10,7 @@ public partial class SecureMessagingFooterControl
     public static ControlTemplate DefaultTemplate { get; } = new(() =>
     {
         var holder = new ContentView();
-        holder.ParentChanged += (_, _) => holder.Content ??= holder.Parent is SecureMessagingFooterControl root ? (View)new fr { root = root }.LoadDataTemplate() : null;
+        holder.ParentChanged += (_, _) => holder.Content ??= holder.Parent is SecureMessagingFooterControl root ? (View)new FooterTemplateLoader { root = root }.LoadDataTemplate() : null;
         return holder;
     });
 }

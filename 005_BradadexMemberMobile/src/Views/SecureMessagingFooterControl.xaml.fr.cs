@@ -9,7 +9,7 @@ using Bradadex.Member.Mobile.Extensions.Localization;
 
 public partial class SecureMessagingFooterControl : ContentView
 {
-	private sealed partial class fr
+	private sealed partial class FooterTemplateLoader
 	{
 		internal SecureMessagingFooterControl root;
 
