@@ -225,7 +225,7 @@ namespace ZENMETO.Platforms.Android
                 if (checkPermissionResult == Permission.Denied || checkPermissionAudio == Permission.Denied)
                 {
                     //check permission camera and audio
-                    ActivityCompat.RequestPermissions(this, new string[] { Manifest.Permission.Camera, Manifest.Permission.RecordAudio }, 1);
+                    ActivityCompat.RequestPermissions(this, new string[] { Manifest.Permission.Camera, Manifest.Permission.RecordAudio }, PERMISSION_ALL);
                 }
             }
         }
