@@ -43,11 +43,11 @@ namespace ZENMETO.Platforms.Android
                     break;
 
                 case "inactivityTimeOut":
-                    Intent responseAction1 = new Intent(Application.Context.PackageName);
-                    responseAction1.PutExtra("status", "error");
-                    responseAction1.PutExtra("type", "inactivity_timeout");
-                    responseAction1.PutExtra("message", "Inactivity Timeout");
-                    LocalBroadcastManager.GetInstance(mActivity).SendBroadcast(responseAction1);
+                    Intent timeoutAction = new Intent(Application.Context.PackageName);
+                    timeoutAction.PutExtra("status", "error");
+                    timeoutAction.PutExtra("type", "inactivity_timeout");
+                    timeoutAction.PutExtra("message", "Inactivity Timeout");
+                    LocalBroadcastManager.GetInstance(mActivity).SendBroadcast(timeoutAction);
                     mActivity.Finish();
                     break;
 
