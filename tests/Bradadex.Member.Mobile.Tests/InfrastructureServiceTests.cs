@@ -69,6 +69,10 @@ public class InfrastructureServiceTests
 
 		await navigation.GoToAsync("..", currentShellPath: "//Dashboard/Claims");
 		Assert.Equal("//Dashboard", navigation.CurrentPath);
+
+		await navigation.GoToAsync("//Dashboard/Messages/NewMessage");
+		await navigation.GoToAsync("../MessageThreadPage", currentShellPath: "//Dashboard/Messages/NewMessage");
+		Assert.Equal("//Dashboard/Messages/MessageThreadPage", navigation.CurrentPath);
 	}
 
 	private sealed class Clock : IDateTimeWrapper
