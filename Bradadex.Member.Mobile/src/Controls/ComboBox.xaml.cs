@@ -24,7 +24,7 @@ namespace Bradadex.Member.Mobile.Controls
     /// In XAML the title label's style comes from a DynamicResource. On the first set that link is
     /// removed, so it cannot override the style assigned here.
     /// </summary>
-    public static readonly BindableProperty TitleStyleProperty = BindableProperty.Create(nameof (TitleStyle), typeof (Microsoft.Maui.Controls.Style), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay, propertyChanged: ((bindable, oldValue, newValue) =>
+    public static readonly BindableProperty TitleStyleProperty = BindableProperty.Create(nameof (TitleStyle), typeof (Microsoft.Maui.Controls.Style), typeof (ComboBox), null, defaultBindingMode: BindingMode.TwoWay, propertyChanged: ((bindable, oldValue, newValue) =>
     {
       ComboBox comboBox = (ComboBox) bindable;
       Microsoft.Maui.Controls.Style style = newValue as Microsoft.Maui.Controls.Style;
@@ -33,15 +33,15 @@ namespace Bradadex.Member.Mobile.Controls
       comboBox.titleLabel.Style = style;
     }));
 
-    public static readonly BindableProperty HighlightedColorProperty = BindableProperty.Create(nameof (HighlightedColor), typeof (Color), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay);
+    public static readonly BindableProperty HighlightedColorProperty = BindableProperty.Create(nameof (HighlightedColor), typeof (Color), typeof (ComboBox), null, defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty DropDownIconProperty = BindableProperty.Create(nameof (DropDownIcon), typeof (string), typeof (ComboBox), (object) "dropdown_arrow", defaultBindingMode: BindingMode.TwoWay);
+    public static readonly BindableProperty DropDownIconProperty = BindableProperty.Create(nameof (DropDownIcon), typeof (string), typeof (ComboBox), "dropdown_arrow", defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof (Title), typeof (string), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay);
+    public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof (Title), typeof (string), typeof (ComboBox), null, defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty ShowTitleProperty = BindableProperty.Create(nameof (ShowTitle), typeof (bool), typeof (ComboBox), (object) true, defaultBindingMode: BindingMode.TwoWay);
+    public static readonly BindableProperty ShowTitleProperty = BindableProperty.Create(nameof (ShowTitle), typeof (bool), typeof (ComboBox), true, defaultBindingMode: BindingMode.TwoWay);
 
-    public static readonly BindableProperty SimplifiedSelectedItemProperty = BindableProperty.Create(nameof (SimplifiedSelectedItem), typeof (ComboBoxModel), typeof (ComboBox), (object) null, defaultBindingMode: BindingMode.TwoWay);
+    public static readonly BindableProperty SimplifiedSelectedItemProperty = BindableProperty.Create(nameof (SimplifiedSelectedItem), typeof (ComboBoxModel), typeof (ComboBox), null, defaultBindingMode: BindingMode.TwoWay);
 
     public static readonly BindableProperty SelectedItemTextProperty = BindableProperty.Create(nameof (SelectedItemText), typeof (LocalizedString), typeof (ComboBox), defaultBindingMode: BindingMode.TwoWay);
 
@@ -49,7 +49,7 @@ namespace Bradadex.Member.Mobile.Controls
     /// This default is read once, when the type is initialized, so later changes to the resource do
     /// not reach it.
     /// </summary>
-    public static readonly BindableProperty SelectedItemColorProperty = BindableProperty.Create(nameof (SelectedItemColor), typeof (Color), typeof (ComboBox), (object) ResourcesHelper.GetValue<Color>("Gray-900", Microsoft.Maui.Graphics.Colors.Transparent), defaultBindingMode: BindingMode.TwoWay);
+    public static readonly BindableProperty SelectedItemColorProperty = BindableProperty.Create(nameof (SelectedItemColor), typeof (Color), typeof (ComboBox), ResourcesHelper.GetValue<Color>("Gray-900", Microsoft.Maui.Graphics.Colors.Transparent), defaultBindingMode: BindingMode.TwoWay);
 
     /// <summary>
     /// A null value is ignored and keeps the previous text and index. The item is matched to a
@@ -112,7 +112,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.TitleStyleProperty, (object) value);
+        this.SetValue(ComboBox.TitleStyleProperty, value);
       }
     }
 
@@ -124,7 +124,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.HighlightedColorProperty, (object) value);
+        this.SetValue(ComboBox.HighlightedColorProperty, value);
       }
     }
 
@@ -136,7 +136,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.DropDownIconProperty, (object) value);
+        this.SetValue(ComboBox.DropDownIconProperty, value);
       }
     }
 
@@ -148,7 +148,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.TitleProperty, (object) value);
+        this.SetValue(ComboBox.TitleProperty, value);
       }
     }
 
@@ -160,7 +160,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.ShowTitleProperty, (object) value);
+        this.SetValue(ComboBox.ShowTitleProperty, value);
       }
     }
 
@@ -172,7 +172,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.SimplifiedSelectedItemProperty, (object) value);
+        this.SetValue(ComboBox.SimplifiedSelectedItemProperty, value);
       }
     }
 
@@ -184,7 +184,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.SelectedItemTextProperty, (object) value);
+        this.SetValue(ComboBox.SelectedItemTextProperty, value);
       }
     }
 
@@ -196,7 +196,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.SelectedItemColorProperty, (object) value);
+        this.SetValue(ComboBox.SelectedItemColorProperty, value);
       }
     }
 
@@ -220,7 +220,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.SelectedItemIndexProperty, (object) value);
+        this.SetValue(ComboBox.SelectedItemIndexProperty, value);
       }
     }
 
@@ -244,7 +244,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.SimplifiedItemSourceProperty, (object) value);
+        this.SetValue(ComboBox.SimplifiedItemSourceProperty, value);
       }
     }
 
@@ -256,7 +256,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.ShowDropdownResultProperty, (object) value);
+        this.SetValue(ComboBox.ShowDropdownResultProperty, value);
       }
     }
 
@@ -268,7 +268,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.DisplayMemberPathProperty, (object) value);
+        this.SetValue(ComboBox.DisplayMemberPathProperty, value);
       }
     }
 
@@ -280,7 +280,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.ConverterProperty, (object) value);
+        this.SetValue(ComboBox.ConverterProperty, value);
       }
     }
 
@@ -292,7 +292,7 @@ namespace Bradadex.Member.Mobile.Controls
       }
       set
       {
-        this.SetValue(ComboBox.SelectedItemChangedCommandProperty, (object) value);
+        this.SetValue(ComboBox.SelectedItemChangedCommandProperty, value);
       }
     }
 
@@ -360,7 +360,7 @@ namespace Bradadex.Member.Mobile.Controls
         if (this._comboBoxDropdownList != null)
         {
           this._baseView.Remove(this._comboBoxDropdownList);
-          this._comboBoxDropdownList.ItemSelected -= new EventHandler<int>(this.ComboBoxDropdownListItemSelected);
+          this._comboBoxDropdownList.ItemSelected -= this.ComboBoxDropdownListItemSelected;
           this._comboBoxDropdownList = null;
         }
         if (this.contentView != null)
@@ -388,7 +388,7 @@ namespace Bradadex.Member.Mobile.Controls
       if (this._comboBoxDropdownList == null)
       {
         this._comboBoxDropdownList = new ComboBoxDropdownList();
-        this._comboBoxDropdownList.ItemSelected += new EventHandler<int>(this.ComboBoxDropdownListItemSelected);
+        this._comboBoxDropdownList.ItemSelected += this.ComboBoxDropdownListItemSelected;
       }
       if (this.HighlightedColor == null)
         this.HighlightedColor = ResourcesHelper.GetValue<Color>("Gray-900", Colors.Gray);
