@@ -237,15 +237,11 @@ namespace Bradadex.Member.Mobile.ViewModels.Dashboard.DashboardCardViewModels
 
                 // Family is filled by FetchFamilyAsync running alongside this method, so it may
                 // still be null here; the disclaimer is then decided in InitializeAsync.
-                if (CHPPostLoginEnabled && Family?.IsCHPHOH == true && reminders is not null)
+                if (hasAgeRestrictedMember && Family?.IsCHPHOH == true)
                 {
-                    // Display disclaimer if any of the members is age restricted.
-                    if (reminders.Any(x => x.AgeRestricted == true))
-                    {
-                        // This flag is only ever set to true; nothing in this class sets it
-                        // back to false.
-                        IsDisclaimerVisible = true;
-                    }
+                    // Display disclaimer if any of the members is age restricted. This flag is
+                    // only ever set to true; nothing in this class sets it back to false.
+                    IsDisclaimerVisible = true;
                 }
             }
         }
