@@ -246,17 +246,9 @@ namespace Bradadex.Member.Mobile.ViewModels
 
                 var hasExceededLimit = FileValidationHelper.HasExceededLimit(fileByteArray, fileLimitBytes);
 
-                // Ids start from Count + 1 at the moment of adding and step past any id already
-                // in use, so they stay unique after a delete.
-                var nextId = Attachments.Count + 1;
-                while (Attachments.Any(x => x.Id?.ToString() == nextId.ToString()))
-                {
-                    nextId++;
-                }
-
                 Attachments.Add(new AttachmentModel()
                 {
-                    Id = nextId.ToString(),
+                    Id = Guid.NewGuid().ToString(),
                     Name = attachment.FileName,
                     File = fileByteArray,
                     IsInvalidType = !FileValidationHelper.IsAcceptableFileType(attachment),
