@@ -40,9 +40,9 @@ namespace Bradadex.Common
             }
 
             // Entries always expire at an absolute time, one hour from now unless a value is
-            // given.
+            // given. Each entry counts 1 toward a size limit, so SizeLimit caps the entry count.
             var defaultTimeOut = expiration ?? TimeSpan.FromMinutes(60);
-            cache.Set(key, value, DateTimeOffset.UtcNow.Add(defaultTimeOut));
+            cache.Set(key, value, new MemoryCacheEntryOptions { AbsoluteExpiration = DateTimeOffset.UtcNow.Add(defaultTimeOut), Size = 1 });
         }
 
         public void ClearCache()

@@ -34,6 +34,16 @@ namespace Bradadex.Common.Tests
             Assert.True(cache.KeyExists("long"));
         }
 
+        [Fact]
+        public void A_size_limited_cache_stores_values()
+        {
+            var provider = new CacheProvider(null, new CacheProviderOptions { SizeLimit = 10 });
+
+            provider.AddOrUpdateValue("plan", "gold");
+
+            Assert.Equal("gold", provider.GetValueOrDefault("plan", "none"));
+        }
+
         [Theory]
         [InlineData(false, false)]
         [InlineData(true, true)]
