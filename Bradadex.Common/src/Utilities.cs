@@ -2,6 +2,7 @@ using CsvHelper;
 using CsvHelper.Configuration;
 using Bradadex.Common.Models;
 using Newtonsoft.Json;
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -70,12 +71,16 @@ namespace Bradadex.Common
             return JsonConvert.DeserializeObject<T>(serializedText, serializerSettings);
         }
 
+        // A serializer built with attribute overrides generates an assembly that is never unloaded,
+        // so one is kept per type and overrides.
+        private static readonly ConcurrentDictionary<(Type, XmlAttributeOverrides), XmlSerializer> xmlSerializers = new();
+
         public static string SerializeToXml<T>(T xmlObject, XmlSerializerOptions options)
         {
             ParamRequireNotNull(xmlObject, nameof(xmlObject));
             ParamRequireNotNull(options, nameof(options));
 
-            var serializer = new XmlSerializer(typeof(T), options.xmlAttributeOverrides);
+            var serializer = xmlSerializers.GetOrAdd((typeof(T), options.xmlAttributeOverrides), key => new XmlSerializer(key.Item1, key.Item2));
             using var stringWriter = new StringWriter();
             using var xmlWriter = XmlWriter.Create(stringWriter, options.xmlWriterSettings);
             serializer.Serialize(xmlWriter, xmlObject, options.xmlSerializerNamespaces);
@@ -87,7 +92,7 @@ namespace Bradadex.Common
             ParamRequireStringNotNullOrEmpty(xml, nameof(xml));
             ParamRequireNotNull(options, nameof(options));
 
-            var serializer = new XmlSerializer(typeof(T), options.xmlAttributeOverrides);
+            var serializer = xmlSerializers.GetOrAdd((typeof(T), options.xmlAttributeOverrides), key => new XmlSerializer(key.Item1, key.Item2));
             return (T)serializer.Deserialize(new StringReader(xml));
         }
 

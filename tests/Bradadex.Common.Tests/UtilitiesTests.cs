@@ -97,6 +97,12 @@ namespace Bradadex.Common.Tests
             Assert.StartsWith("<MemberClaim><Number>", xml);
             Assert.EndsWith("</MemberClaim>", xml);
             Assert.Equal(JsonConvert.SerializeObject(Sample()), JsonConvert.SerializeObject(back));
+
+            // The serializer built for these overrides is reused: the next round trip generates no new assembly.
+            static int Generated() => AppDomain.CurrentDomain.GetAssemblies().Count(a => a.IsDynamic && a.GetName().Name!.StartsWith("Microsoft.GeneratedCode"));
+            var generated = Generated();
+            DeserializeFromXML<Claim>(SerializeToXml(Sample(), options), options);
+            Assert.Equal(generated, Generated());
         }
 
         [Fact]
