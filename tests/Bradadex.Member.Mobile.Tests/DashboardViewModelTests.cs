@@ -165,11 +165,8 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 	[Fact]
 	public async Task OnboardingStepsFollowWhatOnboardingLoadedForJane()
 	{
-		var (auth, portal, config, family) = await SignedInServices("100268882", RoleConstants.Member);
+		var (auth, family, onboarding) = await Onboarding();
 		var analytics = new DataServiceTests.NoAnalytics();
-		var onboarding = new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, new(() => portal), new Preferences(), config,
-			new WellBeingService(analytics, NullLogger<WellBeingService>.Instance, new(() => portal), Mapper), family,
-			new ProfileAndSettingsService(analytics, NullLogger<ProfileAndSettingsService>.Instance, new(() => portal), Mapper));
 		Assert.True(await onboarding.LoadOnboardingData(await family.GetFamilyAsync()));
 		while (onboarding.IsIdCardLoading)
 			await Task.Delay(20);
@@ -191,6 +188,27 @@ public class DashboardViewModelTests(DataBackendFixture backend) : IClassFixture
 			_navigation.Routes);
 		Assert.Equal((skipsKeyBenefits ? 3 : 4, six.TotalSteps - 1, six.TotalSteps), (four.CurrentStep, five.CurrentStep, six.CurrentStep));
 		Assert.Equal(6 - (skipsKeyBenefits ? 1 : 0) - (skipsIdCard ? 1 : 0), six.TotalSteps);
+	}
+
+	[Fact] // a family without a medical plan has no ID card step; the rest of onboarding still loads
+	public async Task OnboardingWithoutAMedicalPlanSkipsOnlyTheIdCardStep()
+	{
+		var (_, family, onboarding) = await Onboarding();
+		var jane = await family.GetFamilyAsync();
+		jane.Plans = jane.Plans.Where(p => p.ProductCat != "M").ToList();
+
+		Assert.True(await onboarding.LoadOnboardingData(jane));
+		Assert.True(onboarding.ShouldSuppressIdCard);
+		Assert.NotNull(onboarding.ProfileSettings);
+	}
+
+	private async Task<(SignedIn Auth, FamilyService Family, OnboardingService Onboarding)> Onboarding()
+	{
+		var (auth, portal, config, family) = await SignedInServices("100268882", RoleConstants.Member);
+		var analytics = new DataServiceTests.NoAnalytics();
+		return (auth, family, new OnboardingService(analytics, auth, NullLogger<OnboardingService>.Instance, new(() => portal), new Preferences(), config,
+			new WellBeingService(analytics, NullLogger<WellBeingService>.Instance, new(() => portal), Mapper), family,
+			new ProfileAndSettingsService(analytics, NullLogger<ProfileAndSettingsService>.Instance, new(() => portal), Mapper)));
 	}
 
 	/// <summary>The B2C step's outcome for the named member: on success the member and a token naming them.</summary>

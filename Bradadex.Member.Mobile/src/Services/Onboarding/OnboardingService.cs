@@ -110,8 +110,7 @@ public class OnboardingService : BaseService, IOnboardingService
             ArgumentNullException.ThrowIfNull(family, nameof(family));
             Family = family;
             // Fire-and-forget: the ID card load runs alongside the other calls and reports through
-            // IsIdCardLoading and ShouldSuppressIdCard, not through this method's result. Its
-            // failure cancels _cts, which can also cancel the wellbeing and profile calls below.
+            // IsIdCardLoading and ShouldSuppressIdCard, not through this method's result.
             _ = LoadIdCardData(["M"]);
 
             var wellBeingLimitsResultDataTask = _wellBeingService.GetWellBeingLimitsAsync(_cts.Token);
@@ -254,9 +253,7 @@ public class OnboardingService : BaseService, IOnboardingService
         }
         catch (Exception ex)
         {
-            // A failed ID card load also cancels the shared token, stopping the wellbeing and
-            // profile loads.
-            _cts.Cancel();
+            // A failed ID card load only skips the ID card step; the wellbeing and profile loads go on.
             ShouldSuppressIdCard = true;
             _logger.LogError(ex,ex.Message);
         }
