@@ -63,12 +63,12 @@ public partial class JobTests
 		Shows(await Tap("Manage dental allowance"), "(BaseWebViewPage)", "[web http://127.0.0.1:5080/vendors/nations/benefits]");
 	}
 
-	[Fact] // the dental deductibles are listed under the network the portal names
+	[Fact] // the dental deductibles are listed under the network the portal names; an aggregate one starts folded
 	public async Task DentalDeductiblesShowTheirAccumulators()
 	{
 		await Go("//LoginPage/DashboardPage");
 		await Tap("Deductibles and limits");
-		Shows(await Tap("Dental"), "Dental annual deductible", "$100.00");
+		Shows(await Tap("Dental"), "Dental annual deductible", "$100.00", "Dental annual maximum benefit\nSpent\nout of\n$310.00\n$1,500.00\n$1,190 remaining toward your Out of pocket flavor\nShow details");
 	}
 
 	[Fact] // the ID card page switches to the dental card, shares its images and shows a side full screen

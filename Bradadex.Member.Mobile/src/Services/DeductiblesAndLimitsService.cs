@@ -87,7 +87,7 @@ public class DeductiblesAndLimitsService : BaseService, IDeductiblesAndLimitsSer
                         CarryOverYear = this.GetPreviousPlanYear(accumulator.PlanStartDate),
 
                         IsEmbedded = accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Embedded
-                                     || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Aggregate,
+                                     || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Both,
 
                         NetworkStatus = GetNetworkStatus(accumulator.AccumulatorDescription),
                         IsCurrentPlanYear = deductiblesAndLimits.IsCurrentPlanYear ?? false,
@@ -96,7 +96,7 @@ public class DeductiblesAndLimitsService : BaseService, IDeductiblesAndLimitsSer
                         IndividualUsageList = accumulator.IndividualUsageList?.Select(x => new Deductible
                         {
                             IsEmbedded = accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Embedded
-                                         || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Aggregate,
+                                         || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Both,
 
                             SpentAmount = x.AmountMet ?? 0.0,
                             OutOfAmount = x.Amount ?? 0.0,
@@ -138,7 +138,7 @@ public class DeductiblesAndLimitsService : BaseService, IDeductiblesAndLimitsSer
                         CarryOverYear = this.GetPreviousPlanYear(accumulator.PlanStartDate),
 
                         IsEmbedded = accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Embedded
-                                     || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Aggregate,
+                                     || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Both,
 
                         NetworkStatus = GetNetworkStatus(accumulator.AccumulatorDescription),
                         IsSubscriberOnly = deductiblesAndLimits.IsSubscriberOnly,
@@ -148,7 +148,7 @@ public class DeductiblesAndLimitsService : BaseService, IDeductiblesAndLimitsSer
                         IndividualUsageList = accumulator.IndividualUsageList?.Select(x => new Deductible
                         {
                             IsEmbedded = accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Embedded
-                                         || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Aggregate,
+                                         || accumulator.EmbeddedOrAggregate is AccumulatorEmbeddedOrAggregate.Both,
 
                             SpentAmount = x.AmountMet ?? 0.0,
                             OutOfAmount = x.Amount ?? 0.0,
