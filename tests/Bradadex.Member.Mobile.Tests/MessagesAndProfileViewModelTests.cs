@@ -422,6 +422,31 @@ public class MessagesAndProfileViewModelTests(DataBackendFixture backend) : ICla
 		}
 	}
 
+	[Fact] // the web view reads Cancel when the handler first yields, so a mail link is cancelled before the mail app opens
+	public async Task AMailLinkOnTheSignInDetailsPagesIsCancelledBeforeTheMailAppOpens()
+	{
+		var (launcher, dialer, signIn) = (DispatchProxy.Create<ILauncher, OpensLater>(), Fake<Microsoft.Maui.ApplicationModel.Communication.IPhoneDialer>.Create().Service,
+			Fake<IBradenoAuthenticationService>.Create().Service);
+		var v1 = new SignInDetailsViewModel(_navigation.Service, new B2CConstantsModel(), Fake<IWebViewService>.Create().Service, Log<SignInDetailsViewModel>(), launcher,
+			dialer, signIn, MainThreadNow.Create(), Fake<IConfigService>.Create().Service, Fake<ICommunicationService>.Create().Service, LocalizationManager.Current);
+		var v2 = new SignInDetailsV2ViewModel(_navigation.Service, new B2CConstantsModel(), Fake<IWebViewService>.Create().Service, Log<SignInDetailsV2ViewModel>(), launcher,
+			dialer, signIn, MainThreadNow.Create(), Fake<IConfigService>.Create().Service, Fake<ICommunicationService>.Create().Service, LocalizationManager.Current);
+
+		foreach (var navigating in new Func<WebNavigatingEventArgs, Task>[] { v1.WebViewNavigating, v2.WebViewNavigating })
+		{
+			var e = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, null, "mailto:help@example.com");
+			var opening = navigating(e);
+			Assert.True(e.Cancel);
+			await opening;
+		}
+	}
+
+	/// <summary>A launcher whose opening completes a moment later.</summary>
+	public class OpensLater : DispatchProxy
+	{
+		protected override object Invoke(MethodInfo method, object[] args) => Task.Delay(10).ContinueWith(_ => true);
+	}
+
 	/// <summary>A device that is online.</summary>
 	private sealed class Online : Microsoft.Maui.Networking.IConnectivity
 	{

@@ -133,11 +133,12 @@ public class SignInDetailsV2ViewModel : BaseWebViewViewModel
                 return;
             }
 
-            // Mail links go to the system handler and are cancelled in the web view.
+            // Mail links go to the system handler and are cancelled in the web view, before the
+            // launch is awaited: the web view reads Cancel when this handler first yields.
             if (e.Url.Contains(EmailURL, StringComparison.Ordinal))
             {
-                await _launcher.OpenAsync(new Uri(e.Url));
                 e.Cancel = true;
+                await _launcher.OpenAsync(new Uri(e.Url));
                 return;
             }
 

@@ -98,8 +98,10 @@ public class SignInDetailsViewModel : BaseWebViewViewModel
             }
             else if (e.Url.Contains(EmailURL, StringComparison.Ordinal))
             {
-                await _launcher.OpenAsync(new Uri(e.Url));
+                // Cancelled before the launch is awaited: the web view reads Cancel when this
+                // handler first yields.
                 e.Cancel = true;
+                await _launcher.OpenAsync(new Uri(e.Url));
             }
             else if (e.Url.Contains(PhoneURL, StringComparison.Ordinal))
             {
