@@ -5,6 +5,7 @@ using Bradadex.Member.Mobile.Mappers;
 using Bradadex.Member.Mobile.Models;
 using Bradadex.Member.Mobile.Services;
 using Bradadex.Member.Mobile.Services.Data;
+using Bradadex.Member.Mobile.Services.Data.Abstractions;
 using Bradadex.Member.Mobile.Services.Dialogs;
 using Bradadex.Member.Mobile.ViewModels;
 using Bradadex.Services.MemberPortalApi;
@@ -122,5 +123,32 @@ public class PharmacyAndWellBeingViewModelTests(DataBackendFixture backend) : IC
 		vm.IsCheckedTermsAndConditions = true;
 		await vm.SubmitCommand.ExecuteAsync(null);
 		Assert.Equal(["ThankYouPage"], Routes);
+	}
+
+	[Fact] // a claim status that keeps failing (the server is down) is given up after a minute of polling
+	public async Task SubmitStopsPollingAClaimStatusThatKeepsFailing()
+	{
+		var (dialogs, shown) = InfrastructureServiceTests.Fake<IDialogService>.Create();
+		var vm = new SignatureViewModel(Communication, Navigation(), Log<SignatureViewModel>(), new DataServiceTests.NoAnalytics(),
+			System.Reflection.DispatchProxy.Create<IWellBeingService, StatusKeepsFailing>(), dialogs, LocalizationManager.Current);
+		vm.ApplyQueryAttributes(new Dictionary<string, object>
+		{
+			["ReimbursementRequest"] = new ReimbursementRequestModel { PurchaseAmount = "20", PurchaseDate = DateTime.Today.ToString("MM/dd/yyyy"), Attachments = [] },
+		});
+		vm.FirstAndLastName!.Value = "Jane Rivera";
+		vm.IsCheckedTermsAndConditions = true;
+
+		await vm.SubmitCommand.ExecuteAsync(null).WaitAsync(TimeSpan.FromMinutes(2));
+
+		Assert.Empty(Routes);
+		Assert.Contains(nameof(IDialogService.HideLoadingOverlay), shown.Names);
+	}
+
+	/// <summary>Files the claim, then answers every status request with a failure.</summary>
+	public class StatusKeepsFailing : System.Reflection.DispatchProxy
+	{
+		protected override object Invoke(System.Reflection.MethodInfo method, object[] args) => method.Name == nameof(IWellBeingService.CreateWellbeingClaimAsync)
+			? Task.FromResult<Response<CreateWellbeingClaimRequestResultData>>(new CreateWellbeingClaimRequestResultData { StatusUrl = "http://127.0.0.1/my-api/wellbeing-claim-status/WB1" })
+			: Task.FromResult<Response<ClaimStatusIdResult>?>(Response<ClaimStatusIdResult>.Error(Result.Failed));
 	}
 }

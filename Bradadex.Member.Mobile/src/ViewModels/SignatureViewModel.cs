@@ -17,6 +17,8 @@ namespace Bradadex.Member.Mobile.ViewModels
 		private readonly ILocalizationManager _localizationManager;
 		private readonly IWellBeingService _wellBeingService;
 		private const string MyApiString = "my-api";
+		// Five seconds apart, so a status that never settles is given up after a minute.
+		private const int MaxClaimIdPolls = 12;
 		private bool _isFirstTimeFirstAndLastNameChange;
 
 		[ObservableProperty]
@@ -121,10 +123,10 @@ namespace Bradadex.Member.Mobile.ViewModels
 				{
 					var status = await _wellBeingService.GetClaimIdAsync(statusUrl!);
 
-					// The loop has no attempt limit or timeout, so it ends only when
-					// ShouldPollClaimIdApi returns false. The loading overlay stays up the whole
-					// time.
-					while (ShouldPollClaimIdApi(status))
+					// The loop ends when ShouldPollClaimIdApi returns false or after MaxClaimIdPolls
+					// more requests. The loading overlay stays up the whole time.
+					var polls = 0;
+					while (ShouldPollClaimIdApi(status) && polls++ < MaxClaimIdPolls)
 					{
 						// Waits five seconds between status requests so the service is not called
 						// in a tight loop.
