@@ -1,4 +1,5 @@
 using Bradadex.Member.Mobile.ViewModels;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Bradadex.Member.Mobile.Views.WellBeing;
 
@@ -18,5 +19,6 @@ public partial class ReviewRequestPage : FadePage
 		// Loads the layout declared in the page's XAML; without this call the page shows none of
 		// its controls. It runs after the base constructor receives the view model.
 		InitializeComponent();
+		_messenger = IPlatformApplication.Current!.Services.GetRequiredService<Messages.IMessengerWrapper>();
 	}
 }
