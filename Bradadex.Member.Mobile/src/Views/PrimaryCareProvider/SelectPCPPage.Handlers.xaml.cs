@@ -39,16 +39,16 @@ public partial class SelectPCPPage : FadePage, IRecipient<PCPSearchViewMessage>
 
     /// <summary>
     /// The popup reacts on PropertyChanging, so it reads the status still held before the new value
-    /// is stored.
+    /// is stored: leaving idle starts loading and shows it, leaving loading closes it.
     /// </summary>
     private void OnViewModelPropertyChanging(object sender, System.ComponentModel.PropertyChangingEventArgs e)
     {
         if (e.PropertyName == nameof(ViewModel.DataFlowStatus))
         {
             if (ViewModel.IsIdle)
-                CloseLoadingPopup();
-            else if (ViewModel.IsLoading)
                 ShowLoadingPopup();
+            else if (ViewModel.IsLoading)
+                CloseLoadingPopup();
         }
     }
 
