@@ -5,8 +5,8 @@ namespace Bradadex.Member.Mobile.Helpers
 	public class TimeZoneHelper
 	{
         /// <summary>
-        /// Null input returns null. Any failure, such as a missing "America/New_York" zone or a
-        /// value that is not a DateTimeOffset, falls back to returning the value unchanged.
+        /// Null input returns null. Any failure, such as a missing "America/New_York" zone, falls back
+        /// to returning the value unchanged; a value that is not a DateTimeOffset returns null.
         /// </summary>
         public static DateTimeOffset? ConvertToEST(object value)
         {
@@ -20,7 +20,7 @@ namespace Bradadex.Member.Mobile.Helpers
             }
             catch (Exception)
             {
-                return (DateTimeOffset)value;
+                return value as DateTimeOffset?;
             }
         }
     }
