@@ -75,12 +75,15 @@ namespace Bradadex.Common
         // so one is kept per type and overrides.
         private static readonly ConcurrentDictionary<(Type, XmlAttributeOverrides), XmlSerializer> xmlSerializers = new();
 
+        private static XmlSerializer XmlSerializerFor<T>(XmlSerializerOptions options) =>
+            xmlSerializers.GetOrAdd((typeof(T), options.xmlAttributeOverrides), key => new XmlSerializer(key.Item1, key.Item2));
+
         public static string SerializeToXml<T>(T xmlObject, XmlSerializerOptions options)
         {
             ParamRequireNotNull(xmlObject, nameof(xmlObject));
             ParamRequireNotNull(options, nameof(options));
 
-            var serializer = xmlSerializers.GetOrAdd((typeof(T), options.xmlAttributeOverrides), key => new XmlSerializer(key.Item1, key.Item2));
+            var serializer = XmlSerializerFor<T>(options);
             using var stringWriter = new StringWriter();
             using var xmlWriter = XmlWriter.Create(stringWriter, options.xmlWriterSettings);
             serializer.Serialize(xmlWriter, xmlObject, options.xmlSerializerNamespaces);
@@ -92,7 +95,7 @@ namespace Bradadex.Common
             ParamRequireStringNotNullOrEmpty(xml, nameof(xml));
             ParamRequireNotNull(options, nameof(options));
 
-            var serializer = xmlSerializers.GetOrAdd((typeof(T), options.xmlAttributeOverrides), key => new XmlSerializer(key.Item1, key.Item2));
+            var serializer = XmlSerializerFor<T>(options);
             return (T)serializer.Deserialize(new StringReader(xml));
         }
 
